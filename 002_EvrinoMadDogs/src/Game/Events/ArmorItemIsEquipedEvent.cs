@@ -1,0 +1,88 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace Evrino.MadDogs.Game.Events
+{
+    /// <summary>
+    /// Armor item is equiped event
+    /// </summary>
+    [GeneratedCode("Evrino.MadDogs", "")]
+    public sealed class ArmorItemIsEquipedEvent : IEvent, IEquatable<ArmorItemIsEquipedEvent>
+    {
+        #region Properties
+
+        /// <summary>
+        /// Item that has to be equiped as armor.
+        /// </summary>
+        public Game.Components.Tactical.Identity Item { get; set; }
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Default constructor.
+        /// </summary>
+        public ArmorItemIsEquipedEvent() { }
+
+        /// <summary>
+        /// All properties constructor.
+        /// </summary>
+        public ArmorItemIsEquipedEvent(Game.Components.Tactical.Identity item)
+        {
+
+            Item = item;
+        }
+
+        #endregion
+
+        #region IEquatable<ArmorItemIsEquipedEvent> implementation.
+
+        /// <summary>
+        /// Get hash code of property values.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return Item != null ? Item.GetHashCode() : 0;
+        }
+
+        /// <summary>
+        /// Checks the other ArmorItemIsEquipedEvent is equivalent.
+        /// </summary>
+        public override bool Equals(Object value)
+        {
+            return Equals(value as ArmorItemIsEquipedEvent);
+        }
+
+        /// <summary>
+        /// Checks the other ArmorItemIsEquipedEvent is equivalent.
+        /// </summary>
+        public bool Equals(ArmorItemIsEquipedEvent other)
+        {
+            if (other == null)
+                return false;
+
+            if (Object.ReferenceEquals(this, other))
+                return true;
+
+            return
+
+                (Object.Equals(this.Item, other.Item));
+
+        }
+
+        #endregion
+
+        #region Object override
+
+        /// <summary>
+        /// Returns a string that represents the current object.
+        /// </summary>
+        public override string ToString()
+        {
+            return "ArmorItemIsEquipedEvent, Item: "+this.Item;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,57 @@
+using Evrino.MadDogs.Game.Components.Tactical;
+using Evrino.MadDogs.GameParameters;
+
+namespace Evrino.MadDogs.Game.Events
+{
+    [System.CodeDom.Compiler.GeneratedCode("Evrino.MadDogs", "")]
+    public sealed class EffectIsAddedEvent : IEvent, System.IEquatable<EffectIsAddedEvent>
+    {
+        public Identity Target { get; set; }
+
+        public Identity Source { get; set; }
+
+        public int EffectTemplateId { get; set; }
+
+        public EffectAttribute Attribute { get; set; }
+
+        public float Value { get; set; }
+
+        public EffectApplicationMethod ApplicationMethod { get; set; }
+
+        public EffectIsAddedEvent()
+        {
+        }
+
+        public EffectIsAddedEvent(Identity target, Identity source, int effectTemplateId, EffectAttribute attribute, float value, EffectApplicationMethod applicationMethod)
+        {
+            this.Target = target;
+            this.Source = source;
+            this.EffectTemplateId = effectTemplateId;
+            this.Attribute = attribute;
+            this.Value = value;
+            this.ApplicationMethod = applicationMethod;
+        }
+
+        public override int GetHashCode()
+        {
+            return (this.Target == null ? 0 : this.Target.GetHashCode()) + (this.Source == null ? 0 : this.Source.GetHashCode()) + (this.EffectTemplateId == 0 ? 0 : this.EffectTemplateId.GetHashCode()) + (this.Attribute == default(EffectAttribute) ? 0 : this.Attribute.GetHashCode()) + (this.Value == 0F ? 0 : this.Value.GetHashCode()) + (this.ApplicationMethod == default(EffectApplicationMethod) ? 0 : this.ApplicationMethod.GetHashCode());
+        }
+
+        public override bool Equals(object value)
+        {
+            return this.Equals(value as EffectIsAddedEvent);
+        }
+
+        public bool Equals(EffectIsAddedEvent other)
+        {
+            if (other == null) return false;
+            if (object.ReferenceEquals(this, other)) return true;
+            return object.Equals(this.Target, other.Target) && object.Equals(this.Source, other.Source) && object.Equals(this.EffectTemplateId, other.EffectTemplateId) && object.Equals(this.Attribute, other.Attribute) && object.Equals(this.Value, other.Value) && object.Equals(this.ApplicationMethod, other.ApplicationMethod);
+        }
+
+        public override string ToString()
+        {
+            return "EffectIsAddedEvent" + ", Target: " + this.Target?.ToString() + ", Source: " + this.Source?.ToString() + ", EffectTemplateId: " + this.EffectTemplateId.ToString() + ", Attribute: " + this.Attribute.ToString() + ", Value: " + this.Value.ToString() + ", ApplicationMethod: " + this.ApplicationMethod.ToString();
+        }
+    }
+}

@@ -1,0 +1,46 @@
+namespace Evrino.MadDogs.Game.Events {
+    using System;
+    using System.CodeDom.Compiler;
+    using Evrino.MadDogs.Game;
+    using Evrino.MadDogs.Game.Components.Stats;
+    using Evrino.MadDogs.Game.Components.Tactical;
+    
+    
+    [GeneratedCodeAttribute("Evrino.MadDogs", "")]
+    public sealed class EntityHasDiedEvent : IEvent, IEquatable<EntityHasDiedEvent> {
+        
+        public Identity Entity { get; set; }
+        
+        public Identity DamageSource { get; set; }
+        
+        public EntityHasDiedEvent() {
+        }
+        
+        public EntityHasDiedEvent(Identity entity, Identity damageSource) {
+            this.Entity = entity;
+            this.DamageSource = damageSource;
+        }
+        
+        public override Int32 GetHashCode() {
+            return (this.Entity == null ? 0 : this.Entity.GetHashCode()) + (this.DamageSource == null ? 0 : this.DamageSource.GetHashCode());
+        }
+        
+        public override Boolean Equals(Object value) {
+            return this.Equals(value as EntityHasDiedEvent);
+        }
+        
+        public Boolean Equals(EntityHasDiedEvent other) {
+            if ((object)other == null) {
+                return false;
+            }
+             else if ((object)this == (object)other) {
+                return true;
+            }
+            return object.Equals(this.Entity, other.Entity) && object.Equals(this.DamageSource, other.DamageSource);
+        }
+        
+        public override String ToString() {
+            return "EntityHasDiedEvent, Entity: " + this.Entity + ", DamageSource: " + this.DamageSource;
+        }
+    }
+}

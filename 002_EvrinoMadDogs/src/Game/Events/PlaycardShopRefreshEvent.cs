@@ -1,0 +1,47 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace Evrino.MadDogs.Game.Events
+{
+	[GeneratedCode("Evrino.MadDogs", "")]
+	public sealed class PlaycardShopRefreshEvent : IEvent, IEquatable<PlaycardShopRefreshEvent>
+	{
+		public TimeSpan CircleTimeLeft { get; set; }
+
+		public PlaycardShopRefreshEvent() {}
+
+		public PlaycardShopRefreshEvent(
+			TimeSpan circleTimeLeft
+		)
+		{
+			CircleTimeLeft = circleTimeLeft;
+		}
+
+		public override Int32 GetHashCode()
+		{
+			return (CircleTimeLeft == default(TimeSpan)? 0 : CircleTimeLeft.GetHashCode());
+		}
+
+		public override Boolean Equals(Object value)
+		{
+			return Equals(value as PlaycardShopRefreshEvent);
+		}
+
+		public Boolean Equals(PlaycardShopRefreshEvent other)
+		{
+			if (other == null)
+				return false;
+			if (ReferenceEquals(this, other))
+				return true;
+
+			return true
+				&& Object.Equals(CircleTimeLeft, other.CircleTimeLeft)
+				;
+		}
+		
+		public override String ToString()
+		{
+			return "PlaycardShopRefreshEvent, CircleTimeLeft: " + CircleTimeLeft + "";
+		}
+	}
+}

@@ -1,0 +1,47 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace Evrino.MadDogs.Game.Events
+{
+	[GeneratedCode("Evrino.MadDogs", "")]
+	public sealed class WeaponShopRefreshEvent : IEvent, IEquatable<WeaponShopRefreshEvent>
+	{
+		public TimeSpan CircleTimeLeft { get; set; }
+
+		public WeaponShopRefreshEvent() {}
+
+		public WeaponShopRefreshEvent(
+			TimeSpan circleTimeLeft
+		)
+		{
+			CircleTimeLeft = circleTimeLeft;
+		}
+
+		public override Int32 GetHashCode()
+		{
+			return (CircleTimeLeft == default(TimeSpan)? 0 : CircleTimeLeft.GetHashCode());
+		}
+
+		public override Boolean Equals(Object value)
+		{
+			return Equals(value as WeaponShopRefreshEvent);
+		}
+
+		public Boolean Equals(WeaponShopRefreshEvent other)
+		{
+			if (other == null)
+				return false;
+			if (ReferenceEquals(this, other))
+				return true;
+
+			return true
+				&& Object.Equals(CircleTimeLeft, other.CircleTimeLeft)
+				;
+		}
+		
+		public override String ToString()
+		{
+			return "WeaponShopRefreshEvent, CircleTimeLeft: " + CircleTimeLeft + "";
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using System.CodeDom.Compiler;
+
+#pragma warning disable CS1591
+
+namespace Evrino.MadDogs.GameParameters
+{
+    [GeneratedCode("devenv.exe", "0.0.0.0")]
+    public enum AbilityTemplateDescriptionVisibility : uint
+    {
+        None,
+        Show,
+        Hide
+    }
+}

@@ -1,0 +1,16 @@
+using System.CodeDom.Compiler;
+
+#pragma warning disable CS1591
+
+namespace Evrino.MadDogs.GameParameters
+{
+    [GeneratedCode("devenv.exe", "0.0.0.0")]
+    public enum BattlePassQuestType : uint
+    {
+        None,
+        Global,
+        Easy,
+        Medium,
+        Hard
+    }
+}

@@ -1,0 +1,11 @@
+using System.CodeDom.Compiler;
+
+namespace Evrino.MadDogs.GameParameters
+{
+	[GeneratedCode("Charon", "custom")]
+	public enum PlaycardTemplateVisibility
+	{
+		Show = 1,
+		Hide = 2
+	}
+}

@@ -1,0 +1,14 @@
+namespace Evrino.MadDogs.GameParameters
+{
+    using System.CodeDom.Compiler;
+    using System.Collections.Generic;
+    using Evrino.MadDogs.Battles;
+    using Evrino.MadDogs.Geometry;
+    
+    
+    /// <summary>
+    /// Returns the set of grid points a zone covers, built from a center point and a facing angle
+    /// in radians.
+    /// </summary>
+    public delegate HashSet<Point> ZoneGenerator(Point center, float directionInRadians);
+}

@@ -1,0 +1,13 @@
+using MediatR;
+using Evrino.MadDogs.Server.Api.Rest;
+
+namespace Evrino.MadDogs.Server.Api.Accounts.Queries
+{
+    /// <summary>
+    /// Adds no fields to RequestBase; only the response type sets it apart.
+    /// </summary>
+    public class GetAccountRequest : RequestBase, IRequest<AccountResponse>
+    {
+    }
+
+}

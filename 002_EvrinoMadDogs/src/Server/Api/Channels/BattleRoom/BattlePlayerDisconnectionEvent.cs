@@ -1,0 +1,51 @@
+using System;
+using Evrino.MadDogs.Game;
+using Evrino.MadDogs.Game.Commands;
+using Evrino.MadDogs.Game.Entities;
+using Evrino.MadDogs.Game.Events;
+using Evrino.MadDogs.Game.Serialization;
+using System.CodeDom.Compiler;
+
+namespace Evrino.MadDogs.Server.Api.Channels.BattleRoom
+{
+	[GeneratedCode("Evrino.MadDogs", "")]
+	public sealed class BattlePlayerDisconnectionEvent : IEvent, global::Evrino.MadDogs.Game.Events.IEvent, IEquatable<BattlePlayerDisconnectionEvent>
+	{
+		public string PlayerAccountId { get; set; }
+
+		public BattlePlayerDisconnectionEvent()
+		{
+		}
+
+		public BattlePlayerDisconnectionEvent(string playeraccountid)
+		{
+			this.PlayerAccountId = playeraccountid;
+		}
+
+		public override int GetHashCode()
+		{
+			return (this.PlayerAccountId == null ? 0 : PlayerAccountId.GetHashCode());
+		}
+
+		public override bool Equals(object value)
+		{
+			return this.Equals(value as BattlePlayerDisconnectionEvent);
+		}
+
+		public bool Equals(BattlePlayerDisconnectionEvent other)
+		{
+			if (object.ReferenceEquals(other, null))
+				return false;
+			else if (object.ReferenceEquals(this, other))
+				return true;
+			else
+				return object.Equals(this.PlayerAccountId, other.PlayerAccountId);
+		}
+
+		public override string ToString()
+		{
+			return "BattlePlayerDisconnectionEvent, PlayerAccountId: " + this.PlayerAccountId;
+		}
+
+	}
+}

@@ -1,0 +1,48 @@
+namespace Evrino.MadDogs.Server.Api.Channels.ClanRoom
+{
+    using System.CodeDom.Compiler;
+    using MediatR;
+
+    [GeneratedCode("Evrino.MadDogs", "")]
+    public sealed class ClanLeaveRequest : IRequest<SuccessResponse>, IRequest, System.IEquatable<ClanLeaveRequest>
+    {
+        public string LeaveMessage { get; set; }
+        
+        public ClanLeaveRequest()
+        {
+        
+        }
+
+        public ClanLeaveRequest(string leavemessage)
+        {
+            this.LeaveMessage = leavemessage;
+        }
+        
+        public override int GetHashCode()
+        {
+            return this.LeaveMessage == null? 0 : this.LeaveMessage.GetHashCode();
+        }
+        
+        public override bool Equals(object value)
+        {
+            return this.Equals(value as ClanLeaveRequest);
+        }
+        
+        public bool Equals(ClanLeaveRequest other)
+        {
+            if (other == null)
+                return false;
+            else if (object.ReferenceEquals(this, other))
+                return true;
+
+            return
+                object.Equals(this.LeaveMessage, other.LeaveMessage);
+
+        }
+        
+        public override string ToString()
+        {
+            return "ClanLeaveRequest, LeaveMessage: " + this.LeaveMessage;
+        }
+    }
+}

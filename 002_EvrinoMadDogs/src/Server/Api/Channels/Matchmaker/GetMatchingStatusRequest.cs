@@ -1,0 +1,50 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+using MediatR;
+
+namespace Evrino.MadDogs.Server.Api.Channels.Matchmaker
+{
+	[GeneratedCode("Evrino.MadDogs","")]
+	public sealed class GetMatchingStatusRequest : IRequest<SuccessResponse>, IRequest, IEquatable<GetMatchingStatusRequest>
+	{
+		public int Unused { get; set; }
+		
+		public GetMatchingStatusRequest()
+		{
+		}
+
+		public GetMatchingStatusRequest(int unused)
+		{
+			this.Unused = unused;
+		}
+
+		public override int GetHashCode()
+		{
+			return ((Unused == 0 ? 0 : Unused.GetHashCode()));
+		}
+
+		public override bool Equals(object value)
+		{
+			return Equals(value as GetMatchingStatusRequest);
+		}
+		
+		public bool Equals(GetMatchingStatusRequest other)
+		{
+			if (other == null)
+				return false;
+			if (object.ReferenceEquals(this, other))
+				return true;
+
+			return 
+				object.Equals(Unused, other.Unused);
+		}
+
+		public override string ToString()
+		{
+			return "GetMatchingStatusRequest, Unused: " + Unused.ToString();
+		}
+
+	}
+
+}

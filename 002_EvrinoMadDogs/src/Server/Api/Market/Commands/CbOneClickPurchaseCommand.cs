@@ -1,0 +1,13 @@
+using Evrino.MadDogs.Server.Api.Rest;
+using MediatR;
+
+namespace Evrino.MadDogs.Server.Api.Market.Commands
+{
+   public class CbOneClickPurchaseCommand : RequestBase, IRequest<CbOneClickPurchaseResponse>
+   {
+      /// <summary>
+      /// Id of the in-app purchase to buy.
+      /// </summary>
+      public string InAppPurchaseId { get; set; }
+   }
+}
