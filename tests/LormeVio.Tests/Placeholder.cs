@@ -1,0 +1,1 @@
+namespace LormeVio.Tests { public class Placeholder { [Xunit.Fact] public void Builds() { } } }
