@@ -69,8 +69,8 @@ namespace LormeVio
             var whitelabelAuthorizeUrl = whitelabelResult.Data.authorize_url;
             var redirectUrl = AuthUtil.BuildRedirectUri(true);
             var clientId = BaseRepository.Instance.GetClientId();
-            // The built URL is not stored or opened in this method.
-            AuthUtil.BuildAuthUrl(whitelabelAuthorizeUrl, codeChallenge, redirectUrl, clientId, lang, signup);
+            // The sign-in page is opened; it sends the code back through OnAuhCode.
+            Application.OpenURL(AuthUtil.BuildAuthUrl(whitelabelAuthorizeUrl, codeChallenge, redirectUrl, clientId, lang, signup));
         }
 
         /// <summary>
@@ -85,11 +85,12 @@ namespace LormeVio
             
             ProgressBar.Show(isSignup ? Strings.Get(Strings.SigningUp, currentLang) : Strings.Get(Strings.LoggingIn, currentLang));
             
-            // Built without the flag StartAuth passes, so both calls must yield the same URI or
-            // the token exchange can be refused.
-            redirectUrl = AuthUtil.BuildRedirectUri();
+            // Built with the flag StartAuth passes, so both calls yield the same URI; otherwise the
+            // token exchange can be refused.
+            redirectUrl = AuthUtil.BuildRedirectUri(true);
             
-            var codeVerifier = "";
+            // The verifier StartAuth kept, whose challenge the code was issued for.
+            var codeVerifier = Pkce.Instance.GetCodeVerifier(true);
             yield return BaseRepository.Instance.LoadToken(code, redirectUrl, codeVerifier,(result) => tokenResult = result);
             if (tokenResult is Result<Token>.SuccessResult == false)
             {

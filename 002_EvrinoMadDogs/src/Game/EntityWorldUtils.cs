@@ -5,6 +5,7 @@ using Evrino.MadDogs.Game.Components;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.GameParameters;
+using Evrino.MadDogs.Utils;
 
 namespace Evrino.MadDogs.Game
 {
@@ -43,6 +44,9 @@ namespace Evrino.MadDogs.Game
             public const string BATTLE_PASS = "BATTLEPASS";
             public const string PREMIUM_CAR = "PREMIUM_CAR";
             public const string GAME_EVENT = "GAME_EVENT";
+            public const string LOCATION = "LOCATION";
+            public const string SINGLE_MISSION = "SINGLEMISSION";
+            public const string RAID_MISSION = "RAIDMISSION";
         }
 
         /// <summary>
@@ -449,6 +453,47 @@ namespace Evrino.MadDogs.Game
             return result;
         }
 
+        /// <summary>
+        /// A strategy mission (group LOCATION) for the template; an enabled one is available to start.
+        /// </summary>
+        public static Entity CreateMission(this EntityWorld world, MissionTemplate missionTemplate, bool isEnabled)
+        {
+            if (world == null) throw new ArgumentNullException(nameof(world));
+            if (missionTemplate == null) throw new ArgumentNullException(nameof(missionTemplate));
+
+            var result = world.CreateEntity(Groups.LOCATION);
+            result.AddComponent(new Components.Strategy.MissionComponent()
+            {
+                TemplateId = missionTemplate.Id,
+                PlaycardItemIds = new List<int>(),
+                ItemIds = new OrderedSet<int>()
+            });
+            if (isEnabled) result.AddComponent(new EnabledComponent());
+            result.Refresh();
+
+            return result;
+        }
+
+        /// <summary>
+        /// The raid slot of one tier (group RAIDMISSION), with no template yet. Its timer holds the
+        /// expiration; it starts at the end of time and only moves earlier.
+        /// </summary>
+        public static Entity CreateRaidMission(this EntityWorld world, GameParameters.RaidMissionTier tier)
+        {
+            if (world == null) throw new ArgumentNullException(nameof(world));
+
+            var result = world.CreateEntity(Groups.RAID_MISSION);
+            result.AddComponent(new RaidMissionComponent()
+            {
+                Tier = tier,
+                RequiredPlaycardsTemplateIds = new List<string>()
+            });
+            result.AddComponent(new TimerComponent() { Ticks = long.MaxValue });
+            result.Refresh();
+
+            return result;
+        }
+
         public static Entity CreateMission(this EntityWorld world, Map map, TeamId roundEndingTeam, int worldLevel)
         {
             if (world == null) throw new ArgumentNullException(nameof(world));
@@ -493,7 +538,7 @@ namespace Evrino.MadDogs.Game
             });
             // A new mission starts at turn 0 and round 0, with an empty playcard turn order that
             // is filled in later.
-            result.AddComponent(new MissionComponent()
+            result.AddComponent(new Components.Tactical.MissionComponent()
             {
                 MapId = map.Id,
                 PlaycardsTurnOrder = new List<int>(),
@@ -507,7 +552,7 @@ namespace Evrino.MadDogs.Game
             return result;
         }
 
-        public static Entity CreatePlaycard(this EntityWorld world, PlaycardComponent playcardComponent, Point position, TeamId team, int maxHp, int hp, float evasion, float speed, int actionPoints, OrderedSet<Ability> abilities)
+        public static Entity CreatePlaycard(this EntityWorld world, Components.Tactical.PlaycardComponent playcardComponent, Point position, TeamId team, int maxHp, int hp, float evasion, float speed, int actionPoints, OrderedSet<Ability> abilities)
         {
             if (world == null) throw new ArgumentNullException(nameof(world));
             if (playcardComponent == null) throw new ArgumentNullException(nameof(playcardComponent));
@@ -597,7 +642,7 @@ namespace Evrino.MadDogs.Game
             return result;
         }
 
-        public static Entity CreatePremiumCar(this EntityWorld world, PremiumCarComponent premiumCarComponent, Point position, TeamId team, OrderedSet<Ability> abilities)
+        public static Entity CreatePremiumCar(this EntityWorld world, Components.Tactical.PremiumCarComponent premiumCarComponent, Point position, TeamId team, OrderedSet<Ability> abilities)
         {
             if (world == null) throw new ArgumentNullException(nameof(world));
             if (premiumCarComponent == null) throw new ArgumentNullException(nameof(premiumCarComponent));

@@ -177,11 +177,8 @@ namespace Evrino.MadDogs.Game
 			{
 				throw new ArgumentException("Can't choose from empty list.", "list");
 			}
-			if (list.Count == 1)
-			{
-				return list.First();
-			}
-			T val = list.ElementAt(Next(0, list.Count));
+			// A single element is taken without drawing, and removed like any other.
+			T val = (list.Count != 1) ? list.ElementAt(Next(0, list.Count)) : list.First();
 			// For a collection with duplicates this removes the first equal element, which may not
 			// be the one drawn.
 			list.Remove(val);

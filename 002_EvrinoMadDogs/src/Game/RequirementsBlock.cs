@@ -38,7 +38,7 @@ namespace Evrino.MadDogs.Game
                 this.requirements.Add(new Requirement(trueCheck, Requirement.EmptyArguments, trueCheck, OnCheckFailure.Continue));
         }
 
-        public void Add
+        public RequirementsBlock Add
             ( Func<IServiceProvider, bool?> checkFn
             , OnCheckFailure failureBehavior = OnCheckFailure.Continue)
         {
@@ -49,8 +49,9 @@ namespace Evrino.MadDogs.Game
                 throw new InvalidOperationException("This requirement block is read-only and can't be modified.");
 
             this.requirements.Add(new Requirement(checkFn, Requirement.EmptyArguments, checkFn, failureBehavior));
+            return this;
         }
-        public void Add<Arg1T>
+        public RequirementsBlock Add<Arg1T>
             ( Func<IServiceProvider, Arg1T, bool?> checkFn
             , Arg1T arg1
             , OnCheckFailure failureBehavior = OnCheckFailure.Continue)
@@ -65,8 +66,9 @@ namespace Evrino.MadDogs.Game
             // (IServiceProvider) -> bool? signature; the arguments array is kept only for failure
             // reports.
             this.requirements.Add(new Requirement(checkFn, new object[] { arg1 }, sp => checkFn(sp, arg1), failureBehavior));
+            return this;
         }
-        public void Add<Arg1T, Arg2T>
+        public RequirementsBlock Add<Arg1T, Arg2T>
             ( Func<IServiceProvider, Arg1T, Arg2T, bool?> checkFn
             , Arg1T arg1, Arg2T arg2
             , OnCheckFailure failureBehavior = OnCheckFailure.Continue)
@@ -78,8 +80,9 @@ namespace Evrino.MadDogs.Game
                 throw new InvalidOperationException("This requirement block is read-only and can't be modified.");
 
             this.requirements.Add(new Requirement(checkFn, new object[] { arg1, arg2 }, sp => checkFn(sp, arg1, arg2), failureBehavior));
+            return this;
         }
-        public void Add<Arg1T, Arg2T, Arg3T>
+        public RequirementsBlock Add<Arg1T, Arg2T, Arg3T>
             ( Func<IServiceProvider, Arg1T, Arg2T, Arg3T, bool?> checkFn
             , Arg1T arg1, Arg2T arg2, Arg3T arg3
             , OnCheckFailure failureBehavior = OnCheckFailure.Continue)
@@ -91,6 +94,7 @@ namespace Evrino.MadDogs.Game
                 throw new InvalidOperationException("This requirement block is read-only and can't be modified.");
 
             this.requirements.Add(new Requirement(checkFn, new object[] { arg1, arg2, arg3 }, sp => checkFn(sp, arg1, arg2, arg3), failureBehavior));
+            return this;
         }
 
         /// <summary>

@@ -2,9 +2,6 @@ using System.CodeDom.Compiler;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Evrino.MadDogs.Data;
-using Evrino.MadDogs.Data.Serializaition.Json;
-using Evrino.MadDogs.Data.Serialization.GameDevWare;
 using Evrino.MadDogs.Game.Helpers.Tactical;
 using SyntaxTreeNode = GameDevWare.Dynamic.Expressions.SyntaxTreeNode;
 

@@ -1,3 +1,5 @@
+using System.Linq.Expressions;
+
 namespace Evrino.MadDogs.GameParameters
 {
     [System.CodeDom.Compiler.GeneratedCode("devenv.exe", "0.0.0.0")]

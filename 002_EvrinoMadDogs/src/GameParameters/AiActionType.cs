@@ -1,10 +1,6 @@
 #region Generated Code
 #pragma warning disable
 using System.CodeDom.Compiler;
-using GameData;
-using GameData.Meta;
-using GameData.Expressions;
-using GameData.ComponentModel;
 namespace Evrino.MadDogs.GameParameters
 {
 	[GeneratedCode("Charon", "custom")]
@@ -14,6 +10,7 @@ namespace Evrino.MadDogs.GameParameters
 		Movement = 1,
 		Attack = 2,
 		AbilityUse = 3,
+		Support = 4,
 	}
 }
 #pragma warning restore

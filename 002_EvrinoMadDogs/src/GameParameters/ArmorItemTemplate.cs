@@ -6,7 +6,7 @@ namespace Evrino.MadDogs.GameParameters
 
     [GeneratedCode("devenv.exe", "0.0.0.0")]
     public sealed class ArmorItemTemplate
-        : GameData.Document,
+        : Document,
             IEquatable<ArmorItemTemplate>,
             IComparable,
             IComparable<ArmorItemTemplate>
@@ -17,7 +17,7 @@ namespace Evrino.MadDogs.GameParameters
 
         private readonly ItemTemplate _item;
 
-        private readonly GameData.ReadOnlyList<ItemBonusTemplate> _bonuses;
+        private readonly ReadOnlyList<ItemBonusTemplate> _bonuses;
 
         public string Id
         {
@@ -35,7 +35,7 @@ namespace Evrino.MadDogs.GameParameters
             }
         }
 
-        public GameData.ReadOnlyList<ItemBonusTemplate> Bonuses
+        public ReadOnlyList<ItemBonusTemplate> Bonuses
         {
             get
             {
@@ -43,7 +43,7 @@ namespace Evrino.MadDogs.GameParameters
             }
         }
 
-        public ArmorItemTemplate(string id, ItemTemplate item, GameData.ReadOnlyList<ItemBonusTemplate> bonuses)
+        public ArmorItemTemplate(string id, ItemTemplate item, ReadOnlyList<ItemBonusTemplate> bonuses)
         {
             this._id = id;
             this._item = item;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.CodeDom.Compiler;
 using System.Text;
-using Evrino.MadDogs.GameParameters.Formulas;
 
 namespace Evrino.MadDogs.GameParameters
 {

@@ -103,10 +103,10 @@ public sealed class PlaycardSkinEffectPrefab : Document, IEquatable<PlaycardSkin
 	private int ComputeHashCode()
 	{
 		return this.GetType().Name.GetHashCode()
-			+ this.GetHashCodeFor(this._id)
-			+ this.GetHashCodeFor(this._name)
-			+ this.GetHashCodeFor(this._bigPath)
-			+ this.GetHashCodeFor(this._mediumPath)
+			+ GetHashCodeFor(this._id)
+			+ GetHashCodeFor(this._name)
+			+ GetHashCodeFor(this._bigPath)
+			+ GetHashCodeFor(this._mediumPath)
 			;
 	}
 	public override string ToString()
@@ -128,7 +128,7 @@ public sealed class UserGroup : Document, IEquatable<UserGroup>, IComparable, IC
 	public int Id { get { return this._id; } }
 	public string Name { get { return this._name; } }
 	public UserGroupEntryConditionExpression EntryCondition { get { return this._entryCondition; } }
-	public ReadOnlyList<UserMarker> Markers { get { return this.DereferenceCollection(this._markers, ref this._markers_Dereferenced); } }
+	public ReadOnlyList<UserMarker> Markers { get { return DereferenceCollection(this._markers, ref this._markers_Dereferenced); } }
 
 	private readonly int _id;
 	private readonly string _name;
@@ -222,10 +222,10 @@ public sealed class UserGroup : Document, IEquatable<UserGroup>, IComparable, IC
 	private int ComputeHashCode()
 	{
 		return this.GetType().Name.GetHashCode()
-			+ this.GetHashCodeFor(this._id)
-			+ this.GetHashCodeFor(this._name)
-			+ this.GetHashCodeFor(this._entryCondition)
-			+ this.GetHashCodeFor(this._markers)
+			+ GetHashCodeFor(this._id)
+			+ GetHashCodeFor(this._name)
+			+ GetHashCodeFor(this._entryCondition)
+			+ GetHashCodeFor(this._markers)
 			;
 	}
 	public override string ToString()
@@ -326,8 +326,8 @@ public sealed class UserMarker : Document, IEquatable<UserMarker>, IComparable, 
 	private int ComputeHashCode()
 	{
 		return this.GetType().Name.GetHashCode()
-			+ this.GetHashCodeFor(this._id)
-			+ this.GetHashCodeFor(this._ticker)
+			+ GetHashCodeFor(this._id)
+			+ GetHashCodeFor(this._ticker)
 			;
 	}
 	public override string ToString()
@@ -350,7 +350,7 @@ public sealed class TutorialGDSteps : Document, IEquatable<TutorialGDSteps>, ICo
 	public ReadOnlyList<TutorialGDStepSecondary> SubSteps { get { return this._subSteps; } }
 	public TutorialGDStepsTargetUi TargetUi { get { return this._targetUi; } }
 	public TutorialBattleInfo TutorialBattleInfo { get { return this._tutorialBattleInfo != null ? this._tutorialBattleInfo.Value : null; } }
-	public ReadOnlyList<TutorialStepRestriction> Restrictions { get { return this.DereferenceCollection(this._restrictions, ref this._restrictions_Dereferenced); } }
+	public ReadOnlyList<TutorialStepRestriction> Restrictions { get { return DereferenceCollection(this._restrictions, ref this._restrictions_Dereferenced); } }
 
 	private readonly string _id;
 	private readonly DocumentReference<TutorialGDSteps> _unlockByTutorialStep;
@@ -459,13 +459,13 @@ public sealed class TutorialGDSteps : Document, IEquatable<TutorialGDSteps>, ICo
 	private int ComputeHashCode()
 	{
 		return this.GetType().Name.GetHashCode()
-			+ this.GetHashCodeFor(this._id)
-			+ this.GetHashCodeFor(this._unlockByTutorialStep)
-			+ this.GetHashCodeFor(this._isMandatory)
-			+ this.GetHashCodeFor(this._subSteps)
-			+ this.GetHashCodeFor(this._targetUi)
-			+ this.GetHashCodeFor(this._tutorialBattleInfo)
-			+ this.GetHashCodeFor(this._restrictions)
+			+ GetHashCodeFor(this._id)
+			+ GetHashCodeFor(this._unlockByTutorialStep)
+			+ GetHashCodeFor(this._isMandatory)
+			+ GetHashCodeFor(this._subSteps)
+			+ GetHashCodeFor(this._targetUi)
+			+ GetHashCodeFor(this._tutorialBattleInfo)
+			+ GetHashCodeFor(this._restrictions)
 			;
 	}
 	public override string ToString()
@@ -577,10 +577,10 @@ public sealed class UiBattleSettings : Document, IEquatable<UiBattleSettings>, I
 	private int ComputeHashCode()
 	{
 		return this.GetType().Name.GetHashCode()
-			+ this.GetHashCodeFor(this._id)
-			+ this.GetHashCodeFor(this._autoSelectAvailableAction)
-			+ this.GetHashCodeFor(this._autoSelectTargetForAction)
-			+ this.GetHashCodeFor(this._autoSelectNextPlaycardIfCurrentIsUnAvailable)
+			+ GetHashCodeFor(this._id)
+			+ GetHashCodeFor(this._autoSelectAvailableAction)
+			+ GetHashCodeFor(this._autoSelectTargetForAction)
+			+ GetHashCodeFor(this._autoSelectNextPlaycardIfCurrentIsUnAvailable)
 			;
 	}
 	public override string ToString()

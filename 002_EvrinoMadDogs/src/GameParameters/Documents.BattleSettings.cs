@@ -37,6 +37,8 @@ public sealed class BattleSettings : Document, IEquatable<BattleSettings>, IComp
 	private readonly BattleSettingsPlaycardExperienceFormulaExpression _playcardExperienceFormula;
 	private readonly float _thresholdRatioHpForPvp;
 	private readonly TimeSpan _oneHpRecoveryTimer;
+	private readonly DocumentReference<WeaponTemplate> _defaultMeleeWeapon;
+	private readonly ItemWithQuantity _advertisingRewardForMission;
 	
 	#region Properties
 	
@@ -180,11 +182,19 @@ public sealed class BattleSettings : Document, IEquatable<BattleSettings>, IComp
 			return this._oneHpRecoveryTimer;
 		}
 	}
+	/// <summary>
+	/// The melee weapon of a unit that has none of its own.
+	/// </summary>
+	public WeaponTemplate DefaultMeleeWeapon { get { return this._defaultMeleeWeapon != null ? this._defaultMeleeWeapon.Value : null; } }
+	/// <summary>
+	/// The reward for watching an advertisement after a mission.
+	/// </summary>
+	public ItemWithQuantity AdvertisingRewardForMission { get { return this._advertisingRewardForMission; } }
 	#endregion
 	
 	#region Constructors
 	
-	public BattleSettings(int id, ReadOnlyList<DocumentReference<AbilityTemplate> > commonAbilities, ReadOnlyList<DocumentReference<AbilityTemplate> > attackAbilities, ReadOnlyList<DocumentReference<AbilityTemplate> > ovewatchAbilities, ReadOnlyList<DocumentReference<AbilityTemplate> > lastWordAbilities, TimeSpan turnTime, int skippedTurnsBeforeReducedTimer, TimeSpan disconnectedTurnTime, int skippedTurnsBeforeSurrender, float firstTurnSpeedMultiplier, float criticalStrikeDamageMultiplier, Dictionary<string, object> scoreFormula, Dictionary<string, object> scoreLossFormulaPvP, Dictionary<string, object> scoreGainFormulaPvP, ReadOnlyList<ItemWithQuantity> multiplayerMatchRewards, Dictionary<string, object> multiplayerMoneyRewardFormula, ItemWithQuantity multiplayerMatchBonusReward, Dictionary<string, object> playcardExperienceFormula, float thresholdRatioHpForPvp, TimeSpan oneHpRecoveryTimer)
+	public BattleSettings(int id, ReadOnlyList<DocumentReference<AbilityTemplate> > commonAbilities, ReadOnlyList<DocumentReference<AbilityTemplate> > attackAbilities, ReadOnlyList<DocumentReference<AbilityTemplate> > ovewatchAbilities, ReadOnlyList<DocumentReference<AbilityTemplate> > lastWordAbilities, TimeSpan turnTime, int skippedTurnsBeforeReducedTimer, TimeSpan disconnectedTurnTime, int skippedTurnsBeforeSurrender, float firstTurnSpeedMultiplier, float criticalStrikeDamageMultiplier, Dictionary<string, object> scoreFormula, Dictionary<string, object> scoreLossFormulaPvP, Dictionary<string, object> scoreGainFormulaPvP, ReadOnlyList<ItemWithQuantity> multiplayerMatchRewards, Dictionary<string, object> multiplayerMoneyRewardFormula, ItemWithQuantity multiplayerMatchBonusReward, Dictionary<string, object> playcardExperienceFormula, float thresholdRatioHpForPvp, TimeSpan oneHpRecoveryTimer, DocumentReference<WeaponTemplate> defaultMeleeWeapon, ItemWithQuantity advertisingRewardForMission)
 	{
 		this._id = id;
 		this._commonAbilities = commonAbilities;
@@ -211,6 +221,8 @@ public sealed class BattleSettings : Document, IEquatable<BattleSettings>, IComp
 		this._playcardExperienceFormula = CreateFormula(playcardExperienceFormula, n => new BattleSettingsPlaycardExperienceFormulaExpression(n), nameof(BattleSettings), nameof(PlaycardExperienceFormula), this._id);
 		this._thresholdRatioHpForPvp = thresholdRatioHpForPvp;
 		this._oneHpRecoveryTimer = oneHpRecoveryTimer;
+		this._defaultMeleeWeapon = defaultMeleeWeapon;
+		this._advertisingRewardForMission = advertisingRewardForMission;
 		this.hashCode = ComputeHashCode();
 	}
 	
@@ -224,6 +236,7 @@ public sealed class BattleSettings : Document, IEquatable<BattleSettings>, IComp
 		if (languageId == null) throw new ArgumentNullException(nameof(languageId));
 		this.SetLanguage(languageId);
 		
+		if (this._defaultMeleeWeapon != null) this._defaultMeleeWeapon.Resolve(gameData.FindDocument);
 		foreach(var commonAbility in this._commonAbilities)
 		{
 			commonAbility.Resolve(gameData.FindDocument);
@@ -281,6 +294,10 @@ public sealed class BattleSettings : Document, IEquatable<BattleSettings>, IComp
 		if (this._multiplayerMatchBonusReward != null)
 		{
 			this._multiplayerMatchBonusReward.Apply(visitor);
+		}
+		if (this._advertisingRewardForMission != null)
+		{
+			this._advertisingRewardForMission.Apply(visitor);
 		}
 	}
 	

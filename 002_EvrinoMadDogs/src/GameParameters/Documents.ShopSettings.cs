@@ -23,6 +23,13 @@ public sealed class ShopSettings : Document, IEquatable<ShopSettings>, IComparab
 	private ReadOnlyList<PaymentType> _paymentOrder_Dereferenced;
 	private readonly string _segpayTestPackage;
 	private readonly string _segpayRealPackage;
+	private readonly ItemWithQuantity _playcardShopRefreshCost;
+	private readonly ItemWithQuantity _weaponShopRefreshCost;
+	private readonly ItemWithQuantity _carShopRefreshCost;
+	private readonly ItemWithQuantity _talentShopRefreshCost;
+	private readonly int _freeUtilityItemQuantity;
+	private readonly TimeSpan _freeUtilityItemUpdatePeriod;
+	private readonly ShopSettingsItemSellingFormulaExpression _itemSellingFormula;
 	
 	#region Properties
 	
@@ -89,11 +96,21 @@ public sealed class ShopSettings : Document, IEquatable<ShopSettings>, IComparab
 			return this._segpayRealPackage;
 		}
 	}
+	public ItemWithQuantity PlaycardShopRefreshCost { get { return this._playcardShopRefreshCost; } }
+	public ItemWithQuantity WeaponShopRefreshCost { get { return this._weaponShopRefreshCost; } }
+	public ItemWithQuantity CarShopRefreshCost { get { return this._carShopRefreshCost; } }
+	public ItemWithQuantity TalentShopRefreshCost { get { return this._talentShopRefreshCost; } }
+	public int FreeUtilityItemQuantity { get { return this._freeUtilityItemQuantity; } }
+	public TimeSpan FreeUtilityItemUpdatePeriod { get { return this._freeUtilityItemUpdatePeriod; } }
+	/// <summary>
+	/// The selling price of a count of a shop lot's item (shopLot, count → price).
+	/// </summary>
+	public ShopSettingsItemSellingFormulaExpression ItemSellingFormula { get { return this._itemSellingFormula; } }
 	#endregion
 	
 	#region Constructors
 	
-	public ShopSettings(int id, TimeSpan timeUpdateCyclicalRewards, Dictionary<string, object> playcardDuplicateDropChanceFormula, string commonRarityUiColor, string unCommonRarityUiColor, string rareRarityUiColor, ReadOnlyList<DocumentReference<PaymentType> > paymentOrder, string segpayTestPackage, string segpayRealPackage)
+	public ShopSettings(int id, TimeSpan timeUpdateCyclicalRewards, Dictionary<string, object> playcardDuplicateDropChanceFormula, string commonRarityUiColor, string unCommonRarityUiColor, string rareRarityUiColor, ReadOnlyList<DocumentReference<PaymentType> > paymentOrder, string segpayTestPackage, string segpayRealPackage, ItemWithQuantity playcardShopRefreshCost, ItemWithQuantity weaponShopRefreshCost, ItemWithQuantity carShopRefreshCost, ItemWithQuantity talentShopRefreshCost, int freeUtilityItemQuantity, TimeSpan freeUtilityItemUpdatePeriod, Dictionary<string, object> itemSellingFormula)
 	{
 		this._id = id;
 		this._timeUpdateCyclicalRewards = timeUpdateCyclicalRewards;
@@ -105,6 +122,13 @@ public sealed class ShopSettings : Document, IEquatable<ShopSettings>, IComparab
 		EmptyIfNull(ref this._paymentOrder);
 		this._segpayTestPackage = segpayTestPackage;
 		this._segpayRealPackage = segpayRealPackage;
+		this._playcardShopRefreshCost = playcardShopRefreshCost;
+		this._weaponShopRefreshCost = weaponShopRefreshCost;
+		this._carShopRefreshCost = carShopRefreshCost;
+		this._talentShopRefreshCost = talentShopRefreshCost;
+		this._freeUtilityItemQuantity = freeUtilityItemQuantity;
+		this._freeUtilityItemUpdatePeriod = freeUtilityItemUpdatePeriod;
+		this._itemSellingFormula = CreateFormula(itemSellingFormula, n => new ShopSettingsItemSellingFormulaExpression(n, this), nameof(ShopSettings), nameof(ItemSellingFormula), this._id);
 		this.hashCode = ComputeHashCode();
 	}
 	
@@ -138,6 +162,10 @@ public sealed class ShopSettings : Document, IEquatable<ShopSettings>, IComparab
 		if (visitor == null) throw new ArgumentNullException("visitor");
 		
 		visitor.Visit(this);
+		if (this._playcardShopRefreshCost != null) this._playcardShopRefreshCost.Apply(visitor);
+		if (this._weaponShopRefreshCost != null) this._weaponShopRefreshCost.Apply(visitor);
+		if (this._carShopRefreshCost != null) this._carShopRefreshCost.Apply(visitor);
+		if (this._talentShopRefreshCost != null) this._talentShopRefreshCost.Apply(visitor);
 	}
 	
 	public bool Equals(ShopSettings other)

@@ -46,7 +46,7 @@ namespace Evrino.MadDogs.GameParameters
 			this.hashCode = this.ComputeHashCode();
 		}
 
-		protected internal override void Init(MadDogs.GameData gameData, System.String languageId)
+		protected internal override void Init(GameData gameData, System.String languageId)
 		{
 			if (gameData == null) throw new System.ArgumentNullException("gameData");
 			if (languageId == null) throw new System.ArgumentNullException("languageId");
@@ -65,7 +65,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		}
 
-		protected internal override void Apply(global::Evrino.MadDogs.GameData.Visitor visitor)
+		protected internal override void Apply(GameData.Visitor visitor)
 		{
 			if (visitor == null) throw new System.ArgumentNullException("visitor");
 			visitor.Visit(this);

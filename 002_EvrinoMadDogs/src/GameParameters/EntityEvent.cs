@@ -5,6 +5,7 @@ namespace Evrino.MadDogs.GameParameters {
     [System.FlagsAttribute()]
     public enum EntityEvent : uint {
         None = 0,
+        Undefined = 0,
         Kill = 1,
         Move = 2,
         BeforeAttack = 8,

@@ -1,19 +1,21 @@
+global using EntityInfo = Evrino.MadDogs.Game.Helpers.Tactical.BattleEntity;
+
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components;
 using Evrino.MadDogs.Game.Components.Tactical;
-using Evrino.MadDogs.Game.Helpers.Tactical;
+using Evrino.MadDogs.GameParameters;
 using Evrino.MadDogs.Utils;
 
-namespace Evrino.MadDogs.GameParameters
+namespace Evrino.MadDogs.Game.Helpers.Tactical
 {
     /// <summary>
     /// Wrapper for entity with accessors to components.
     /// Created for convenience, to easily find game-related information about entity.
     /// </summary>
-    public class EntityInfo : IEquatable<EntityInfo>
+    public class BattleEntity : IEquatable<BattleEntity>
     {
         /// <summary>
         /// Per-component cache. A null field means the component has not been fetched yet or the
@@ -37,6 +39,7 @@ namespace Evrino.MadDogs.GameParameters
         private OverwatchComponent overwatch;
         private DominationComponent domination;
         private CountdownComponent countdown;
+        private PremiumCarComponent car;
         private Identity identity;
 
         public Entity Entity { get; }
@@ -45,8 +48,8 @@ namespace Evrino.MadDogs.GameParameters
         /// Playcard takes priority over Stuff. Reading Id or TemplateId on an entity with neither
         /// component throws.
         /// </summary>
-        public int Id => Playcard?.Id ?? Stuff?.Id ?? throw new InvalidOperationException("Entity doesn't has 'Playcard.Id' or 'Stuff.Id'.");
-        public string TemplateId => Playcard?.TemplateId ?? Stuff?.TemplateId ?? throw new InvalidOperationException("Entity doesn't has 'Playcard.TemplateId' or 'Stuff.TemplateId'.");
+        public int Id => Playcard?.Id ?? Stuff?.Id ?? Car?.Id ?? throw new InvalidOperationException("Entity doesn't has 'Playcard.Id', 'Stuff.Id' or 'Car.Id'.");
+        public string TemplateId => Playcard?.TemplateId ?? Stuff?.TemplateId ?? Car?.TemplateId ?? throw new InvalidOperationException("Entity doesn't has 'Playcard.TemplateId', 'Stuff.TemplateId' or 'Car.TemplateId'.");
 
         /// <summary>
         /// Each accessor fetches its component on first use and keeps it until Refresh. Call
@@ -78,6 +81,7 @@ namespace Evrino.MadDogs.GameParameters
         public OverwatchComponent Overwatch { get { if (this.overwatch == null) this.overwatch = Entity.GetComponent<OverwatchComponent>(); return overwatch; } }
         public DominationComponent Domination { get { if (this.domination == null) this.domination = Entity.GetComponent<DominationComponent>(); return domination; } }
         public CountdownComponent Countdown { get { if (this.countdown == null) this.countdown = Entity.GetComponent<CountdownComponent>(); return countdown; } }
+        public PremiumCarComponent Car { get { if (this.car == null) this.car = Entity.GetComponent<PremiumCarComponent>(); return car; } }
         public Identity Identity { get { if (identity == null) identity = new Identity(Entity); return identity; } }
 
         /// <summary>
@@ -87,6 +91,7 @@ namespace Evrino.MadDogs.GameParameters
         public bool IsDead => Entity.IsDead();
 
         public bool IsStuff => this.Stuff != null;
+        public bool IsCar => this.Car != null;
         public bool IsPlaycardOrNpc => IsPlaycard || IsNpc;
         public bool IsPlaycard => this.Playcard != null;
         /// <summary>
@@ -123,18 +128,19 @@ namespace Evrino.MadDogs.GameParameters
         /// Presence of EnabledComponent is checked on every call and not cached.
         /// </summary>
         public bool HasTurn => Entity.HasComponent<EnabledComponent>();
+        public bool HasMovedInThisTurn => Movement?.MadeMoveInThisTurn ?? false;
 
         public EffectStatus StatusEffects => Effects?.Status ?? EffectStatus.None;
 
 
-        public EntityInfo(Entity entity)
+        public BattleEntity(Entity entity)
         {
             if (entity == null)
                 throw new ArgumentNullException("entity");
             this.Entity = entity;
         }
 
-        public bool IsHostileTowards(EntityInfo target)
+        public bool IsHostileTowards(BattleEntity target)
         {
             // Hostility means the team ids differ. A null target or a target without a team
             // compares as default(TeamId). This entity without a team compares as TeamId.Neutral.
@@ -252,12 +258,39 @@ namespace Evrino.MadDogs.GameParameters
         }
 
         /// <summary>
+        /// Weapon damage scaled by the weapon's damage modifier; like GetWeaponDamage, a ranged
+        /// weapon wins over a melee one.
+        /// </summary>
+        public float GetFullWeaponDamage()
+        {
+            WeaponComponent weapon = (WeaponComponent)RangedWeapon ?? MeleeWeapon;
+            if (weapon == null)
+                return 0f;
+            return weapon.Damage * weapon.DamageModifier;
+        }
+
+        /// <summary>
+        /// Action points belong to the team, not to the unit: returns the ActivityComponent of the
+        /// entity's team, or null when the entity has no team or the team is absent.
+        /// </summary>
+        public static ActivityComponent FindTeamActivity(BattleEntity battleEntity, IServiceProvider serviceProvider)
+        {
+            if (battleEntity == null) throw new ArgumentNullException("battleEntity");
+            if (serviceProvider == null) throw new ArgumentNullException("serviceProvider");
+
+            if (battleEntity.Team == null)
+                return null;
+            var teamEntity = serviceProvider.Resolve<TeamsHelper>().Find(battleEntity.Team.Id);
+            return teamEntity?.GetComponent<ActivityComponent>();
+        }
+
+        /// <summary>
         /// Equality and hash code both follow the wrapped Entity, so two wrappers around the same
         /// entity are equal and fall into the same hash bucket.
         /// </summary>
-        public override bool Equals(object obj) => Equals(obj as EntityInfo);
+        public override bool Equals(object obj) => Equals(obj as BattleEntity);
         public override int GetHashCode() => Entity.GetHashCode();
-        public bool Equals(EntityInfo other)
+        public bool Equals(BattleEntity other)
         {
             if (ReferenceEquals(this, other))
                 return true;
@@ -269,21 +302,21 @@ namespace Evrino.MadDogs.GameParameters
         /// <summary>
         /// object.Equals handles null on either side before calling the instance Equals.
         /// </summary>
-        public static bool operator ==(EntityInfo x, EntityInfo y) => Equals(x, y);
-        public static bool operator !=(EntityInfo x, EntityInfo y) => !Equals(x, y);
+        public static bool operator ==(BattleEntity x, BattleEntity y) => Equals(x, y);
+        public static bool operator !=(BattleEntity x, BattleEntity y) => !Equals(x, y);
 
-        public static EntityInfo Create(Entity entity)
+        public static BattleEntity Create(Entity entity)
         {
             if (entity == null)
                 throw new ArgumentNullException("entity");
-            return new EntityInfo(entity);
+            return new BattleEntity(entity);
         }
 
         /// <summary>
         /// Throws when serviceProvider is null. Returns null when identity is null or no entity is
         /// found.
         /// </summary>
-        public static EntityInfo Find(Identity identity, IServiceProvider serviceProvider)
+        public static BattleEntity Find(Identity identity, IServiceProvider serviceProvider)
         {
             if (serviceProvider == null)
                 throw new ArgumentNullException("serviceProvider");
@@ -301,7 +334,7 @@ namespace Evrino.MadDogs.GameParameters
                 var _id = int.Parse(id.Id);
                 var entity = helper.Find(_id);
                 if (entity != null)
-                    return new EntityInfo(entity);
+                    return entity;
             }
 
             id = identity.FirstOrDefault(IdentityType.Stuff);
@@ -311,7 +344,7 @@ namespace Evrino.MadDogs.GameParameters
                 var _id = int.Parse(id.Id);
                 var entity = helper.Find(_id);
                 if (entity != null)
-                    return new EntityInfo(entity);
+                    return entity;
             }
 
             return null;
@@ -321,7 +354,7 @@ namespace Evrino.MadDogs.GameParameters
         /// The same id is searched among playcards first, then stuff, so a playcard wins when both
         /// match.
         /// </summary>
-        public static EntityInfo Find(int id, IServiceProvider serviceProvider)
+        public static BattleEntity Find(int id, IServiceProvider serviceProvider)
         {
             if (serviceProvider == null)
                 throw new ArgumentNullException("serviceProvider");
@@ -329,12 +362,12 @@ namespace Evrino.MadDogs.GameParameters
             var playcards = serviceProvider.Resolve<PlaycardsHelper>();
             var playcard = playcards.Find(id);
             if (playcard != null)
-                return new EntityInfo(playcard);
+                return playcard;
 
             var stuff = serviceProvider.Resolve<StuffHelper>();
             var thing = stuff.Find(id);
             if (thing != null)
-                return new EntityInfo(thing);
+                return thing;
 
             return null;
         }
@@ -343,7 +376,7 @@ namespace Evrino.MadDogs.GameParameters
         /// Comparison chain: team, then id, then position. Entities with a team sort after those
         /// without. Both arguments must be non-null.
         /// </summary>
-        public static int OrderByTeam(EntityInfo abilityTargetInfo1, EntityInfo abilityTargetInfo2)
+        public static int OrderByTeam(BattleEntity abilityTargetInfo1, BattleEntity abilityTargetInfo2)
         {
             var x = abilityTargetInfo1.Team?.Id;
             var y = abilityTargetInfo2.Team?.Id;
@@ -358,7 +391,7 @@ namespace Evrino.MadDogs.GameParameters
             return OrderById(abilityTargetInfo1, abilityTargetInfo2);
         }
 
-        public static int OrderById(EntityInfo abilityTargetInfo1, EntityInfo abilityTargetInfo2)
+        public static int OrderById(BattleEntity abilityTargetInfo1, BattleEntity abilityTargetInfo2)
         {
             // Uses the same Playcard-then-Stuff priority as Id, but yields null instead of
             // throwing.
@@ -379,7 +412,7 @@ namespace Evrino.MadDogs.GameParameters
         /// The only comparer in the chain that tolerates null arguments. Entries with a position
         /// sort after those without, and two missing positions compare as equal.
         /// </summary>
-        public static int OrderByPosition(EntityInfo abilityTargetInfo1, EntityInfo abilityTargetInfo2)
+        public static int OrderByPosition(BattleEntity abilityTargetInfo1, BattleEntity abilityTargetInfo2)
         {
             var x = abilityTargetInfo1?.Position?.ToPoint();
             var y = abilityTargetInfo2?.Position?.ToPoint();
@@ -416,6 +449,7 @@ namespace Evrino.MadDogs.GameParameters
             this.overwatch = null;
             this.domination = null;
             this.countdown = null;
+            this.car = null;
             this.identity = null;
         }
 

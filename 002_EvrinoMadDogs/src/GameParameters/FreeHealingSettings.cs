@@ -4,7 +4,6 @@ namespace Evrino.MadDogs.GameParameters
 	using Evrino.MadDogs;
 	using Evrino.MadDogs.GameParameters;
 	using System.Text;
-	using Evrino.MadDogs.Services.GameParameters;
 	using System.Xml.Serialization;
 
 	#region FreeHealingSettings

@@ -142,6 +142,7 @@ namespace Evrino.MadDogs.GameParameters
     public enum ItemType : uint
     {
         None = 0,
+        Undefined = 0,
         Special = 1,
         Weapon = 2,
         WeaponModification = 3,
@@ -390,6 +391,7 @@ namespace Evrino.MadDogs.GameParameters
         Free,
         Advertisement,
         Payed,
+        Default,
     }
 
     /// <summary>

@@ -2,10 +2,8 @@ using System;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Xml.Serialization;
-using System.ComponentModel.DataAnnotations;
 using System.CodeDom.Compiler;
 using System.IO.Compression;
-using GameDevWare.Serialization;
 using GameDevWare.Dynamic.Expressions;
 using Expressions = GameDevWare.Dynamic.Expressions;
 

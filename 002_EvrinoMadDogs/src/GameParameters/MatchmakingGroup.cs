@@ -6,7 +6,7 @@ namespace Evrino.MadDogs.GameParameters
 
     [GeneratedCode("devenv.exe", "0.0.0.0")]
     public sealed class MatchmakingGroup
-        : GameData.Document,
+        : Document,
             IEquatable<MatchmakingGroup>,
             IComparable,
             IComparable<MatchmakingGroup>

@@ -6,7 +6,7 @@ namespace Evrino.MadDogs.GameParameters
 
     [GeneratedCode("devenv.exe", "0.0.0.0")]
     public sealed class OfferRule
-        : GameData.Document,
+        : Document,
             IEquatable<OfferRule>,
             IComparable,
             IComparable<OfferRule>

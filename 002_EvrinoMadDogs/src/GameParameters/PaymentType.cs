@@ -6,7 +6,7 @@ namespace Evrino.MadDogs.GameParameters
 
     [GeneratedCode("devenv.exe", "0.0.0.0")]
     public sealed class PaymentType
-        : GameData.Document,
+        : Document,
             IEquatable<PaymentType>,
             IComparable,
             IComparable<PaymentType>
@@ -19,7 +19,7 @@ namespace Evrino.MadDogs.GameParameters
 
         private readonly string _iconUrl;
 
-        private readonly GameData.DocumentReference<PaymentUrl> _paymentSystemURL;
+        private readonly DocumentReference<PaymentUrl> _paymentSystemURL;
 
         public string Id
         {
@@ -57,7 +57,7 @@ namespace Evrino.MadDogs.GameParameters
             }
         }
 
-        public PaymentType(string id, LocalizedString uiName, string iconUrl, GameData.DocumentReference<PaymentUrl> paymentSystemURL)
+        public PaymentType(string id, LocalizedString uiName, string iconUrl, DocumentReference<PaymentUrl> paymentSystemURL)
         {
             this._id = id;
             this._uiName = uiName;

@@ -1,7 +1,6 @@
 namespace Evrino.MadDogs.GameParameters
 {
 	using System;
-	using Evrino.MadDogs.Core;
 	using System.Collections.Generic;
 	using System.CodeDom.Compiler;
 	using System.Diagnostics.CodeAnalysis;

@@ -5,6 +5,7 @@ namespace Evrino.MadDogs.GameParameters
 	[GeneratedCode("Charon", "custom")]
 	public enum RaidMissionTier
 	{
+		Undefined = 0,
 		Easy = 1,
 		Normal = 2,
 		Hard = 3

@@ -7,7 +7,7 @@ using System.CodeDom.Compiler;
 namespace Evrino.MadDogs.GameParameters
 {
 	[GeneratedCode("devenv.exe", "0.0.0.0")]
-	public class ReadOnlyList<T> : IList<T>
+	public class ReadOnlyList<T> : IList<T>, IReadOnlyList<T>
 	{
 		public static readonly ReadOnlyList<T> Empty = new ReadOnlyList<T>();
 		private static readonly List<T> EmptyList = new List<T>();

@@ -6,7 +6,7 @@ namespace Evrino.MadDogs.GameParameters
 
     [GeneratedCode("devenv.exe", "0.0.0.0")]
     public sealed class SoundEventAmbient
-        : GameData.Document,
+        : Document,
             IEquatable<SoundEventAmbient>,
             IComparable,
             IComparable<SoundEventAmbient>

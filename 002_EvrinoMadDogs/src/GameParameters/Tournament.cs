@@ -6,7 +6,6 @@ namespace Evrino.MadDogs.GameParameters
 
 	using Evrino.MadDogs;
 	using Evrino.MadDogs.GameParameters;
-	using Evrino.MadDogs.Services.GameParameters;
 
 	#region Tournament
 

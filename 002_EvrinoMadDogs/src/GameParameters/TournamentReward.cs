@@ -164,20 +164,19 @@ namespace Evrino.MadDogs.GameParameters
 		}
 	}
 
-	[global::System.CodeDom.Compiler.GeneratedCode("devenv.exe", "0.0.0.0")]
 	public partial class TournamentReward
 	{
 		/// <summary>
 		/// Lazily built cache. It is not readonly and takes no part in Equals, the hash or
 		/// ToString.
 		/// </summary>
-		private ReadOnlyDictionary<String, Int32> items;
-		public ReadOnlyDictionary<String, Int32> ItemsDictionary
+		private System.Collections.ObjectModel.ReadOnlyDictionary<String, Int32> items;
+		public System.Collections.ObjectModel.ReadOnlyDictionary<String, Int32> ItemsDictionary
 		{
 			// Built from Items on first access and reused after. Two threads making that first
 			// access together may each build one, and the last assignment wins. The cast throws
 			// InvalidCastException if ToItems returns anything but a Dictionary<String, Int32>.
-			get { return this.items ?? (this.items = new ReadOnlyDictionary<String, Int32>((Dictionary<String, Int32>)ItemWithQuantityExtensions.ToItems(this.Items))); }
+			get { return this.items ?? (this.items = new System.Collections.ObjectModel.ReadOnlyDictionary<String, Int32>((Dictionary<String, Int32>)ItemWithQuantityExtentions.ToItems(this.Items))); }
 		}
 	}
 }

@@ -2,7 +2,6 @@ using System.CodeDom.Compiler;
 using System;
 using System.Linq;
 using System.Text;
-using GameDevWare.Dynamic.Expressions.Runtime;
 
 namespace Evrino.MadDogs.GameParameters
 {

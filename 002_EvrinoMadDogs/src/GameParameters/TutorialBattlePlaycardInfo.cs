@@ -6,7 +6,7 @@ namespace Evrino.MadDogs.GameParameters
 
     [GeneratedCode("devenv.exe", "0.0.0.0")]
     public sealed class TutorialBattlePlaycardInfo
-        : GameData.Document,
+        : Document,
             IEquatable<TutorialBattlePlaycardInfo>,
             IComparable,
             IComparable<TutorialBattlePlaycardInfo>
@@ -15,10 +15,10 @@ namespace Evrino.MadDogs.GameParameters
 
         private readonly string _id;
 
-        private readonly GameData.DocumentReference<PlaycardTemplate> _playcard;
-        private readonly GameData.DocumentReference<UtilityItemTemplate> _utility;
-        private readonly GameData.DocumentReference<ArmorItemTemplate> _armor;
-        private readonly GameData.DocumentReference<AmmoItemTemplate> _ammo;
+        private readonly DocumentReference<PlaycardTemplate> _playcard;
+        private readonly DocumentReference<UtilityItemTemplate> _utility;
+        private readonly DocumentReference<ArmorItemTemplate> _armor;
+        private readonly DocumentReference<AmmoItemTemplate> _ammo;
 
         private readonly int _xpos;
         private readonly int _ypos;
@@ -88,12 +88,12 @@ namespace Evrino.MadDogs.GameParameters
         }
 
         public TutorialBattlePlaycardInfo(string id,
-            GameData.DocumentReference<PlaycardTemplate> playcard,
+            DocumentReference<PlaycardTemplate> playcard,
             int xpos,
             int ypos,
-            GameData.DocumentReference<UtilityItemTemplate> utility,
-            GameData.DocumentReference<ArmorItemTemplate> armor,
-            GameData.DocumentReference<AmmoItemTemplate> ammo)
+            DocumentReference<UtilityItemTemplate> utility,
+            DocumentReference<ArmorItemTemplate> armor,
+            DocumentReference<AmmoItemTemplate> ammo)
         {
             this._id = id;
             this._playcard = playcard;

@@ -46,18 +46,26 @@ namespace Evrino.MadDogs.GameParameters
 		/// </summary>
 		public float DamageMultiplierBonusPerLevel { get { return this._damageMultiplierBonusPerLevel; } }
 
+		private readonly int _weaponPartsForUpgrade;
+		/// <summary>
+		/// Weapon parts spent on the upgrade.
+		/// </summary>
+		public int WeaponPartsForUpgrade { get { return this._weaponPartsForUpgrade; } }
+
 		public WeaponLevelTemplate(
 			int id,
 			int tier,
 			ItemWithQuantity costOfUpgrade,
 			float upgradeChance,
-			float damageMultiplierBonusPerLevel)
+			float damageMultiplierBonusPerLevel,
+			int weaponPartsForUpgrade)
 		{
 			this._id = id;
 			this._tier = tier;
 			this._costOfUpgrade = costOfUpgrade;
 			this._upgradeChance = upgradeChance;
 			this._damageMultiplierBonusPerLevel = damageMultiplierBonusPerLevel;
+			this._weaponPartsForUpgrade = weaponPartsForUpgrade;
 			this.hashCode = this.ComputeHashCode();
 		}
 		/// <summary>

@@ -1,9 +1,6 @@
 using System.CodeDom.Compiler;
 using System;
 using System.Text;
-using Evrino.MadDogs.Data;
-using Evrino.MadDogs.Data.Serializaition.Json;
-using Evrino.MadDogs.Data.Serialization.GameDevWare;
 using Evrino.MadDogs.Game.Helpers.Tactical;
 
 namespace Evrino.MadDogs.GameParameters

@@ -2,8 +2,6 @@ namespace Evrino.MadDogs.GameParameters
 {
     using System.CodeDom.Compiler;
     using System.Collections.Generic;
-    using Evrino.MadDogs.Battles;
-    using Evrino.MadDogs.Geometry;
     
     
     /// <summary>

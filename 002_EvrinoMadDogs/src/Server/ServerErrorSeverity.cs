@@ -10,5 +10,7 @@ namespace Evrino.MadDogs.Server
 		Fatal	    = 0x00000001,
 		Serious     = 0x00000002,
 		Mean        = 0x00000003,
+		Unknown     = 0x00000004,
+		Client      = -0x00000001,
 	}
 }

@@ -137,7 +137,7 @@ namespace Evrino.MadDogs.Utils
         /// Multiply an each Dictionary<KeyT,int> value by a 'scale' and set it to Dictionary
         /// </summary>
         /// <param name="rounding">0 = Round, negative = truncate, positive = Floor</param>
-        public static void ScaleValue<KeyT>(this Dictionary<KeyT,int> dict,float scale,int rounding)
+        public static void ScaleValue<KeyT>(this Dictionary<KeyT,int> dict,float scale,int rounding = 0)
         {
             if (dict==null)
                 throw new ArgumentNullException("dict");
@@ -159,7 +159,7 @@ namespace Evrino.MadDogs.Utils
         /// Multiply an each ItemsWithCount<string,int> value by a 'scale' and set it to Dictionary
         /// </summary>
         /// <param name="rounding">0 = Round, negative = truncate, positive = Floor</param>
-        public static void ScaleValue(this ItemsWithQuantity dict,float scale,int rounding)
+        public static void ScaleValue(this ItemsWithQuantity dict,float scale,int rounding = 0)
         {
             if (dict==null)
                 throw new ArgumentNullException("dict");

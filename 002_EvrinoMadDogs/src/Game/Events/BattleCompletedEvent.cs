@@ -16,7 +16,7 @@ namespace Evrino.MadDogs.Game.Events {
     /// <summary>
     /// Equality on Reward delegates to ItemsWithQuantity.
     /// </summary>
-    public global::ItemsWithQuantity Reward { get; set; }
+    public global::Evrino.MadDogs.Game.ItemsWithQuantity Reward { get; set; }
     public int TurnNumber { get; set; }
     public int RoundNumber { get; set; }
     public int Stars { get; set; }
@@ -30,7 +30,7 @@ namespace Evrino.MadDogs.Game.Events {
     public BattleCompletedEvent () {
     }
     
-    public BattleCompletedEvent (string mapId, string battleRoomId, global::Evrino.MadDogs.GameParameters.MissionCompletionStatus completionStatus, global::ItemsWithQuantity reward, int turnNumber, int roundNumber, int stars, int lostPlaycards, int killedPlaycards, int attacksMade, int stepsMade, global::Evrino.MadDogs.GameParameters.MissionVictoryType victoryType, int utilityItemUseCount) {
+    public BattleCompletedEvent (string mapId, string battleRoomId, global::Evrino.MadDogs.GameParameters.MissionCompletionStatus completionStatus, global::Evrino.MadDogs.Game.ItemsWithQuantity reward, int turnNumber, int roundNumber, int stars, int lostPlaycards, int killedPlaycards, int attacksMade, int stepsMade, global::Evrino.MadDogs.GameParameters.MissionVictoryType victoryType, int utilityItemUseCount) {
       this.MapId = mapId;
       this.BattleRoomId = battleRoomId;
       this.CompletionStatus = completionStatus;

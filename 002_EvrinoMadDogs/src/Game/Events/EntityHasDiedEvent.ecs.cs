@@ -2,7 +2,6 @@ namespace Evrino.MadDogs.Game.Events {
     using System;
     using System.CodeDom.Compiler;
     using Evrino.MadDogs.Game;
-    using Evrino.MadDogs.Game.Components.Stats;
     using Evrino.MadDogs.Game.Components.Tactical;
     
     

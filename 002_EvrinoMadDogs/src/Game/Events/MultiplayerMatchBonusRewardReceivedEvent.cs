@@ -7,12 +7,12 @@ namespace Evrino.MadDogs.Game.Events {
     /// Equality and hash delegate to ItemsWithQuantity's own Equals and GetHashCode, so whether two
     /// events match depends on that type.
     /// </summary>
-    public global::ItemsWithQuantity Reward { get; set; }
+    public global::Evrino.MadDogs.Game.ItemsWithQuantity Reward { get; set; }
     
     public MultiplayerMatchBonusRewardReceivedEvent () {
     }
     
-    public MultiplayerMatchBonusRewardReceivedEvent (global::ItemsWithQuantity reward) {
+    public MultiplayerMatchBonusRewardReceivedEvent (global::Evrino.MadDogs.Game.ItemsWithQuantity reward) {
       this.Reward = reward;
     }
     

@@ -1,6 +1,6 @@
 using System;
 
-using Evrino.MadDogs.Game.Components.Strategy;
+using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Events
 {

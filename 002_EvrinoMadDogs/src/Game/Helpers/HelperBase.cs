@@ -45,6 +45,11 @@ namespace Evrino.MadDogs.Game.Helpers
             return ((ComponentMapper<ComponentT>)componentMapperObject).Get(entity);
         }
 
+        protected T Resolve<T>() where T : class
+        {
+            return this.serviceProvider.Resolve<T>();
+        }
+
         /// <summary>
         /// Lets a helper be passed wherever a service provider is needed, forwarding every lookup
         /// to the wrapped provider.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components.Strategy;

@@ -139,7 +139,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
             // update active event if exist
             foreach (GameEventComponent gameEvent in gameEventHelper.List())
             {
-                Event gameDataEvent = gameData.FindEvent(gameEvent.EventId);
+                GameParameters.Event gameDataEvent = gameData.FindEvent(gameEvent.EventId);
                 if (gameDataEvent == null)
                 {
                     droppedEvent.Add(gameEvent.EventId);

@@ -4,10 +4,8 @@ using System.Linq;
 using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components;
 using Evrino.MadDogs.Game.Components.Strategy;
-using Evrino.MadDogs.Game.Components.Views;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.GameParameters;
-using Evrino.MadDogs.Math;
 using Evrino.MadDogs.Utils;
 
 namespace Evrino.MadDogs.Game.Commands.Strategy

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components.Strategy;
-using Evrino.MadDogs.Game.Systems;
 using Evrino.MadDogs.GameParameters;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.Utils;
@@ -11,7 +10,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
 {
 	public partial class StrategyCommand
 	{
-		public class Cases
+		public partial class Cases
 		{
 			/// <summary>
 			/// Rolls every drop slot for the player's level and grants the result.

@@ -419,7 +419,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                 context.Events.Add(new PlaycardRemovedFromSquadEvent(playcardItemId, squadOrdinalNumber));
             }
 
-            public static void UpgradePlaycard(int playcardItemId, ExecutionContext context, bool isPaid)
+            public static void UpgradePlaycard(int playcardItemId, ExecutionContext context, bool isPaid = false)
             {
                 if (context == null) throw new ArgumentNullException("context");
 
@@ -484,8 +484,8 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                 #region Publish event
 
                 context.Events.Add(new PlaycardUpgradedEvent(playcard.Id, playcard.TemplateId, playcard.Level - 1, playcard.Level,
-                    playcardLevel.PlaycardsForUpgrade, cost, isFirstSkinUnlock: false, weaponTypeId: playcardTemplate?.Weapon?.Type ?? default(WeaponType),
-                    skinSetId: skinSet?.Id));
+                    playcardLevel.PlaycardsForUpgrade, cost, tokenUsed: false, weaponType: playcardTemplate?.Weapon?.Type ?? default(WeaponType),
+                    defaultSkinSetTemplateId: skinSet?.Id));
 
                 #endregion Publish event
             }
@@ -515,7 +515,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
             /// share of CostOfAllPlaycards that covers the missing copies. A free upgrade adds only
             /// CostOfUpgrade. A missing template entry adds nothing, so the result can be empty.
             /// </summary>
-            public static ItemsWithQuantity GetPlaycardUpgradeCost(PlaycardLevelTemplate playcardLevelTemplate, ItemComponent playcardItem, bool isPaid)
+            public static ItemsWithQuantity GetPlaycardUpgradeCost(PlaycardLevelTemplate playcardLevelTemplate, ItemComponent playcardItem, bool isPaid = false)
             {
                 if (playcardLevelTemplate == null) throw new ArgumentNullException("playcardLevelTemplate");
                 if (playcardItem == null) throw new ArgumentNullException("playcardItem");
@@ -598,25 +598,68 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                 return costApplied;
             }
 
-            public static bool AddReward(IDictionary<string, int> reward, ExecutionContext context, ItemFlags? itemFlags = null, bool skipErrors = false, bool ignoreCap = false)
+            /// <summary>
+            /// storeNotification false keeps the ItemsChangedEvent notifications of this grant out
+            /// of the command's events. isAdd false takes the reward away instead of giving it.
+            /// useParamsModifier writes the quantities actually applied back into reward.
+            /// assignToSquad puts every rewarded playcard that is not in the squad into a free
+            /// squad slot while one is free.
+            /// </summary>
+            public static bool AddReward(IDictionary<string, int> reward, ExecutionContext context, ItemFlags? itemFlags = null, bool skipErrors = false, bool ignoreCap = false,
+                bool storeNotification = true, bool isAdd = true, bool useParamsModifier = true, bool assignToSquad = false)
             {
                 if (reward == null) throw new ArgumentNullException("reward");
                 if (context == null) throw new ArgumentNullException("context");
 
                 var gameData = context.GameData;
                 var rewardApplied = false;
+                var firstEventIndex = context.Events.Count;
 
                 var keys = reward.Keys.ToArray();
                 Array.Sort(keys, StringComparer.OrdinalIgnoreCase);
                 foreach (var key in keys)
                 {
                     var itemTemplate = gameData.GetItemTemplate(key);
-                    var quantity = Math.Abs(reward[key]);
+                    var quantity = isAdd ? Math.Abs(reward[key]) : -Math.Abs(reward[key]);
                     rewardApplied |= ModifyItems(itemTemplate, ref quantity, context, itemFlags, skipErrors, ignoreCap);
-                    reward[key] = quantity;
+                    if (useParamsModifier)
+                        reward[key] = quantity;
                 }
 
+                if (assignToSquad)
+                    AssignPlaycardsToSquad(keys, context);
+
+                if (!storeNotification)
+                    RemoveItemsChangedEvents(context, firstEventIndex);
+
                 return rewardApplied;
+            }
+
+            private static void AssignPlaycardsToSquad(IEnumerable<string> itemTemplateIds, ExecutionContext context)
+            {
+                var items = context.Resolve<ItemsHelper>();
+                foreach (var itemTemplateId in itemTemplateIds)
+                {
+                    var playcardEntity = items.ListPlaycards(itemTemplateId).FirstOrDefault(ItemsFilter.IsNotOccupied);
+                    if (playcardEntity == null || PlaycardsFilter.IsInSquad(playcardEntity))
+                        continue;
+
+                    var takenSquadNumbers = items.ListPlaycards(PlaycardsFilter.IsInSquad).Select(items.GetPlaycard).Select(p => p.SquadOrdinalNumber).ToList();
+                    var freeSquadNumber = Enumerable.Range(1, 4).FirstOrDefault(number => !takenSquadNumbers.Contains(number));
+                    if (freeSquadNumber == 0)
+                        return;
+
+                    Playcards.AddToSquad(items.GetPlaycard(playcardEntity).Id, freeSquadNumber, context);
+                }
+            }
+
+            private static void RemoveItemsChangedEvents(ExecutionContext context, int firstEventIndex)
+            {
+                for (var eventIndex = context.Events.Count - 1; eventIndex >= firstEventIndex; eventIndex--)
+                {
+                    if (context.Events[eventIndex] is ItemsChangedEvent)
+                        context.Events.RemoveAt(eventIndex);
+                }
             }
 
             #endregion Public methods

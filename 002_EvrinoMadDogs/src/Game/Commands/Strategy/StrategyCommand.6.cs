@@ -83,18 +83,19 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
 
             #region AddItems
 
+            /// <summary>
+            /// storeNotification false keeps the ItemsChangedEvent notifications of this grant out
+            /// of the command's events.
+            /// </summary>
             public static bool AddItem(string itemTemplateId, int quantity, ExecutionContext context,
-                ItemFlags? itemFlags = null, bool skipErrors = false, bool ignoreCap = false)
+                ItemFlags? itemFlags = null, bool skipErrors = false, bool ignoreCap = false, bool storeNotification = true)
             {
                 if (itemTemplateId == null)
                     throw new ArgumentNullException(nameof(itemTemplateId));
                 if (context == null)
                     throw new ArgumentNullException(nameof(context));
 
-                // Sign decides direction in ModifyItems, so Add always forces a positive value and
-                // Subtract a negative one, whatever sign the caller passed.
-                quantity = Math.Abs(quantity);
-                return ModifyItems(itemTemplateId, ref quantity, context, itemFlags, skipErrors, ignoreCap);
+                return AddItem(context.GameData.GetItemTemplate(itemTemplateId), quantity, context, itemFlags, skipErrors, ignoreCap, storeNotification);
             }
 
             public static bool SubtractItem(string itemTemplateId, int quantity, ExecutionContext context,
@@ -110,15 +111,21 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
             }
 
             public static bool AddItem(ItemTemplate itemTemplate, int quantity, ExecutionContext context,
-                ItemFlags? itemFlags = null, bool skipErrors = false, bool ignoreCap = false)
+                ItemFlags? itemFlags = null, bool skipErrors = false, bool ignoreCap = false, bool storeNotification = true)
             {
                 if (itemTemplate == null)
                     throw new ArgumentNullException(nameof(itemTemplate));
                 if (context == null)
                     throw new ArgumentNullException(nameof(context));
 
+                var firstEventIndex = context.Events.Count;
+                // Sign decides direction in ModifyItems, so Add always forces a positive value and
+                // Subtract a negative one, whatever sign the caller passed.
                 quantity = Math.Abs(quantity);
-                return ModifyItems(itemTemplate, ref quantity, context, itemFlags, skipErrors, ignoreCap);
+                var result = ModifyItems(itemTemplate, ref quantity, context, itemFlags, skipErrors, ignoreCap);
+                if (!storeNotification)
+                    RemoveItemsChangedEvents(context, firstEventIndex);
+                return result;
             }
 
             public static bool SubtractItem(ItemTemplate itemTemplate, int quantity, ExecutionContext context,
@@ -165,6 +172,16 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                     case ItemType.Car:
                         result = AddCar(itemTemplate, ref quantity, context, itemFlags, skipErrors);
                         return result;
+
+                    // Added weapons each get their own entity with a weapon level; removal goes
+                    // the default way below.
+                    case ItemType.Weapon:
+                        if (quantity > 0)
+                        {
+                            result = AddWeapon(itemTemplate, quantity, context, itemFlags);
+                            return result;
+                        }
+                        break;
 
                     case ItemType.BuffToken:
                         result = AddBuff(itemTemplate, ref quantity, context, skipErrors);
@@ -482,6 +499,34 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
 
                 // Returns true even when a removal found nothing and skipErrors suppressed the
                 // error.
+                return true;
+            }
+
+            #endregion
+
+            #region Weapons
+
+            /// <summary>
+            /// Weapons are never stacked: each unit is its own entity carrying a level 1
+            /// WeaponComponent with no modifications.
+            /// </summary>
+            private static bool AddWeapon(ItemTemplate itemTemplate, int quantity, ExecutionContext context, ItemFlags? itemFlags)
+            {
+                var items = context.Resolve<ItemsHelper>();
+                var itemTemplateQuantityWas = items.GetQuantity(itemTemplate.Id);
+                var initialFlags = itemFlags ?? itemTemplate.InitialFlags;
+
+                for (var i = 0; i < quantity; i++)
+                {
+                    var itemId = items.GetNextItemId();
+                    var item = EntityWorldUtils.CreateItem(context.GameWorld.World, itemId, itemTemplate, 1, initialFlags | ItemFlags.NotStackable);
+                    item.AddComponent(new WeaponComponent { Id = itemId, TemplateId = itemTemplate.Id, Level = 1, WeaponModificationTemplateIds = new OrderedSet<string>() });
+                    item.Refresh();
+                }
+
+                context.Events.Add(new ItemsChangedEvent(itemTemplate.Id, itemTemplateQuantityWas, items.GetQuantity(itemTemplate.Id),
+                    quantity, false, ItemType.Weapon, quantity));
+
                 return true;
             }
 

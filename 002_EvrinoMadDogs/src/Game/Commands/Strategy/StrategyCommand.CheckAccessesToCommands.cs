@@ -14,7 +14,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
         /// nullable result lets a check return null when the entity or template it needs cannot be
         /// found, which is a third outcome distinct from false.
         /// </summary>
-        public static class Check
+        public static partial class Check
         {
             /// <summary> Check is split test group exists </summary>
             /// <param name="serviceProvider"> The serviceProvider </param>
@@ -170,6 +170,12 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
             /// <param name="processId"> The process id </param>
             /// <param name="isPaid"> Is paid flag </param>
             /// <returns> true if missions is already completed </returns>
+            /// <summary> Check if the process has run its full time </summary>
+            public static bool? ProcessIsFinished(IServiceProvider serviceProvider, int processId)
+            {
+                return ProcessIsFinished(serviceProvider, processId, false);
+            }
+
             public static bool? ProcessIsFinished(IServiceProvider serviceProvider, int processId, bool isPaid)
             {
                 if (serviceProvider == null) throw new ArgumentNullException(nameof(serviceProvider));

@@ -135,7 +135,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                 var pointList = new List<Point>();
                 var origin = new Point(zone.CenterX, zone.CenterY);
 
-                pointList.AddRange(zone.ZoneGenerator(ZoneConstructor.Default)(origin, zone.Direction)); // centered and oriented
+                pointList.AddRange(zone.ZoneGenerator.Invoke(ZoneConstructor.Default)(origin, zone.Direction)); // centered and oriented
                 spawnPoints.Add(pointList);
             }
 

@@ -74,7 +74,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
             // The car takes its id from the playcard id sequence, so it does not clash with the
             // ids of units.
             var carComponentId = context.GameWorld.Tactical.Playcards.GetNextId();
-            var carComponent = new PremiumCarComponent
+            var carComponent = new Components.Tactical.PremiumCarComponent
             {
                 Id = carComponentId,
                 StartRealMoney = this.RealMoney,

@@ -6,6 +6,7 @@ using Evrino.MadDogs.Game.Components;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Tactical;
+using Evrino.MadDogs.GameParameters;
 using Evrino.MadDogs.Utils;
 
 using GridHelper = Evrino.MadDogs.Game.Helpers.Tactical.GridHelper;

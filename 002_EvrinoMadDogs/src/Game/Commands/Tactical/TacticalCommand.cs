@@ -46,6 +46,15 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                 return gameData.HasCampaignMission(campaignMissionId);
             }
 
+            public static bool? NpcTemplateIsExists(IServiceProvider serviceProvider, string npcTemplateId)
+            {
+                if (serviceProvider == null) throw new ArgumentNullException("serviceProvider");
+                if (npcTemplateId == null) throw new ArgumentNullException("npcTemplateId");
+
+                var gameData = serviceProvider.Resolve<GameData>();
+                return gameData.HasNPCTemplate(npcTemplateId);
+            }
+
             public static bool? EffectTemplateIsExists(IServiceProvider serviceProvider, int effectTemplateId)
             {
                 if (serviceProvider == null) throw new ArgumentNullException("serviceProvider");
@@ -186,6 +195,32 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                     return null;
 
                 return teamEntity.IsNotDefeated();
+            }
+
+            /// <summary>
+            /// A team has a capture victory when a living unit of it stands inside a capture point
+            /// zone of the map while no living unit of another team but Neutral stands there.
+            /// </summary>
+            public static bool? TeamHasCaptureVictory(IServiceProvider serviceProvider, TeamId team)
+            {
+                if (serviceProvider == null) throw new ArgumentNullException("serviceProvider");
+
+                var mission = serviceProvider.Resolve<GridHelper>().GetMission();
+                var map = serviceProvider.Resolve<GameData>().GetMap(mission.MapId);
+                var units = serviceProvider.Resolve<PlaycardsHelper>().List().Where(p => p.IsAlive && p.Team != null && p.Position != null).ToList();
+
+                foreach (var zone in map.Location.Zones)
+                {
+                    if (zone.Kind != LocationZoneKind.CapturePoint)
+                        continue;
+
+                    var cells = zone.ZoneGenerator.Invoke(ZoneConstructor.Default)(new GameParameters.Point(zone.CenterX, zone.CenterY), zone.Direction);
+                    var teamsInZone = units.Where(p => cells.Contains(p.Position)).Select(p => p.Team.Id).Where(t => t != TeamId.Neutral).Distinct().ToList();
+                    if (teamsInZone.Count == 1 && teamsInZone[0] == team)
+                        return true;
+                }
+
+                return false;
             }
 
             public static bool? GridCellState(IServiceProvider serviceProvider, GameParameters.Point position, CellState state)
@@ -413,7 +448,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                 if (abilityTemplate.UseCost != null)
                 {
                     var apCount = activityComponent.ActionPoints;
-                    var useCost = abilityTemplate.UseCost(context);
+                    var useCost = abilityTemplate.UseCost.Invoke(context);
                     if (useCost > apCount)
                         return false;
                 }
@@ -576,7 +611,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                 if (abilityTemplate.UseCost != null)
                 {
                     var apCount = activityComponent.ActionPoints;
-                    var useCost = abilityTemplate.UseCost(context);
+                    var useCost = abilityTemplate.UseCost.Invoke(context);
                     if (useCost > apCount)
                         return false;
                 }
@@ -1895,10 +1930,10 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
 
                     var destination = path[path.Count - 1];
                     var startPosition = position.ToPoint();
-                    var startCellState = grid.Cells[position.Y][position.X];
+                    var startCellState = grid.Cells[position.X][position.Y];
 
-                    grid.Cells[position.Y][position.X] = CellState.Clear;
-                    grid.Cells[destination.Y][destination.X] = startCellState;
+                    grid.Cells[position.X][position.Y] = CellState.Clear;
+                    grid.Cells[destination.X][destination.Y] = startCellState;
 
                     moveGraph.Rebuild();
 
@@ -2129,7 +2164,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                             var preTickEffect = effect.Clone();
                             preTickEffect.ApplicationTime = EffectApplicationTime.Instant;
                             preTickEffect.Duration = null;
-                            AddEffect(battleEntity, preTickEffect, context);
+                            Effects.AddEffect(battleEntity, preTickEffect, context);
 
                             // An expired per-tick effect is removed here directly. Other expired
                             // effects are handled by the pending pass below.
@@ -2137,7 +2172,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                         }
                     }
                     if (addedEffect)
-                        ApplyPendingEffects(battleEntity, context);
+                        Effects.ApplyPendingEffects(battleEntity, context);
                 }
 
                 var abilities = battleEntity.Abilities;

@@ -1,6 +1,7 @@
 namespace Evrino.MadDogs.Game.Components.Tactical
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
 
     using Evrino.MadDogs.Artemis.Interface;

@@ -20,6 +20,15 @@ namespace Evrino.MadDogs.Game.Components.Tactical
         }
 
         /// <summary>
+        /// Actions with any of these tags get a higher weight when the AI chooses.
+        /// </summary>
+        public GameParameters.AiActionTags PreferedActions
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
         /// Creates a new object that is a copy of the current instance.
         /// </summary>
         /// <returns>

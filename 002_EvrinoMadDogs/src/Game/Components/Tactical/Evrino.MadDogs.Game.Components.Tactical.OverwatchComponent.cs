@@ -1,6 +1,7 @@
 namespace Evrino.MadDogs.Game.Components.Tactical
 {
     using System;
+    using System.Collections.Generic;
 
     using Evrino.MadDogs.Artemis.Interface;
     using Evrino.MadDogs.GameParameters;

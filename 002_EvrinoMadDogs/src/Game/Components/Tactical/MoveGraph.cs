@@ -43,7 +43,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
             // Nodes are stored row by row in the order Rebuild writes them, with y in the outer
             // loop and x in the inner loop. Any change to this index formula must match the write
             // order in Rebuild.
-            get { return this.nodes[y * this.gridHeight + x]; }
+            get { return this.nodes[y * this.gridWidth + x]; }
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
         /// <param name="point">The <see cref="Point"/>.</param>
         private Node this[Point point]
         {
-            get { return this.nodes[point.Y * this.gridHeight + point.X]; }
+            get { return this.nodes[point.Y * this.gridWidth + point.X]; }
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
                         // dynamic, block movement but keep the attack edge, so a unit can attack
                         // over them. Large obstacles give neither edge. Grid edges depend only on
                         // the map bounds.
-                        switch (this.cells[y][x - 1])
+                        switch (this.cells[x - 1][y])
                         {
                             case CellState.Clear:
                                 moveEdges |= Directions.Left;
@@ -138,7 +138,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
                     if (x != this.gridWidth - 1)
                     {
                         gridEdges |= Directions.Right;
-                        switch (this.cells[y][x + 1])
+                        switch (this.cells[x + 1][y])
                         {
                             case CellState.Clear:
                                 moveEdges |= Directions.Right;
@@ -154,7 +154,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
                     if (y != 0) 
                     {
                         gridEdges |= Directions.Top;
-                        switch (this.cells[y - 1][x])
+                        switch (this.cells[x][y - 1])
                         {
                             case CellState.Clear:
                                 moveEdges |= Directions.Top;
@@ -171,7 +171,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
                     {
                         gridEdges |= Directions.Bottom;
 
-                        switch (this.cells[y + 1][x])
+                        switch (this.cells[x][y + 1])
                         {
                             case CellState.Clear:
                                 moveEdges |= Directions.Bottom;
@@ -187,7 +187,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
                     if (x != 0 && y != 0)
                     {
                         gridEdges |= Directions.TopLeft;
-                        switch (this.cells[y - 1][x - 1])
+                        switch (this.cells[x - 1][y - 1])
                         {
                             case CellState.Clear:
                                 // A diagonal move edge is added only when both orthogonal steps
@@ -212,7 +212,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
                     if (x != this.gridWidth - 1 && y != 0)
                     {
                         gridEdges |= Directions.TopRight;
-                        switch (this.cells[y - 1][x + 1])
+                        switch (this.cells[x + 1][y - 1])
                         {
                             case CellState.Clear:
                                 if ((moveEdges & (Directions.Top | Directions.Right)) == (Directions.Top | Directions.Right))
@@ -232,7 +232,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
                     if (x != 0 && y != this.gridHeight - 1)
                     {
                         gridEdges |= Directions.BottomLeft;
-                        switch (this.cells[y + 1][x - 1])
+                        switch (this.cells[x - 1][y + 1])
                         {
                             case CellState.Clear:
                                 if ((moveEdges & (Directions.Bottom | Directions.Left)) == (Directions.Bottom | Directions.Left))
@@ -252,7 +252,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
                     if (x != this.gridWidth - 1 && y != this.gridHeight - 1)
                     {
                         gridEdges |= Directions.BottomRight;
-                        switch (this.cells[y + 1][x + 1])
+                        switch (this.cells[x + 1][y + 1])
                         {
                             case CellState.Clear:
                                 if ((moveEdges & (Directions.Bottom | Directions.Right)) == (Directions.Bottom | Directions.Right))
@@ -349,14 +349,14 @@ namespace Evrino.MadDogs.Game.Components.Tactical
             // This changes only the cell state. Node edges keep their old values until Rebuild is
             // called, so routes, ranges and spawn waves still follow the previous layout until
             // then.
-            this.cells[position.Y][position.X] = state;
+            this.cells[position.X][position.Y] = state;
         }
 
         public CellState GetState(Point position)
         {
             position = Clamp(position);
 
-            return this.cells[position.Y][position.X];
+            return this.cells[position.X][position.Y];
         }
 
         public bool HaveObstacleInLine(Point start, Point target)
@@ -714,7 +714,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
                 foreach (var waveNode in stack)
                 {
                     var point = waveNode.Point;
-                    var currentState = this.cells[point.Y][point.X];
+                    var currentState = this.cells[point.X][point.Y];
                     if (currentState == cellState)
                         return point;
                 }
@@ -1261,7 +1261,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
         /// <param name="point2">Second point.</param>
         /// <param name="visiblePoints">Set to save visible points.</param>
         /// <param name="layer">Current layer. This changes what objects may obstruct visibility.</param>
-        public Point? TracePointVisibilityBresenham(Point point1, Point point2, ICollection<Point> visiblePoints, ZoneLayer layer)
+        public Point? TracePointVisibilityBresenham(Point point1, Point point2, ICollection<Point> visiblePoints = null, ZoneLayer layer = ZoneLayer.Movement)
         {
             var dx = Math.Abs(point2.X - point1.X);
             var dy = -Math.Abs(point2.Y - point1.Y);

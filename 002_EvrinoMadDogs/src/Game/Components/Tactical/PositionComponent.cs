@@ -10,6 +10,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
 		public int X { get; set; }
 		public int Y { get; set; }
 		public Point ToPoint() => new Point(X, Y);
+		public float Distance(Point point) => Point.Distance(ToPoint(), point);
 
 		/// <summary>
 		/// A null component throws here instead of turning into a default point.

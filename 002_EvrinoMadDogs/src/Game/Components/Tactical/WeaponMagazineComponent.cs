@@ -1,10 +1,19 @@
 using System;
+using Evrino.MadDogs.Artemis.Interface;
+
 namespace Evrino.MadDogs.Game.Components.Tactical {
 	/// <summary>
-	/// Holds no members and implements neither IComponent nor ICloneable.
+	/// Shots a ranged weapon has left before it must reload, out of Capacity.
 	/// </summary>
 	[Serializable]
-	public class WeaponMagazineComponent
+	public class WeaponMagazineComponent : IComponent
 	{
+		public int ShotsLeft { get; set; }
+		public int Capacity { get; set; }
+
+		object ICloneable.Clone()
+		{
+			return MemberwiseClone();
+		}
 	}
 }

@@ -447,6 +447,76 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy {
 		}
 
 		/// <summary>
+		/// Gets weapon component of a weapon item
+		/// </summary>
+		/// <param name="weaponItemId">Weapon item id</param>
+		public WeaponComponent GetWeapon(int weaponItemId) {
+			return this.GetWeapon(this.Get(weaponItemId));
+		}
+
+		/// <summary>
+		/// Gets weapon component of a weapon item
+		/// </summary>
+		/// <param name="itemEntity">Item entity</param>
+		public WeaponComponent GetWeapon(Entity itemEntity) {
+			if (itemEntity == null) {
+				throw new ArgumentNullException("itemEntity");
+			}
+			if (itemEntity.Group != ITEM_GROUP) {
+				throw new EntityNotInGroupArgumentException(ITEM_GROUP, "itemEntity");
+			}
+			var weaponComponent = this.GetMappedComponent<WeaponComponent>(itemEntity);
+			if (weaponComponent == null) {
+				throw new EntityMissingComponentException(typeof(WeaponComponent));
+			}
+			return weaponComponent;
+		}
+
+		/// <summary>
+		/// Returns what scrapping a weapon gives back: the upgrade costs paid to reach its level,
+		/// less the scrap tax unless the scrapping is careful
+		/// </summary>
+		/// <param name="weaponItemId">Weapon item id</param>
+		/// <param name="isCareful">Is scrapping careful</param>
+		public ItemsWithQuantity GetWeaponScrapItems(int weaponItemId, bool isCareful) {
+			var weapon = this.GetWeapon(weaponItemId);
+			var items = new ItemsWithQuantity();
+			for (var level = 1; level < weapon.Level; level++) {
+				var levelTemplate = GameData.FindWeaponLevelTemplate(level);
+				if (levelTemplate?.CostOfUpgrade == null) continue;
+				items.AddAbs(levelTemplate.CostOfUpgrade.Item.Id, levelTemplate.CostOfUpgrade.Quantity);
+			}
+			if (!isCareful) {
+				var keep = Math.Max(0f, 1f - GameData.WeaponModificationsSettings.WeaponScrapTax);
+				foreach (var key in items.Keys.ToArray()) {
+					items[key] = (int)Math.Floor(items[key] * keep);
+				}
+			}
+			foreach (var key in items.Where(item => item.Value == 0).Select(item => item.Key).ToArray()) {
+				items.Remove(key);
+			}
+			return items;
+		}
+
+		/// <summary>
+		/// Returns the price the shop pays for count items of a template, in the currency of the
+		/// template's shop lot
+		/// </summary>
+		/// <param name="itemTemplateId">Item template id</param>
+		/// <param name="count">Count of items sold</param>
+		public int GetSellingPrice(string itemTemplateId, int count) {
+			if (itemTemplateId == null) {
+				throw new ArgumentNullException("itemTemplateId");
+			}
+			var shopLot = GameData.GetShopLots(false).FirstOrDefault(s => s.Item.Id == itemTemplateId);
+			var formula = GameData.ShopSettings.ItemSellingFormula;
+			if (shopLot == null || formula == null) {
+				return 0;
+			}
+			return Math.Max(0, (int)Math.Floor(formula.Invoke(shopLot, count)));
+		}
+
+		/// <summary>
 		/// Returns the value of weapon modification scrap
 		/// </summary>
 		public ItemsWithQuantity GetWeaponModificationScrapItems(int weaponModificationItemId, int count) {

@@ -1,16 +1,16 @@
 namespace Evrino.MadDogs.Game.Helpers.Strategy
 {
 	//Состояния сезона
-	public enum SeasonStatus
+	public enum PlayerSeasonStatus
 	{
 		//Сезон не был активирован
 		NotSeason,
 		//Сезон был закончен
-		SeasonExpired,
+		Finished,
 		//Сезон активный
 		SeasonActive,
 		/// <summary>
-		/// Added after the documented states; a default SeasonStatus is NotSeason.
+		/// Added after the documented states; a default PlayerSeasonStatus is NotSeason.
 		/// </summary>
 		SeasonInvalid
 	}

@@ -136,7 +136,7 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
 			{
 				// Order matters: out-of-bounds and large-obstacle cells are removed before
 				// tracing, so visibility is only traced for cells that can hold a target.
-				var zone = useZoneGenerator.Invoke(position);
+				var zone = useZoneGenerator.Invoke(position, 0f);
 				zone.RemoveWhere(moveGraph.IsOutOfBounds);
 				zone.RemoveWhere(moveGraph.IsLargeStaticObstacle);
 
@@ -149,7 +149,7 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
 		}
 
 		/// <summary>
-		/// Self abilities reach only the given cell. Any type other than Self, Ranged or Melee
+		/// Self abilities reach only the given cell. Any type other than Self, Targeted or Ground
 		/// throws.
 		/// </summary>
 		public HashSet<Point> GetAbilityUsePointsFromPosition(Ability ability, Point position)
@@ -163,8 +163,8 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
 				case AbilityType.Self:
 					result = new HashSet<Point> { position };
 					break;
-				case AbilityType.Ranged:
-				case AbilityType.Melee:
+				case AbilityType.Targeted:
+				case AbilityType.Ground:
 					result = GetAbilityPointsFromZone(ability, position);
 					break;
 				default:
@@ -184,7 +184,7 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
 			var moveGraph = this.Resolve<MoveGraph>();
 			HashSet<Point> result = null;
 			ZoneGenerator impactZoneGenerator = ability.GetImpactZone(GameData);
-			var impactZone = impactZoneGenerator?.Invoke(position);
+			var impactZone = impactZoneGenerator?.Invoke(position, 0f);
 			if (impactZone == null)
 			{
 				impactZone = new HashSet<Point>();

@@ -4,9 +4,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using System.Dynamic;
 using System.Runtime.Serialization.Json;
-using GameDevWare.Dynamic.Expressions;
-using Evrino.MadDogs.Internals.External.GameDevWare.Threading;
-using Evrino.MadDogs.Internals.External.GameDevWare.Threading.Tasks;
 using MediatR;
 
 namespace Evrino.MadDogs.Server.Api.Channels

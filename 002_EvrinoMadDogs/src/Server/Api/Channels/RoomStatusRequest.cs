@@ -4,9 +4,6 @@ using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using System.Dynamic;
 using System.Runtime.Serialization.Json;
-using GameDevWare.Dynamic.Expressions;
-using Evrino.MadDogs.Internals.External.GameDevWare.Threading;
-using Evrino.MadDogs.Internals.External.GameDevWare.Threading.Tasks;
 using MediatR;
 
 namespace Evrino.MadDogs.Server.Api.Channels
@@ -14,7 +11,7 @@ namespace Evrino.MadDogs.Server.Api.Channels
 	#pragma warning disable 1591
 
 	[GeneratedCode("Evrino.MadDogs", "")]
-	public sealed class RoomStatusRequest : global::MediatR.IRequest<global::Evrino.MadDogs.Server.Api.Channels.SuccessResponse>, global::System.IEquatable<RoomStatusRequest>
+	public sealed class RoomStatusRequest : global::MediatR.IRequest<global::Evrino.MadDogs.Server.Api.SuccessResponse>, global::System.IEquatable<RoomStatusRequest>
 	{
 		public global::System.String RoomId
 		{ 

@@ -4,6 +4,7 @@
 #pragma warning disable 612   // disable warning for obsolete elements
 using System;
 using System.Collections.Generic;
+using MediatR;
 using Evrino.MadDogs.Game.Events;
 // don't rename namespace, should match file path
 namespace Evrino.MadDogs.Server.Api.Clustering

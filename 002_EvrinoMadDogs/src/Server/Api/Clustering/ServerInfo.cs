@@ -4,9 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Dynamic;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
-using GameDevWare.Dynamic.Expressions;
-using Evrino.MadDogs.Internals.External.GameDevWare.Threading;
-using Evrino.MadDogs.Internals.External.GameDevWare.Threading.Tasks;
 using MediatR;
 
 namespace Evrino.MadDogs.Server.Api.Clustering
@@ -33,7 +30,7 @@ namespace Evrino.MadDogs.Server.Api.Clustering
 			set;
 		}
 		[DataMember(Name = "rl")]
-		public global::Evrino.MadDogs.Server.Api.ServerRole Roles
+		public global::Evrino.MadDogs.Server.ServerRole Roles
 		{ 
 			get;
 			set;

@@ -2,6 +2,7 @@
 #pragma warning disable 612   // disable warning for obsolete elements
 using System;
 using System.Collections.Generic;
+using MediatR;
 #region 'using' directives from custom code
 #endregion
 namespace Evrino.MadDogs.Server.Api.Clustering

@@ -6,7 +6,7 @@ using Evrino.MadDogs.Server.Api.Rest;
 namespace Evrino.MadDogs.Server.Api.Rest 
 {
 	[GeneratedCode("Evrino.MadDogs", "")]
-	public sealed class CredentialsResponse : Evrino.MadDogs.Server.Api.Rest.IResponse, IEquatable<CredentialsResponse>
+	public sealed class CredentialsResponse : Evrino.MadDogs.Server.Api.IResponse, IEquatable<CredentialsResponse>
 	{
 		public System.Collections.Generic.List<Evrino.MadDogs.Server.Api.Rest.CredentialsInfo> Credentials { get; set; }
 	

@@ -3,6 +3,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Dynamic;
+using MediatR;
 
 namespace Evrino.MadDogs.Server.Api.Rest
 {

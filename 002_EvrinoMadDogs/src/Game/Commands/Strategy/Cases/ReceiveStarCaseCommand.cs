@@ -1,5 +1,4 @@
 using System;
-using Evrino.MadDogs.Game.Commands.Common;
 using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
@@ -36,7 +35,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Cases
 
 			// The item flags are overridden with NotDroppedInCase on everything dropped from this
 			// case.
-			var itemsDropped = StrategyCommand.Cases.AddDrop(starCase, random, context, overrideItemFlags: ItemFlags.NotDroppedInCase);
+			var itemsDropped = StrategyCommand.Cases.AddDrop(starCase, random, context, null, ItemFlags.NotDroppedInCase);
 
 			// This timestamp is what the cooldown check reads.
 			player.LastStarCaseReceiveTime = context.Time.Ticks;

@@ -1,5 +1,4 @@
 using System;
-using Evrino.MadDogs.Core;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 
 namespace Evrino.MadDogs.Game.Commands.Strategy.Items

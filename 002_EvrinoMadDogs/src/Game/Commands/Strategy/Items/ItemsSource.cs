@@ -1,10 +1,10 @@
 namespace Evrino.MadDogs.Game.Commands.Strategy.Items
 {
     //Источники предметов
-    public enum ItemsSource
+    public enum ItemOrigin
     {
         /// <summary>
-        /// GameSupport is the first member, so a default ItemsSource value is GameSupport.
+        /// GameSupport is the first member, so a default ItemOrigin value is GameSupport.
         /// </summary>
         GameSupport,
         ClanDonation,

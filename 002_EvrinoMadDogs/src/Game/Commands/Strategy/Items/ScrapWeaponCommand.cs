@@ -1,5 +1,6 @@
 using System;
-using Evrino.MadDogs.Game.Commands.Common;
+using System.Linq;
+using Evrino.MadDogs.Utils;
 using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;

@@ -42,6 +42,11 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Missions
         public String VictimWeaponTemplateId { get; set; }
 
         /// <summary>
+        /// Gets or sets the victim skin template identifier
+        /// </summary>
+        public String VictimSkinTemplateId { get; set; }
+
+        /// <summary>
         /// Gets or sets the killer identifier
         /// </summary>
         public Int32 KillerId { get; set; }

@@ -59,6 +59,26 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Missions
         /// </summary>
         public Boolean UtilityItemIsUsed { get; set; }
 
+        /// <summary>
+        /// Gets or sets how many times the agent used its utility item
+        /// </summary>
+        public Int32 UtilityItemUseCount { get; set; }
+
+        /// <summary>
+        /// Gets or sets the skin template identifier of agent
+        /// </summary>
+        public String SkinTemplateId { get; set; }
+
+        /// <summary>
+        /// Gets or sets the level of agent
+        /// </summary>
+        public Int32 Level { get; set; }
+
+        /// <summary>
+        /// Gets or sets the hit points the agent had at the end of the match
+        /// </summary>
+        public Int32 HitPoints { get; set; }
+
         #region Object members
 
         public override Boolean Equals(Object obj)

@@ -1,5 +1,5 @@
 using System;
-using Evrino.MadDogs.Core;
+using System.Linq;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;

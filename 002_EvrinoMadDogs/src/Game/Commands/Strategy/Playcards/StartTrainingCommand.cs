@@ -1,6 +1,7 @@
 namespace Evrino.MadDogs.Game.Commands.Strategy.Playcards
 {
 	using System;
+	using System.Linq;
 	using Artemis;
 	using Game.Components.Strategy;
 	using Game.Events;

@@ -1,5 +1,4 @@
 using System;
-using Evrino.MadDogs.Core;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.GameParameters;

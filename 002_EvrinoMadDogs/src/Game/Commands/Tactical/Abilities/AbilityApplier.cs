@@ -12,9 +12,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
   using Components.Tactical;
 
   using Evrino.MadDogs.GameParameters;
-  using Evrino.MadDogs.GameParameters.Abilities;
   using Artemis;
-  using Evrino.MadDogs.Game.Helpers.Tactical.PatternRecognition;
 
   public abstract class AbilityApplier
   {
@@ -65,7 +63,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 
       if (this.AbilityTemplate.UseCost != null)
       {
-        var cost = this.AbilityTemplate.UseCost(this.abilityContext);
+        var cost = this.AbilityTemplate.UseCost.Invoke(this.abilityContext);
         TacticalCommand.Teams.ModifyActionPoints(this.Source?.Team?.Id ?? default, -Math.Abs(cost), context, this.Source?.Identity, this.AbilityTemplate?.Id);
       }
 

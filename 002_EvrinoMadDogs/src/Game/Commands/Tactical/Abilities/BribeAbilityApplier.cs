@@ -19,7 +19,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
       // The application is created as a fresh Ability tied to this one and cast by the target on
       // itself, so the target is both caster and target of it.
       var applicationAbilityTemplate = context.GameData.GetAbilityTemplate(context.GameData.Abilities.BribeItselfApplication.Id);
-      var applicationAbility = new Ability(applicationAbilityTemplate, this.Ability, ownerId: null, abilitySource: null);
+      var applicationAbility = new Ability(applicationAbilityTemplate, this.Ability);
       // The result is ignored, so the bribe counts as successful even if the application fails its
       // own checks.
       AbilityApplier.CreateAndCheckThenApply(applicationAbility, applicationAbilityTemplate, target, target, target.Position, null, context);

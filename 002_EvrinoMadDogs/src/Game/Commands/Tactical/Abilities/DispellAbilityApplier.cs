@@ -12,7 +12,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 	/// <summary>
 	/// Реализует способность типа "Развеять". Снимает с целей в воздействующей зоне пагубные воздействия.
 	/// </summary>
-	public sealed class DispellAbilityApplier : SelfAbilityApplier
+	public class DispellAbilityApplier : SelfAbilityApplier
 	{
 		public DispellAbilityApplier(AbilityContext abilityContext)
 			: base(abilityContext)
@@ -39,7 +39,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 			return base.Apply(context);
 		}
 
-		private IList<BattleEntity> GetTargets(ExecutionContext context)
+		protected virtual IList<BattleEntity> GetTargets(ExecutionContext context)
 		{
 			// The angle from the user to the target point rotates the zone. Atan2 takes X first,
 			// so 0 points along +Y.
@@ -81,7 +81,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 					continue;
 
 				if (IsNegativeEffect(effect) || IsNegativelyAffectAttribute(effect, target, context))
-					Effects.CancelEffect(target, effectsIndex--, context, Ability);
+					TacticalCommand.Effects.CancelEffect(target, effectsIndex--, context, Ability);
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 			if (effect.IsApplied)
 				return effect.AppliedValue < 0f;
 
-			var baseValue = Effects.GetAttribute(target, effect.Attribute, context);
+			var baseValue = TacticalCommand.Effects.GetAttribute(target, effect.Attribute, context);
 			float value;
 			switch (effect.ApplicationMethod)
 			{

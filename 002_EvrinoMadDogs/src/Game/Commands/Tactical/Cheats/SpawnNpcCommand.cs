@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components.Tactical;
+using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 using Point = Evrino.MadDogs.GameParameters.Point;
@@ -28,56 +29,35 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Cheats {
 		protected override void Commit(ExecutionContext context) {
 			var mission = context.Resolve<GridHelper>().GetMission();
 			var npcTemplate = context.GameData.GetNPCTemplate(NpcTemplateId);
-			var rangedWeaponTemplate = npcTemplate.RangedWeapon != null
-				? context.GameData.GetWeaponTemplate(npcTemplate.RangedWeapon.Id) : null;
-			// A template without a ranged weapon gets zero accuracy and crit, and no ranged weapon
-			// is equipped below.
-			var npcRangedWeaponAccuracy = rangedWeaponTemplate?.Accuracy ?? 0f;
-			var npcRangedWeaponCriticalStrikeChance = rangedWeaponTemplate?.CriticalStrikeChance ?? 0f;
-			var npcRangedWeaponUpgradeLevel = 0;
-			var npcRangedWeaponModifications = Enumerable.Empty<WeaponModificationTemplate>();
-			var meleeWeaponTemplate = npcTemplate.MeleeWeapon != null
-				? context.GameData.GetWeaponTemplate(npcTemplate.MeleeWeapon.Id) : context.GameData.BattleSettings.DefaultMeleeWeapon;
-			var npcMeleeWeaponAccuracy = meleeWeaponTemplate?.Accuracy ?? 0f;
-			var npcMeleeWeaponCriticalStrikeChance = meleeWeaponTemplate?.CriticalStrikeChance ?? 0f;
-			// Abs turns a negative melee damage bonus into a positive upgrade level, e.g. a bonus
-			// of -2 gives level 2.
-			var npcMeleeWeaponUpgradeLevel = Math.Abs(npcTemplate.Playcard.MeleeDamageBonus);
-			var npcMeleeWeaponModifications = Enumerable.Empty<WeaponModificationTemplate>();
-			var npcHitPoints = npcTemplate.Playcard.HitPoints;
+			var rangedWeaponTemplate = npcTemplate.RangedWeapon;
+			var meleeWeaponTemplate = npcTemplate.MeleeWeapon;
+			var npcLevel = Math.Max(1, mission.WorldLevel);
+			// Weapon damage grows with the world level as for campaign enemies.
+			var weaponLevelTemplate = context.GameData.FindWeaponLevelTemplate(npcLevel);
+			var npcHitPoints = PlaycardHitPointsHelper.GetMaxHitPoint(npcTemplate.Playcard, npcLevel);
 			var npcEvasion = npcTemplate.Playcard.Evasion;
 			var npcSpeed = npcTemplate.Playcard.Speed;
 			var npcActionPoints = npcTemplate.Playcard.ActionPoints;
 			// Template abilities win when there is at least one; an empty list falls back to the
 			// playcard's own abilities.
 			var npcAbility = npcTemplate.Abilities.Count > 0 ? npcTemplate.Abilities : npcTemplate.Playcard.Abilities;
-			var npcLevel = mission.WorldLevel;
+			// First throws if the playcard has no skin marked default.
+			var skin = npcTemplate.Playcard.Skins.First(s => s.IsDefault);
 
-			var npc = Playcards.CreatePlaycard(-1, npcTemplate.Playcard,
+			var npc = Playcards.CreatePlaycard(-1, npcTemplate.Playcard, skin,
 				npcLevel,
+				npcHitPoints,
 				npcHitPoints,
 				npcActionPoints,
 				npcSpeed,
 				npcEvasion,
 				npcAbility,
 				Position, Team, context);
-			if (rangedWeaponTemplate != null) {
-				Playcards.EquipWeapon(npc,
-					rangedWeaponTemplate,
-					npcRangedWeaponModifications,
-					npcRangedWeaponAccuracy,
-					npcRangedWeaponCriticalStrikeChance,
-					npcRangedWeaponUpgradeLevel,
-					context);
-			}
-			if (meleeWeaponTemplate != null) {
-				Playcards.EquipWeapon(npc,
-					meleeWeaponTemplate,
-					npcMeleeWeaponModifications,
-					npcMeleeWeaponAccuracy,
-					npcMeleeWeaponCriticalStrikeChance,
-					npcMeleeWeaponUpgradeLevel,
-					context);
+			foreach (var weaponTemplate in new[] { rangedWeaponTemplate, meleeWeaponTemplate }) {
+				if (weaponTemplate == null)
+					continue;
+				var damage = weaponLevelTemplate == null ? 0 : (int)Math.Round(weaponTemplate.DamageHitPoints * weaponLevelTemplate.DamageMultiplierBonusPerLevel);
+				Playcards.EquipWeapon(npc, weaponTemplate, weaponTemplate.Accuracy, weaponTemplate.CriticalStrikeChance, damage, context);
 			}
 			if (npcTemplate.UtilityItem != null) {
 				Playcards.EquipUtilityItems(npc, npcTemplate.UtilityItem, context);

@@ -3,9 +3,7 @@ using Evrino.MadDogs.Server.Api;
 using MediatR;
 using Evrino.MadDogs.Game;
 using Evrino.MadDogs.Game.Commands;
-using Evrino.MadDogs.Game.Entities;
 using Evrino.MadDogs.Game.Events;
-using Evrino.MadDogs.Game.Serialization;
 using System.CodeDom.Compiler;
 
 namespace Evrino.MadDogs.Server.Api.Channels.BattleRoom

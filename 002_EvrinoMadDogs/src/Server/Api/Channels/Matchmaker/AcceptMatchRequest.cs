@@ -7,7 +7,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.Matchmaker
     /// Accept or decline mission match request
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Evrino.MadDogs", "")]
-    public sealed partial class AcceptMatchRequest : global::MediatR.IRequest<global::Evrino.MadDogs.Server.Api.Channels.PlayerRoom.SuccessResponse>, global::System.IEquatable<AcceptMatchRequest>
+    public sealed partial class AcceptMatchRequest : global::MediatR.IRequest<global::Evrino.MadDogs.Server.Api.SuccessResponse>, global::System.IEquatable<AcceptMatchRequest>
     {
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Provides player with base game world revision update actions
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Evrino.MadDogs", "")]
-    public sealed partial class GameWorldUpdateRequest : global::MediatR.IRequest<global::Evrino.MadDogs.Server.Api.Channels.PlayerRoom.SuccessResponse>, global::System.IEquatable<GameWorldUpdateRequest>
+    public sealed partial class GameWorldUpdateRequest : global::MediatR.IRequest<global::Evrino.MadDogs.Server.Api.SuccessResponse>, global::System.IEquatable<GameWorldUpdateRequest>
     {
 
         /// <summary>

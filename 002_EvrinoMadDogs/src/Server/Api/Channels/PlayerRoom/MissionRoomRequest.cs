@@ -1,5 +1,6 @@
 using System.CodeDom.Compiler;
 using System;
+using MediatR;
 using Evrino.MadDogs.Server.Api.Channels.PlayerRoom;
 
 namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom 

@@ -5,7 +5,7 @@ using Evrino.MadDogs.Server.Api.Channels.PlayerRoom;
 namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom 
 {
 	[GeneratedCode("Evrino.MadDogs", "")]
-	public sealed class MissionRoomResponse : Evrino.MadDogs.Server.Api.Channels.PlayerRoom.IResponse, IEquatable<MissionRoomResponse>
+	public sealed class MissionRoomResponse : Evrino.MadDogs.Server.Api.IResponse, IEquatable<MissionRoomResponse>
 	{
 		public System.String RoomId { get; set; }
 	

@@ -87,7 +87,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Provides player with notification messages
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Evrino.MadDogs", "")]
-    public sealed partial class NotificationFeedResponse : global::System.IEquatable<NotificationFeedResponse>, global::MediatR.IResponse
+    public sealed partial class NotificationFeedResponse : global::System.IEquatable<NotificationFeedResponse>, global::Evrino.MadDogs.Server.Api.IResponse
     {
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
+using MediatR;
 namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
 {
 	[GeneratedCode("Evrino.MadDogs", "")]

@@ -1,3 +1,4 @@
+using MediatR;
 namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
 {
     using System;

@@ -4,7 +4,7 @@ namespace Evrino.MadDogs.Server.Api.Rest.Statistics
 	using System.CodeDom.Compiler;
 
 	[GeneratedCode ( "Evrino.MadDogs", "" )]
-	public sealed class BattleStatsResponse : Evrino.MadDogs.Server.Api.Rest.IResponse, System.IEquatable<BattleStatsResponse>
+	public sealed class BattleStatsResponse : Evrino.MadDogs.Server.Api.IResponse, System.IEquatable<BattleStatsResponse>
 	{
 		public BattleStatisticsInfo StatsInfo { get; set; }
 

@@ -5,7 +5,7 @@ namespace Evrino.MadDogs.Server.Api.Rest.Statistics
 	using System.CodeDom.Compiler;
 
 	[GeneratedCode("Evrino.MadDogs", "")]
-	public sealed class RaidMissionResponse : Evrino.MadDogs.Server.Api.Rest.IResponse, System.IEquatable<RaidMissionResponse>
+	public sealed class RaidMissionResponse : Evrino.MadDogs.Server.Api.IResponse, System.IEquatable<RaidMissionResponse>
 	{
 		
 		public System.Collections.Generic.List<RaidMissionInfo> List { get; set; }

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+
+namespace LormeVio.Model
+{
+    [Serializable]
+    internal class ErrorResp
+    {
+        public string message;
+        public List<string> errors;
+        public string error_description;
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace LormeVio.Model
+{
+    [Serializable]
+    internal class JwtTokenResp
+    {
+        public string token;
+    }
+}

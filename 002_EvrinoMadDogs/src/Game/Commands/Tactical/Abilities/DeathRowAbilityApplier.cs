@@ -1,0 +1,24 @@
+using Evrino.MadDogs.Game.Helpers.Tactical;
+using Evrino.MadDogs.GameParameters;
+
+namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
+{
+	/// <summary>
+	/// Камера смертников: a hit that leaves the target at a quarter of its hit points or less executes it.
+	/// </summary>
+	public class DeathRowAbilityApplier : AttackAbilityApplier
+	{
+		public DeathRowAbilityApplier(AbilityContext abilityContext, BattleEntity target)
+			: base(abilityContext, target)
+		{
+		}
+
+		private const float ExecutionHitPointsRatio = 0.25f;
+
+		protected override void OnHit(ExecutionContext context, BattleEntity victim)
+		{
+			if (!victim.IsDead && victim.Health != null && victim.GetHitPointsToMaxHitPointsRatio() <= ExecutionHitPointsRatio)
+				TacticalCommand.Common.Kill(victim, Ability, context);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using Evrino.MadDogs.Game.Helpers.Tactical;
+using Evrino.MadDogs.GameParameters;
+
+namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
+{
+	/// <summary>
+	/// Главный: every ally of the caster on the field, the caster included, gets the ability's Target effects.
+	/// </summary>
+	public class MainAbilityApplier : SelfAbilityApplier
+	{
+		public MainAbilityApplier(AbilityContext abilityContext)
+			: base(abilityContext)
+		{
+		}
+
+		protected override bool Apply(ExecutionContext context)
+		{
+			if (!base.Apply(context))
+				return false;
+
+			ApplyEffectsOnTargets(GetPlaycards(false, context), context);
+			return true;
+		}
+	}
+}

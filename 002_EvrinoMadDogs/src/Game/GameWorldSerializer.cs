@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using Newtonsoft.Json.Serialization;
+
+namespace Evrino.MadDogs.Game
+{
+    /// <summary>
+    /// Saves a <see cref="SerializableGameWorld"/> as JSON and reads it back. Components are stored
+    /// with their type name ("$type"), as the entity's component list holds plain objects; only types
+    /// of this library and of the base library are accepted when reading.
+    /// </summary>
+    public static class GameWorldSerializer
+    {
+        private static readonly JsonSerializerSettings Settings = new JsonSerializerSettings
+        {
+            TypeNameHandling = TypeNameHandling.Auto,
+            SerializationBinder = new KnownAssembliesBinder(),
+            Converters = { new VersionConverter() }
+        };
+
+        public static string Serialize(SerializableGameWorld gameWorld)
+        {
+            if (gameWorld == null) throw new ArgumentNullException(nameof(gameWorld));
+
+            return JsonConvert.SerializeObject(gameWorld, Settings);
+        }
+
+        public static SerializableGameWorld Deserialize(string json)
+        {
+            if (json == null) throw new ArgumentNullException(nameof(json));
+
+            return JsonConvert.DeserializeObject<SerializableGameWorld>(json, Settings);
+        }
+
+        private sealed class KnownAssembliesBinder : DefaultSerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = base.BindToType(assemblyName, typeName);
+                if (type.Assembly != typeof(GameWorldSerializer).Assembly && type.Assembly != typeof(object).Assembly)
+                    throw new JsonSerializationException($"Type '{typeName}' is not a game world type.");
+
+                return type;
+            }
+        }
+    }
+}

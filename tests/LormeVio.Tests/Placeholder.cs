@@ -1,1 +1,0 @@
-namespace LormeVio.Tests { public class Placeholder { [Xunit.Fact] public void Builds() { } } }

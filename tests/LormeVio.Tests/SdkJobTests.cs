@@ -1,0 +1,208 @@
+using System.Collections.Generic;
+using System.IO;
+using LormeVio.Model;
+using LormeVio.Util;
+using LormeVioService;
+using UnityEngine;
+using Xunit;
+
+namespace LormeVio.Tests
+{
+    /// <summary>One test a job (S1..S14), through BrimeLia as a game calls it.</summary>
+    public class SdkJobTests
+    {
+        [Fact]
+        public void S1_AutoLoginReportsTheStoredUserToAnOnAuthRegisteredAfterwards()
+        {
+            using (var game = new Game())
+            {
+                game.LogIn();
+                UnityHost.Restart(Game.Page);
+                var outcome = Game.Auth();
+                Assert.Equal("ann", Assert.Single(outcome).user.username);
+            }
+        }
+
+        [Fact]
+        public void S2_BrowserLoginEndToEnd()
+        {
+            using (var game = new Game())
+            {
+                game.Service.AddUser("ann", "secret1");
+                BrimeLia.Login("en");
+                Game.WaitFor(() => UnityHost.OpenedUrls.Count == 1);
+                Game.SignInOnPage(UnityHost.OpenedUrls[0], "ann", "secret1");
+                var outcome = Game.Auth();
+                Game.WaitFor(() => outcome.Count > 0);
+                Assert.Equal(("ann", (string)null), (outcome[0].user?.username, outcome[0].error));
+                Assert.NotNull(BrimeLia.GetToken().access_token);
+                Assert.Null(GameObject.Find("LormeVio.UI.ProgressBar"));
+            }
+        }
+
+        [Fact]
+        public void S3_WrongPasswordReportsTheServersErrorText()
+        {
+            using (var game = new Game())
+            {
+                game.Service.AddUser("ann", "secret1");
+                var outcome = Game.Auth();
+                BrimeLia.LoginByPassword("ann", "wrong");
+                Game.WaitFor(() => outcome.Count > 0);
+                Assert.Equal((null, "Invalid login or password"), outcome[0]);
+                Assert.Null(BrimeLia.GetUser());
+            }
+        }
+
+        [Fact]
+        public void S4_RegisteredUsersCanLogIn()
+        {
+            using (var game = new Game())
+            {
+                Assert.Null(Game.Call((s, f) => BrimeLia.RegisterUser("secret", "bob", "secret1", "bob@example.com", true, s, f)));
+#pragma warning disable CS0618
+                Assert.Null(Game.Call((s, f) => BrimeLia.RegisterUser("cat", "secret2", "cat@example.com", true, s, f)));
+#pragma warning restore CS0618
+                var outcome = Game.Auth();
+                BrimeLia.LoginByPassword("cat", "secret2");
+                Game.WaitFor(() => outcome.Count > 0);
+                Assert.Equal("cat", outcome[0].user?.username);
+            }
+        }
+
+        [Fact]
+        public void S5_LogoutClearsUserAndToken()
+        {
+            using (var game = new Game())
+            {
+                game.LogIn();
+                BrimeLia.Logout();
+                Assert.Null(BrimeLia.GetUser());
+                Assert.Null(BrimeLia.GetToken());
+            }
+        }
+
+        [Fact]
+        public void S6_ReloadUserKeepsTheServersUser()
+        {
+            using (var game = new Game())
+            {
+                game.LogIn();
+                Assert.Null(Game.Call(BrimeLia.ReloadUser));
+                Assert.Equal("ann@example.com", BrimeLia.GetUser().email);
+            }
+        }
+
+        [Fact]
+        public void S7_RefreshTokenStoresANewTokenThatWorks()
+        {
+            using (var game = new Game())
+            {
+                game.LogIn();
+                var old = BrimeLia.GetToken();
+                Assert.Null(Game.Call(BrimeLia.RefreshToken));
+                Assert.NotEqual(old.access_token, BrimeLia.GetToken().access_token);
+                Assert.NotEqual(old.refresh_token, BrimeLia.GetToken().refresh_token);
+                Assert.Null(Game.Call(BrimeLia.ReloadUser));
+            }
+        }
+
+        [Fact]
+        public void S8_PaymentIsUnpaidUnlessTheBalanceCoversIt()
+        {
+            using (var game = new Game())
+            {
+                game.LogIn();
+                Assert.Equal("Insufficient balance", Game.Call((s, f) => BrimeLia.ProceedPayment("p1", 100, s, f)));
+                game.Service.SetBalance("ann", 100);
+                Assert.Equal("Insufficient balance", Game.Call((s, f) => BrimeLia.ProceedPayment("p2", 101, s, f)));
+                Assert.Null(Game.Call((s, f) => BrimeLia.ProceedPayment("p3", 100, s, f)));
+                Assert.Equal("Insufficient balance", Game.Call((s, f) => BrimeLia.ProceedPayment("p4", 1, s, f)));
+            }
+        }
+
+        [Fact]
+        public void S9_DataPointsAreKept()
+        {
+            using (var game = new Game())
+            {
+                game.LogIn();
+                var points = new List<DataPoint> { new DataPoint { name = "kills", value = 3 }, new DataPoint { name = "wins", value = 1 } };
+#pragma warning disable CS0618
+                Assert.Null(Game.Call((s, f) => BrimeLia.AddDataPoints(points, s, f)));
+#pragma warning restore CS0618
+                Assert.Equal(2, Game.Load<QuestData>(BrimeLia.LoadCurrentQuest).progress);
+            }
+        }
+
+        [Fact]
+        public void S10_LoadWhitelabelStoresTheSettingsWhitelabel()
+        {
+            using (var game = new Game())
+            {
+                Assert.Null(Game.Call(BrimeLia.LoadWhitelabel));
+                Assert.Equal(Service.WhitelabelId, BrimeLia.GetWhitelabel().id);
+                Assert.Equal(game.Service.BaseUrl + "oauth/authorize", BrimeLia.GetWhitelabel().authorize_url);
+            }
+        }
+
+        [Fact]
+        public void S11_LoadCurrentQuest()
+        {
+            using (var game = new Game())
+            {
+                game.LogIn();
+                var quest = Game.Load<QuestData>(BrimeLia.LoadCurrentQuest);
+                Assert.Equal(("first-steps", 0, 10), (quest.id, quest.progress, quest.goal));
+            }
+        }
+
+        [Fact]
+        public void S12_LoadPaymentInfoOfARefusedPayment()
+        {
+            using (var game = new Game())
+            {
+                game.LogIn();
+                Game.Call((s, f) => BrimeLia.ProceedPayment("p1", 5, s, f));
+                var info = Game.Load<PaymentInfo>((s, f) => BrimeLia.LoadPaymentInfo("p1", s, f));
+                Assert.Equal(("p1", 5, "unpaid"), (info.paymentId, info.amount, info.status));
+            }
+        }
+
+        [Fact]
+        public void S13_IsLoggingFromLoginUntilItEnds()
+        {
+            using (var game = new Game(Service.Start(accessKey: "another-key")))
+            {
+                var outcome = Game.Auth();
+                BrimeLia.Login("en");
+                Assert.True(BrimeLia.IsLogging());
+                Game.WaitFor(() => outcome.Count > 0);
+                Assert.Equal((null, "Invalid access key"), outcome[0]);
+                Assert.False(BrimeLia.IsLogging());
+            }
+        }
+
+        [Fact]
+        public void S14_MergedSettingsTakeTheOverrideAssetAndThePagesWhitelabel()
+        {
+            var folder = Directory.CreateTempSubdirectory().FullName;
+            File.WriteAllText(Path.Combine(folder, "BrimeLiaCustomApiPrefs.json"), "{\"clientId\":\"custom\",\"autoLogin\":true}");
+            UnityHost.ResourceFolders.Add(folder);
+            try
+            {
+                using (new Game(page: Game.Page + "?lang=fr&whitelabel=partner"))
+                {
+                    var prefs = ApiPrefsUtil.LoadMergedApiPrefs();
+                    Assert.Equal(("partner", "custom", true, "lormevio-access-key"), (prefs.whitelabelId, prefs.clientId, prefs.autoLogin, prefs.accessKey));
+                    Assert.Equal("fr", Utils.ParseQueryString(Application.absoluteURL, "lang"));
+                }
+            }
+            finally
+            {
+                UnityHost.ResourceFolders.Remove(folder);
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
