@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Evrino.MadDogs.Game;
 using Xunit;
 
@@ -55,6 +56,16 @@ namespace Evrino.MadDogs.Tests
             Assert.Empty(set);
             Assert.Equal(new[] { "a", "b" }, fromSet.OrderBy(x => x));
             Assert.Throws<ArgumentException>(() => random.Choose(new List<int>()));
+        }
+
+        [Fact]
+        public void ConcurrentConstructionGivesTheSameSequences()
+        {
+            // Worlds run their commands on several threads; each builds its random from the game time.
+            var expected = Enumerable.Range(0, 20000).Select(i => new GameRandom((long)i).Next()).ToArray();
+            var actual = new int[expected.Length];
+            Parallel.For(0, actual.Length, i => actual[i] = new GameRandom((long)i).Next());
+            Assert.Equal(expected, actual);
         }
     }
 }

@@ -12,8 +12,7 @@ namespace Evrino.MadDogs.Game
 	public sealed class GameRandom
 	{
 		/// <summary>
-		/// Shared across instances; hash objects are not thread-safe, so concurrent construction
-		/// from a long can interfere.
+		/// Shared across instances; hash objects are not thread-safe, so it is used under a lock.
 		/// </summary>
 		private static readonly MD5 HashAlg;
 
@@ -282,7 +281,8 @@ namespace Evrino.MadDogs.Game
 			byte[] buffer = new byte[blockSize];
 			for (int i = 0; i < buffer.Length; i += 8)
 				EndianBitConverter.Little.CopyBytes(value, buffer, i);
-			buffer = HashAlg.ComputeHash(buffer);
+			lock (HashAlg)
+				buffer = HashAlg.ComputeHash(buffer);
 			return Pack(buffer);
 		}
 	}

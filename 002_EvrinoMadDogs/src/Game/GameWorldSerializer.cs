@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;
@@ -7,9 +6,9 @@ using Newtonsoft.Json.Serialization;
 namespace Evrino.MadDogs.Game
 {
     /// <summary>
-    /// Saves a <see cref="SerializableGameWorld"/> as JSON and reads it back. Components are stored
-    /// with their type name ("$type"), as the entity's component list holds plain objects; only types
-    /// of this library and of the base library are accepted when reading.
+    /// Saves a game world snapshot (SerializableGameWorld) as JSON and reads it back. Components are
+    /// stored with their type name ("$type"), as the entity's component list holds plain objects;
+    /// only types of this library and of the base library are accepted when reading.
     /// </summary>
     public static class GameWorldSerializer
     {
@@ -20,18 +19,18 @@ namespace Evrino.MadDogs.Game
             Converters = { new VersionConverter() }
         };
 
-        public static string Serialize(SerializableGameWorld gameWorld)
+        public static string Serialize<T>(T snapshot) where T : class
         {
-            if (gameWorld == null) throw new ArgumentNullException(nameof(gameWorld));
+            if (snapshot == null) throw new ArgumentNullException(nameof(snapshot));
 
-            return JsonConvert.SerializeObject(gameWorld, Settings);
+            return JsonConvert.SerializeObject(snapshot, Settings);
         }
 
-        public static SerializableGameWorld Deserialize(string json)
+        public static T Deserialize<T>(string json) where T : class
         {
             if (json == null) throw new ArgumentNullException(nameof(json));
 
-            return JsonConvert.DeserializeObject<SerializableGameWorld>(json, Settings);
+            return JsonConvert.DeserializeObject<T>(json, Settings);
         }
 
         private sealed class KnownAssembliesBinder : DefaultSerializationBinder

@@ -190,6 +190,14 @@ namespace Evrino.MadDogs.GameParameters {
 			return GetEnemyAtAttackRange(point).Count > 0;
 		}
 
+		/// <summary>
+		/// Target filter of the attack actions: outside aggressive mode an invulnerable target is
+		/// left alone, since attacking it only spends action points.
+		/// </summary>
+		public bool FilterCaution(BattleEntity target) {
+			return AggressiveMode || !target.IsInvulnerable;
+		}
+
 		public bool IsMyPoint(Point point) {
 			return Self.Position == point;
 		}
@@ -379,13 +387,13 @@ namespace Evrino.MadDogs.GameParameters {
 		public CellState GetObstacleAroudPoint(Point point, out Point coord) {
 			coord = new Point(point.X + 1, point.Y);
 			CellState state = moveGraph.GetState(coord);
-			if (state != CellState.Free) return state;
+			if (state != CellState.Clear) return state;
 			coord = new Point(point.X - 1, point.Y);
 			state = moveGraph.GetState(coord);
-			if (state != CellState.Free) return state;
+			if (state != CellState.Clear) return state;
 			coord = new Point(point.X, point.Y + 1);
 			state = moveGraph.GetState(coord);
-			if (state != CellState.Free) return state;
+			if (state != CellState.Clear) return state;
 			coord = new Point(point.X, point.Y - 1);
 			state = moveGraph.GetState(coord);
 			return state;
@@ -461,13 +469,13 @@ namespace Evrino.MadDogs.GameParameters {
 
 		/// <summary>
 		/// Visible when the trace is not stopped, or stops at the destination, or stops on a cell
-		/// that is neither a trap nor unpassable.
+		/// that is not a large obstacle.
 		/// </summary>
 		public bool IsVisibilityPerson(Point sourcePosition, Point destinationPosition) {
 			Point? visibility = MoveGraph.TracePointVisibilityBresenham(sourcePosition, destinationPosition, null, ZoneLayer.Movement);
 			if (visibility != null && visibility != destinationPosition) {
 				CellState state = MoveGraph.GetState(visibility.Value);
-				if (state == CellState.Trap || state == CellState.Unpassable) return false;
+				if (state == CellState.LargeStaticObstacle || state == CellState.LargeDynamicObstacle) return false;
 				return true;
 			}
 			return visibility == null || visibility == destinationPosition;

@@ -95,11 +95,11 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
         public bool IsPlaycardOrNpc => IsPlaycard || IsNpc;
         public bool IsPlaycard => this.Playcard != null;
         /// <summary>
-        /// ExternalId tells the two playcard kinds apart: nonzero is player-controlled and zero is
-        /// NPC. Stuff entities count as neither.
+        /// ExternalId tells the two playcard kinds apart: a player's playcard item id (positive) is
+        /// player-controlled, and NoExternalId (-1) is NPC. Stuff entities count as neither.
         /// </summary>
-        public bool IsPlayerControlled => Playcard != null && Playcard.ExternalId != 0;
-        public bool IsNpc => Playcard != null && Playcard.ExternalId == 0;
+        public bool IsPlayerControlled => Playcard != null && Playcard.ExternalId > 0;
+        public bool IsNpc => Playcard != null && Playcard.ExternalId <= 0;
 
         public bool IsBurning => (Effects?.Status ?? EffectStatus.None).HasFlag(EffectStatus.Burning);
         public bool IsFrozen => (Effects?.Status ?? EffectStatus.None).HasFlag(EffectStatus.Frozen);

@@ -147,7 +147,7 @@ namespace Evrino.MadDogs.GameParameters
 		public ReadOnlyList<Tournament> GetTournaments(bool excludeUnavailable = false) => All<Tournament>();
 		public ReadOnlyList<Tracker> GetTrackers(bool excludeUnavailable = false) => All<Tracker>();
 		public TrialToken GetTrialToken(string id) => Get<TrialToken>(id);
-		public UiReportTrackers GetUiReportTrackers(string id) => Get<UiReportTrackers>(id);
+		public ReadOnlyList<UiReportTrackers> GetUiReportTrackers(bool excludeUnavailable = false) => All<UiReportTrackers>();
 		public UpgradeTokenTemplate GetUpgradeTokenTemplate(string id) => Get<UpgradeTokenTemplate>(id);
 		public UtilityItemTemplate GetUtilityItemTemplate(string id) => Get<UtilityItemTemplate>(id);
 		public bool HasUtilityItemTemplate(string id) => Find<UtilityItemTemplate>(id) != null;

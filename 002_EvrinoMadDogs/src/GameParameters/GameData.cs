@@ -45,6 +45,8 @@ namespace Evrino.MadDogs.GameParameters
 		// class name → documents in data order (first one wins for a repeated id).
 		private readonly Dictionary<string, List<Document>> listsByType = new Dictionary<string, List<Document>>(StringComparer.Ordinal);
 		private readonly Dictionary<Type, object> readOnlyLists = new Dictionary<Type, object>();
+		// Every document, also those whose id repeats one indexed before (embedded ones often do).
+		private readonly List<Document> allDocuments;
 
 		public Version Version { get; }
 
@@ -78,11 +80,12 @@ namespace Evrino.MadDogs.GameParameters
 			{
 				document.Apply(visitor);
 			}
-			foreach (var document in visitor.Documents)
+			allDocuments = visitor.Documents;
+			foreach (var document in allDocuments)
 			{
 				Index(document);
 			}
-			foreach (var document in visitor.Documents)
+			foreach (var document in allDocuments)
 			{
 				document.Init(this, languageId);
 			}
@@ -195,12 +198,9 @@ namespace Evrino.MadDogs.GameParameters
 			if (languageId == null) throw new ArgumentNullException(nameof(languageId));
 
 			LanguageId = languageId;
-			foreach (var list in listsByType.Values)
+			foreach (var document in allDocuments)
 			{
-				foreach (var document in list)
-				{
-					document.SetLanguage(languageId);
-				}
+				document.SetLanguage(languageId);
 			}
 		}
 

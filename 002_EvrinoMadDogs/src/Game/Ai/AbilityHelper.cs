@@ -6,7 +6,7 @@ using Evrino.MadDogs.Game.Commands.Tactical;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
 
-namespace Evrino.MadDogs.Game.Ai
+namespace Evrino.MadDogs.Game.Ai.Helpers
 {
 	public static class AbilityHelper
 	{
@@ -29,7 +29,7 @@ namespace Evrino.MadDogs.Game.Ai
 		public static WeaponComponent GetWeapon(this EntityInfo playcard)
 		{
 			// Ranged first, so a playcard carrying both weapons reports its ranged one.
-			return playcard.RangedWeapon ?? playcard.MeleeWeapon;
+			return (WeaponComponent)playcard.RangedWeapon ?? playcard.MeleeWeapon;
 		}
 
 
@@ -45,7 +45,7 @@ namespace Evrino.MadDogs.Game.Ai
 				return false;
 			
 			// Additional check if this ability is possible to use right now
-			return abilityTemplate.UseCost(abilityContext) <= currentActivePoints;
+			return abilityTemplate.UseCost.Invoke(abilityContext) <= currentActivePoints;
 		}
 
 
@@ -70,7 +70,7 @@ namespace Evrino.MadDogs.Game.Ai
 			if (expression == null)
 				return 0;
 			
-			return expression(context);
+			return expression.Invoke(context);
 		}
 
 
@@ -80,7 +80,7 @@ namespace Evrino.MadDogs.Game.Ai
 				throw new ArgumentNullException(nameof(castor));
 			
 			// Any type other than Self or Targeted is treated as a ground ability, so the target
-			// must then be a PointInfo; a Targeted ability needs an EntityInfo target.
+			// must then be a Point; a Targeted ability needs an EntityInfo target.
 			if (abilityTemplate.Type == AbilityType.Self)
 			{
 				return new UseSelfAbilityCommand()
@@ -104,7 +104,7 @@ namespace Evrino.MadDogs.Game.Ai
 				{
 					AbilityTemplateId = abilityTemplate.Id,
 					StuffOrPlaycardId = castor.Id,
-					TargetPosition = ((PointInfo)target)
+					TargetPosition = ((Point)target)
 				};
 			}
 		}

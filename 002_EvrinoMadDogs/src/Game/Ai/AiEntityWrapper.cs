@@ -100,6 +100,8 @@ namespace Evrino.MadDogs.Game.Ai
         /// </summary>
         public string Name => battleEntity.TemplateId;
 
+        public int Id => battleEntity.Id;
+
         /// <summary>
         /// 当前目标
         /// </summary>

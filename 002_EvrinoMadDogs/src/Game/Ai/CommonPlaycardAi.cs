@@ -1,10 +1,8 @@
 using System;
-using Evrino.MadDogs.Game.Ai.ClassicTactical;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 using Evrino.MadDogs.Game.Ai.TacticalClass;
-using Evrino.MadDogs.Game.Ai.SupportTactical;
 
 namespace Evrino.MadDogs.Game.Ai
 {

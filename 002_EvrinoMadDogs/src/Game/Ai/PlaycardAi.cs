@@ -34,9 +34,9 @@ namespace Evrino.MadDogs.Game.Ai
 
 			AiComponent           aiComponent      = playcardInfo.Ai;
 			List<Decision>        decisionsByWeight = new List<Decision>();
-			IEnumerable<AiAction> aiActions        = gameData.GetAiActions();
+			IEnumerable<GameParameters.AiAction> aiActions = gameData.GetAiActions();
 
-			foreach (AiAction aiAction in aiActions)
+			foreach (GameParameters.AiAction aiAction in aiActions)
 				switch (aiAction.Type)
 				{
 					case AiActionType.Movement:
@@ -72,7 +72,7 @@ namespace Evrino.MadDogs.Game.Ai
 			return bestDecision;
 		}
 
-		private static void Movement(EntityInfo playcardInfo, TacticalHelpers tactical, AiDecisionContext aiContext, AiAction aiAction, List<Decision> decisionsByWeight, AiActionTags preferedActions)
+		private static void Movement(EntityInfo playcardInfo, TacticalHelpers tactical, AiDecisionContext aiContext, GameParameters.AiAction aiAction, List<Decision> decisionsByWeight, AiActionTags preferedActions)
 		{
 			ILog log = tactical.Resolve<ILogManager>().GetLogger(typeof(PlaycardAi));
 
@@ -100,7 +100,7 @@ namespace Evrino.MadDogs.Game.Ai
 			}
 		}
 
-		private static void AbilityUse(EntityInfo playcardInfo, TacticalHelpers tactical, AiAction aiAction, AiDecisionContext aiContext, List<Decision> decisionsByWeight, AiActionTags preferedActions)
+		private static void AbilityUse(EntityInfo playcardInfo, TacticalHelpers tactical, GameParameters.AiAction aiAction, AiDecisionContext aiContext, List<Decision> decisionsByWeight, AiActionTags preferedActions)
 		{
 			ILog log = tactical.Resolve<ILogManager>().GetLogger(typeof(PlaycardAi));
 
@@ -130,7 +130,7 @@ namespace Evrino.MadDogs.Game.Ai
 					}
 					else if (template.Type == AbilityType.Targeted)
 					{
-						HashSet<EntityInfo> abilityTargets = tactical.Playcards.GetAbilityTargets(playcardInfo, ability);
+						var abilityTargets = tactical.Playcards.GetAbilityTargets(playcardInfo, ability);
 
 						foreach (EntityInfo target in abilityTargets)
 						{

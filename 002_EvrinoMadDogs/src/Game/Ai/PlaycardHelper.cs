@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
 
-namespace Evrino.MadDogs.Game.Ai
+namespace Evrino.MadDogs.Game.Ai.Helpers
 {
 	public static class PlaycardHelper
 	{

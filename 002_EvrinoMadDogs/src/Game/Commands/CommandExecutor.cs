@@ -45,6 +45,10 @@ namespace Evrino.MadDogs.Game.Commands
             if (gameWorld.Revision != fromRevision)
                 return new ExecutionResult<T>(command, fromRevision, toRevision, gameTime, $"The world is at revision '{gameWorld.Revision}', not '{fromRevision}'.", null);
 
+            // The condition is built before anything changes; a command with invalid parameters
+            // throws here.
+            var condition = command.GetCondition();
+
             var previousTime = gameWorld.Time.Span;
             gameWorld.Time.Span = gameTime;
 
@@ -52,8 +56,16 @@ namespace Evrino.MadDogs.Game.Commands
             this.serviceProvider.Random = context.Random;
             try
             {
-                var condition = command.GetCondition();
-                var failedChecks = condition.Check(context).Where(result => !result.Result).ToArray();
+                RequirementCheckResult[] failedChecks;
+                try
+                {
+                    failedChecks = condition.Check(context).Where(result => !result.Result).ToArray();
+                }
+                catch
+                {
+                    gameWorld.Time.Span = previousTime;
+                    throw;
+                }
                 if (failedChecks.Length > 0)
                 {
                     gameWorld.Time.Span = previousTime;

@@ -65,18 +65,24 @@ namespace Evrino.MadDogs.Game.Commands
             if (serviceType == typeof(GameTime)) return gameWorld.Time;
             if (serviceType == typeof(GameRandom)) return this.Random;
 
-            object helpers = gameWorld.WorldType == GameWorld.TYPE_STRATEGY ? (object)gameWorld.Strategy : gameWorld.Tactical;
-            if (serviceType == helpers.GetType()) return helpers;
-            var helperProperty = helpers.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(property => property.PropertyType == serviceType);
-            if (helperProperty != null) return helperProperty.GetValue(helpers);
-
             if (serviceType == typeof(MoveGraph)) return gameWorld.Tactical.Grid.GetGrid()?.GetMoveGraph();
             if (serviceType == typeof(EventsTracker)) return gameWorld.Strategy.Player.EventsTracker;
 
             object helper;
-            if (!this.helpersByType.TryGetValue(serviceType, out helper) && typeof(HelperBase).IsAssignableFrom(serviceType) && !serviceType.IsAbstract)
-                this.helpersByType.Add(serviceType, helper = Activator.CreateInstance(serviceType, (IServiceProvider)this));
+            if (this.helpersByType.TryGetValue(serviceType, out helper)) return helper;
 
+            object helpers = gameWorld.WorldType == GameWorld.TYPE_STRATEGY ? (object)gameWorld.Strategy : gameWorld.Tactical;
+            var helperProperty = helpers.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).FirstOrDefault(property => property.PropertyType == serviceType);
+            if (serviceType == helpers.GetType())
+                helper = helpers;
+            else if (helperProperty != null)
+                helper = helperProperty.GetValue(helpers);
+            else if (typeof(HelperBase).IsAssignableFrom(serviceType) && !serviceType.IsAbstract)
+                helper = Activator.CreateInstance(serviceType, (IServiceProvider)this);
+            else
+                return null;
+
+            this.helpersByType.Add(serviceType, helper);
             return helper;
         }
     }

@@ -1,12 +1,8 @@
 using System;
 using System.Linq;
-using Evrino.MadDogs.Core.Games;
-using Evrino.MadDogs.Game.Ability.Abilities;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
-using Evrino.MadDogs.Game.Helpers.Tactical.TakeAllEntityAction;
-using Evrino.MadDogs.Game.Recounters;
 using Evrino.MadDogs.GameParameters;
 using static Evrino.MadDogs.Game.Ai.Helpers.AbilityHelper;
 using static Evrino.MadDogs.Game.Helpers.Tactical.PlaycardsHelper;
@@ -66,7 +62,7 @@ namespace Evrino.MadDogs.Game.Ai.Abilities
       if (enemiesCount < 3 && friendsCount > 0)
         return null;
 
-      var command = CreateUseCommand(Ability, ServiceProvider.Resolve<GameData>(), Owner);
+      var command = Ability.CreateUseCommand(ServiceProvider.Resolve<GameData>(), Owner, null);
       return command;
     }
   }

@@ -1,14 +1,8 @@
 using System;
 using System.Linq;
-using Evrino.MadDogs.Core.Games;
-using Evrino.MadDogs.Game.Ability.Abilities;
 using Evrino.MadDogs.Game.Commands;
-using Evrino.MadDogs.Game.Components.ModularCharater;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
-using Evrino.MadDogs.Game.Helpers.Tactical.TakeAllEntityAction;
-using Evrino.MadDogs.Game.Reactives.Events;
-using Evrino.MadDogs.Game.Recounters;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Ai.Abilities

@@ -1,13 +1,8 @@
 using System;
-using Evrino.MadDogs.Core.Games;
-using Evrino.MadDogs.Game.Ability;
-using Evrino.MadDogs.Game.Ability.Abilities;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
-using Evrino.MadDogs.Game.Statuses;
 using Evrino.MadDogs.GameParameters;
-using Evrino.MadDogs.GameParameters.Defines;
 using static Evrino.MadDogs.Game.Ai.Helpers.AbilityHelper;
 using static Evrino.MadDogs.Game.Helpers.Tactical.PlaycardsHelper;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Evrino.MadDogs.Game.Ability.Abilities;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;

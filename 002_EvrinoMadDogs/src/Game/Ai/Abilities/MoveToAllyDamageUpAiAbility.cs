@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
-using Evrino.MadDogs.Core.Games;
-using Evrino.MadDogs.Game.Ability.Abilities;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
-using Evrino.MadDogs.Game.Statuses;
 using Evrino.MadDogs.GameParameters;
 using static Evrino.MadDogs.Game.Ai.Helpers.AbilityHelper;
 using static Evrino.MadDogs.Game.Helpers.Tactical.PlaycardsHelper;
@@ -32,7 +29,7 @@ namespace Evrino.MadDogs.Game.Ai.Abilities
       }
 
       // Returns null early when the ability has no valid target, so the friend scan is skipped.
-      var acceptTargets = GetAbilityTargets(Owner, Ability);
+      var acceptTargets = PlaycardsHelper.GetAbilityTargets(Owner, Ability);
       if (!acceptTargets.Any())
       {
         return null;

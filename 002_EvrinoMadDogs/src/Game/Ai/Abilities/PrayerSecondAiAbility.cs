@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
-using Evrino.MadDogs.Game.Ability.Abilities;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
-using Evrino.MadDogs.Game.Statuses;
 using static Evrino.MadDogs.Game.Ai.Helpers.AbilityHelper;
 
 namespace Evrino.MadDogs.Game.Ai.Abilities

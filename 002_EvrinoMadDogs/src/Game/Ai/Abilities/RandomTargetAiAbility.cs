@@ -1,14 +1,8 @@
 using System;
 using System.Linq;
-using Evrino.MadDogs.Core.Games;
-using Evrino.MadDogs.Game.Ability;
-using Evrino.MadDogs.Game.Ability.Abilities;
 using Evrino.MadDogs.Game.Commands;
-using Evrino.MadDogs.Game.Components.ModularCharater;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
-using Evrino.MadDogs.Game.Helpers.Tactical.TakeAllEntityAction;
-using Evrino.MadDogs.Game.Statuses;
 using Evrino.MadDogs.GameParameters;
 using static Evrino.MadDogs.Game.Ai.Helpers.AbilityHelper;
 using static Evrino.MadDogs.Game.Helpers.Tactical.PlaycardsHelper;
@@ -28,7 +22,7 @@ namespace Evrino.MadDogs.Game.Ai.Abilities
     public override Command GetUseCommand(AiEnvironment environment)
     {
       // With no valid target there is nothing to pick, so the method returns null.
-      var acceptTargets = GetAbilityTargets(Owner, Ability);
+      var acceptTargets = PlaycardsHelper.GetAbilityTargets(Owner, Ability);
       if (!acceptTargets.Any())
       {
         return null;

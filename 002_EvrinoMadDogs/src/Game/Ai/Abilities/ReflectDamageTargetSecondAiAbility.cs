@@ -2,7 +2,6 @@ using System.Linq;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
-using Evrino.MadDogs.Game.Units;
 using Evrino.MadDogs.Utils;
 using System;
 

@@ -1,6 +1,7 @@
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
+using Evrino.MadDogs.Game.Ai.Helpers;
 using Evrino.MadDogs.GameParameters;
 using System;
 using System.Linq;

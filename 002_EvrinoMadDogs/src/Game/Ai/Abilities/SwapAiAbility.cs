@@ -4,7 +4,6 @@ using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
 using System;
 using Evrino.MadDogs.GameParameters;
-using Evrino.MadDogs.Utils.Helpers;
 
 namespace Evrino.MadDogs.Game.Ai.Abilities
 {

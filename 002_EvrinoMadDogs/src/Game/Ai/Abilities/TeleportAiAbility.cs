@@ -5,8 +5,6 @@ using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 using System;
 using System.Linq;
-using Evrino.MadDogs.Components.Tactical;
-using Evrino.MadDogs.Utils.Helpers;
 
 namespace Evrino.MadDogs.Game.Ai.Abilities
 {
@@ -45,8 +43,8 @@ namespace Evrino.MadDogs.Game.Ai.Abilities
                 foreach (var attackPoint in attackPoints)
                 {
                     var state = moveGraph.GetState(attackPoint);
-                    // Only squares with no state set (PointState.None) are used as landing points.
-                    if (state != PointState.None)
+                    // Only squares with a clear state (CellState.Clear) are used as landing points.
+                    if (state != CellState.Clear)
                         continue;
 
                     var r = AbilityHelper.CreateUseCommand(Ability, environment.ServiceProvider.Resolve<GameData>(), Owner, attackPoint);
@@ -65,7 +63,7 @@ namespace Evrino.MadDogs.Game.Ai.Abilities
                         continue;
 
                     var state = moveGraph.GetState(escapePoint);
-                    if (state != PointState.None)
+                    if (state != CellState.Clear)
                         continue;
 
                     var r = AbilityHelper.CreateUseCommand(Ability, environment.ServiceProvider.Resolve<GameData>(), Owner, escapePoint);

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Evrino.MadDogs.Consts;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Commands.Tactical;
 using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
-using Evrino.MadDogs.Models;
 using Evrino.MadDogs.Utils;
 
 namespace Evrino.MadDogs.Game.Ai.Actions

@@ -1,7 +1,7 @@
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Helpers.Tactical;
+using Evrino.MadDogs.Game.Ai.Helpers;
 using Evrino.MadDogs.GameParameters;
-using Evrino.MadDogs.GameParameters.Trace;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

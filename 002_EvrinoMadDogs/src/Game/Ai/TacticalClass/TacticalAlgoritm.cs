@@ -6,6 +6,7 @@ using Evrino.MadDogs.Game.Commands.Tactical;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.Game.Helpers;
 using Evrino.MadDogs.Game.Helpers.Tactical;
+using Evrino.MadDogs.Game.Ai.Helpers;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Ai.TacticalClass {
@@ -60,14 +61,14 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
             var abilityHelper = context.ServiceProvider.Resolve<PlaycardsHelper> ();
             // Candidate centres come from the helper, and each is scored by its zone.
             var usePoints = abilityHelper.GetAbilityUsePoints (grenadeAbility, context.Self); //Achievable points for use ability;
-            var grenadeZoneGen = throwAbilityTemplate.ImpactZone.ZoneGenerator (ZoneConstructor.Default);
+            var grenadeZoneGen = throwAbilityTemplate.ImpactZone.ZoneGenerator.Invoke (ZoneConstructor.Default);
             var bestEnemiesDetected = 0;
             var bestFriendsDetected = 0;
             Point? bestPoint = null;
             foreach (var targetPoint in usePoints) {
                 int enemiesInRange = 0;
                 int friendsInRange = 0;
-                var wound = grenadeZoneGen (targetPoint);
+                var wound = grenadeZoneGen (targetPoint, 0f);
 
                 for (int i = 0; i < context.Enemies.Count; i++)
                     if (wound.Contains (context.Enemies[i].Position))
@@ -616,7 +617,7 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
         /// Like the sniper variant but without the step-away branch. All enemies are pooled before
         /// choosing.
         /// </summary>
-        public static ActionResultInfo DoMoveToAttackPosition(AiDecisionContext context, Func<AiDecisionContext, List<EntityInfo>> getEnemiesForGoal, Func<AiDecisionContext, EntityInfo, int?> getFreeCostForAttackToEnemy, Func<AiDecisionContext, MovePointRating, bool> filterMovePoints = null) {
+        public static ActionResultInfo DoMoveToAttackPosition(AiDecisionContext context, Func<AiDecisionContext, List<EntityInfo>> getEnemiesForGoal, Func<AiDecisionContext, EntityInfo, int?> useActionPayment, Func<AiDecisionContext, MovePointRating, bool> isSafeRowFunc = null) {
             if (!context.Self.CanMove) {
                 return new ActionResultInfo { Result = TacticalResult.PersonCantMove };
             }
@@ -626,7 +627,7 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
             }
             var results = new List<MovePointRating> ();
             foreach (EntityInfo enemy in enemiesForGoal) {
-                var needPointsForAttack = getFreeCostForAttackToEnemy (context, enemy);
+                var needPointsForAttack = useActionPayment (context, enemy);
                 var weaponDist = Convert.ToInt32 (context.GetWeaponDistance (context.Self));
                 var needMoveDist = context.Self.Position.Distance (enemy.Position) - weaponDist;
                 // needPointsForAttack may be null, and lifted arithmetic then yields null. The
@@ -657,8 +658,8 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
                     }
                 }
             }
-            if (filterMovePoints != null)
-                results.RemoveAll (p => filterMovePoints (context, p));
+            if (isSafeRowFunc != null)
+                results.RemoveAll (p => !isSafeRowFunc (context, p));
 
             if (results.Count > 0) {
                 // Starts from the point with the most free points. Points whose rank is within 0.1
@@ -796,8 +797,8 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
                 return new ActionResultInfo { Result = TacticalResult.TargetPointForAbilityNotFound };
 
             // The zone is centred on the unit's own cell, matching the null target passed below.
-            var impactZone = ability.GetImpactZone (context.GameData).ZoneGenerator (ZoneConstructor.Default);
-            var wounds = impactZone (context.Self.Position);
+            var impactZone = ability.GetImpactZone (context.GameData);
+            var wounds = impactZone (context.Self.Position, 0f);
 
             var friendlyImpact = 0;
             for (var i = 0; i < context.Friends.Count; i++) {
@@ -1296,10 +1297,10 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
             // Candidate centres are enemy cells plus every cell of a zone centred on each enemy.
             // The set removes duplicates.
             var usePoints = new HashSet<Point> ();
-            var impactZoneGenreate = context.GameData.Abilities.Bombardment.ImpactZone.ZoneGenerator(ZoneConstructor.Default);
+            var impactZoneGenreate = context.GameData.Abilities.Bombardment.ImpactZone.ZoneGenerator.Invoke(ZoneConstructor.Default);
             foreach (var enemy in context.Enemies) {
                 usePoints.Add (enemy.Position);
-                usePoints.UnionWith (impactZoneGenreate(enemy.Position));
+                usePoints.UnionWith (impactZoneGenreate(enemy.Position, 0f));
             }
 
             var bestEnemies = 0;
@@ -1308,7 +1309,7 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
             foreach (var targetPoint in usePoints) {
                 int enemiesInRange = 0;
                 int friendsInRange = 0;
-                var wound = impactZoneGenreate (targetPoint);
+                var wound = impactZoneGenreate (targetPoint, 0f);
                 for (int i = 0; i < context.Enemies.Count; i++)
                     if (wound.Contains (context.Enemies[i].Position))
                         enemiesInRange++;
@@ -1401,7 +1402,7 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
             return new ActionResultInfo { Result = TacticalResult.BarrelNotFound };
         }
 
-        public static ActionResultInfo DoTaserAttackAction (AiDecisionContext context, PlaycardClass[] playcardClasses) {
+        public static ActionResultInfo DoTaserAttackAction (AiDecisionContext context, params PlaycardClass[] playcardClasses) {
             var ability = GetAbility(context, context.GameData.Abilities.ItemTaser.Id);
             if (ability == null)
                 return new ActionResultInfo { Result = TacticalResult.AbilityNotFound };

@@ -1,5 +1,6 @@
 using Evrino.MadDogs.Game;
 using Evrino.MadDogs.Game.Commands;
+using Evrino.MadDogs.Game.Ai.Helpers;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Ai.TacticalClass

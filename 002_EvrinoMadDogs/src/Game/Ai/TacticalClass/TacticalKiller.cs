@@ -1,4 +1,5 @@
 using System;
+using Evrino.MadDogs.Game.Ai.Helpers;
 using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Ai.TacticalClass
 {

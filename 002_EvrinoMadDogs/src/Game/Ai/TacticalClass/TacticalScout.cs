@@ -1,6 +1,7 @@
 using System;
 using Evrino.MadDogs.Game;
 using Evrino.MadDogs.Game.Components.Tactical;
+using Evrino.MadDogs.Game.Ai.Helpers;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Ai.TacticalClass

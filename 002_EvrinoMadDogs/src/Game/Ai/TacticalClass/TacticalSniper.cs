@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Evrino.MadDogs.Game.Ai.Helpers;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Ai.TacticalClass

@@ -1,14 +1,5 @@
-using Evrino.MadDogs.GameApi.Actions;
-using Evrino.MadDogs.GameApi.Exceptions;
-using Evrino.MadDogs.GameApi.Parameters;
-using Evrino.MadDogs.GameApi.Parameters.Goals;
-using Evrino.MadDogs.GameApi.Parameters.Orders;
-using Evrino.MadDogs.GameApi.Parameters.Tactical;
-using Evrino.MadDogs.GameApi.Parameters.Taticals;
-using Evrino.MadDogs.GameApi.Parameters.Textures;
+using Evrino.MadDogs.Game.Ai.Helpers;
 using Evrino.MadDogs.GameParameters;
-using Evrino.MadDogs.GameApi.Ai;
-using Evrino.MadDogs.GameApi.Parameters.Abilities;
 
 
 

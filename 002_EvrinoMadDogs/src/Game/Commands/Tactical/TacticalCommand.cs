@@ -568,6 +568,8 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
 
                 var premiumCarHelper = serviceProvider.Resolve<PremiumCarHelper>();
                 var entity = premiumCarHelper.Find(team);
+                if (entity == null)
+                    return null;
 
                 return entity.Abilities.Any();
             }
@@ -1837,14 +1839,14 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                     WeaponComponent killerWeapon = null;
                     // The kill is counted on the killer's weapon whose template matches the
                     // killing weapon. If both weapons match, the ranged one wins. Only playcards
-                    // with a non-zero external id also count as playcard kills.
+                    // with a player's (positive) external id also count as playcard kills.
                     if (killerPlaycard.MeleeWeapon != null && killerPlaycard.MeleeWeapon.TemplateId == weapon?.TemplateId) killerWeapon = killerPlaycard.MeleeWeapon;
                     if (killerPlaycard.RangedWeapon != null && killerPlaycard.RangedWeapon.TemplateId == weapon?.TemplateId) killerWeapon = killerPlaycard.RangedWeapon;
 
                     if (killerWeapon != null)
                     {
                         killerWeapon.KillsCount++;
-                        var isPlaycardKill = battleEntity.Playcard != null && battleEntity.Playcard.ExternalId != 0;
+                        var isPlaycardKill = battleEntity.Playcard != null && battleEntity.Playcard.ExternalId > 0;
                         if (isPlaycardKill)
                             killerWeapon.PlaycardKillsCount++;
                     }

@@ -34,7 +34,10 @@ namespace Evrino.MadDogs.Game.Components.Strategy
 		public long LastDailyQuestRefreshTime { get; set; }
 		public long LastDailyQuestDiscardTime { get; set; }
 		public int LastDailyQuestCircleEntryId { get; set; }
-		public HashSet<string> CompletedDailyQuestIds { get; set; }
+		/// <summary>
+		/// Compared case-insensitively; the set starts non-null so a loaded player fills this one.
+		/// </summary>
+		public HashSet<string> CompletedDailyQuestIds { get; set; } = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
 		public int DailyRewardDay { get; set; }
 		public string DailyRewardSetId { get; set; }
 		public long NextDailyRewardTime { get; set; }
@@ -61,7 +64,10 @@ namespace Evrino.MadDogs.Game.Components.Strategy
 		public HashSet<string> UsedPromoCodes { get; set; }
 		public Dictionary<string, DateTime> AchievementCompletionDates { get; set; }
 		public Dictionary<string, string> SplitTests { get; set; }
-		public HashSet<string> CrossPromoIds { get; set; }
+		/// <summary>
+		/// Compared case-insensitively, as CompletedDailyQuestIds.
+		/// </summary>
+		public HashSet<string> CrossPromoIds { get; set; } = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase);
 
 		/// <summary>
 		/// Collections are copied with their comparers; the periodic reward infos are copied too.

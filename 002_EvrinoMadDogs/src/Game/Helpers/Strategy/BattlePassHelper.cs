@@ -70,14 +70,14 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy
         public BattlePassComponent FindActiveBattlePass() => List().SingleOrDefault(bp => bp.Status == BattlePassStatus.Active);
         public bool HasBattlePass() => FindActiveBattlePass() != null;
         /// <summary>
-        /// Candidates are passes not yet joined (Unknown) whose window contains now; the
+        /// Candidates are passes not yet joined (Planned, as RefreshBattlePassesCommand creates them) whose window contains now; the
         /// earliest-starting one wins.
         /// </summary>
         public BattlePassComponent FindNextBattlePass()
         {
             var now = GameTime.Ticks;
             return List()
-                .Where(bp => bp.Status == BattlePassStatus.Unknown && bp.StartTime <= now && bp.EndTime > now)
+                .Where(bp => bp.Status == BattlePassStatus.Planned && bp.StartTime <= now && bp.EndTime > now)
                 .OrderBy(bp => bp.StartTime)
                 .FirstOrDefault();
         }

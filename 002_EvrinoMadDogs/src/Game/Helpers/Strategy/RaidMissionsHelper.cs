@@ -188,6 +188,16 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy
 			return TimeSpan.FromTicks(nextUpdateTime - ticksNow);
 		}
 
+		/// <summary>
+		/// How long a completed raid mission of the tier stays before it expires: until the next
+		/// raid missions update. Today's data gives no tier or car specific cooldown, so neither
+		/// argument shortens it.
+		/// </summary>
+		public TimeSpan GetRaidMissionCooldown(RaidMissionTier tier, int carItemId)
+		{
+			return GetTimeToRaidMissionsReset(this.Resolve<GameTime>().Ticks);
+		}
+
 		public ItemWithQuantity GetResetCost(RaidMissionTier tier)
 		{
 			var gameData = Resolve<GameData>();

@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using Evrino.MadDogs.Game.Helpers.Strategy;
-using Evrino.MadDogs.Service;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.GameParameters;
-using Evrino.MadDogs.Storage;
 using Evrino.MadDogs.Utils;
 
 namespace Evrino.MadDogs.Game.Commands.Strategy.BattlePass

@@ -10,6 +10,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Campaign
     using GameParameters;
     using Game.Events;
     using Game.Commands.Strategy.Battle;
+    using Game.Commands.Strategy.Missions;
     using Game.Helpers.Strategy;
 
     #endregion
@@ -80,19 +81,19 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Campaign
             // Issue an event.
             context.Events.Add(new CampaignMissionCompletedEvent(mission.Id, mission.Chapter.Id, battle.BattleRoomId, this.BattleResult.CompletionStatus, this.BattleResult.VictoryType));
             var battleCompletedEvent = new BattleCompletedEvent(
-                missionId: mission.Id,
+                mapId: mission.Id,
                 battleRoomId: battle.BattleRoomId, 
-                missionStatus: this.BattleResult.CompletionStatus,
-                loot: new ItemsWithQuantity(),
-                turn: this.BattleResult.Turn,
-                round: this.BattleResult.Round,
-                energyCost: 0,
-                totalKills: BattleResult.Playcards.Count(p => p.IsDead),
-                totalKillsPlaycards: BattleResult.Playcards.Sum(p => p.Kills.Count(k => k.VictimIsPlaycard)),
-                totalAttacks: BattleResult.Playcards.Sum(p => p.Attacks),
-                totalSteps: BattleResult.Playcards.Sum(p => p.Steps),
+                completionStatus: this.BattleResult.CompletionStatus,
+                reward: new ItemsWithQuantity(),
+                turnNumber: this.BattleResult.Turn,
+                roundNumber: this.BattleResult.Round,
+                stars: 0,
+                lostPlaycards: BattleResult.Playcards.Count(p => p.IsDead),
+                killedPlaycards: BattleResult.Playcards.Sum(p => p.Kills.Count(k => k.VictimIsPlaycard)),
+                attacksMade: BattleResult.Playcards.Sum(p => p.Attacks),
+                stepsMade: BattleResult.Playcards.Sum(p => p.Steps),
                 victoryType: BattleResult.VictoryType,
-                totalEnemyPlaycardsUtilityItemUsed: BattleResult.Playcards.Sum(p => p.UtilityItemUseCount));
+                utilityItemUseCount: BattleResult.Playcards.Sum(p => p.UtilityItemUseCount));
             context.Events.Add(battleCompletedEvent);
             GenerateMissionTrackedEvents(context);
 
@@ -199,19 +200,19 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Campaign
                     context.Events.Add(new BattleKillEvent(
                         isVictory: BattleResult.CompletionStatus == MissionCompletionStatus.Victory,
                         playcardTemplateId: playcardResult.TemplateId,
-                        killerWeaponType: weapon?.Type ?? WeaponType.None,
+                        playcardWeaponType: weapon?.Type ?? WeaponType.None,
                         victimTemplateId: killResult.VictimTemplateId,
                         victimWeaponType: victimWeapon?.Type ?? WeaponType.None,
-                        isStuff: killResult.VictimIsStuff,
-                        isAlly: killResult.VictimTeamId == killResult.KillerTeamId,
+                        victimIsStuff: killResult.VictimIsStuff,
+                        isTeamKill: killResult.VictimTeamId == killResult.KillerTeamId,
                         killWeaponTemplateId: killResult.KillWeaponTemplateId,
                         killUtilityItemTemplateId: killResult.KillUtilityItemTemplateId,
                         killAbilityTemplateId: killResult.KillAbilityTemplateId,
-                        killerSkinTemplateId: playcardResult.SkinTemplateId,
-                        killerSkinSetId: skinSet?.Id,
+                        playcardSkinTemplateId: playcardResult.SkinTemplateId,
+                        playcardDefaultSkinSetTemplateId: skinSet?.Id,
                         victimSkinTemplateId: killResult.VictimSkinTemplateId,
-                        victimSkinSetId: victimSkinSet?.Id,
-                        isPremiumCar: false,
+                        victimDefaultSkinSetTemplateId: victimSkinSet?.Id,
+                        isMultiplayerMatch: false,
                         premiumCarTemplateId: string.Empty));
                 }
 
@@ -220,33 +221,33 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Campaign
                 {
                     context.Events.Add(new BattleUtilityItemUsedEvent(
                         playcardTemplateId: playcardResult.TemplateId, 
-                        templateId: playcardResult.UtilityItemTemplateId, 
-                        count: playcardResult.UtilityItemUseCount));
+                        utilityItemTemplateId: playcardResult.UtilityItemTemplateId, 
+                        useCount: playcardResult.UtilityItemUseCount));
                 }
 
                 // Generate playcard used event.
                 context.Events.Add(new BattlePlaycardUsedEvent(
-                    wasVictory: BattleResult.CompletionStatus == MissionCompletionStatus.Victory,
-                    isPremiumCar: false, 
+                    isVictory: BattleResult.CompletionStatus == MissionCompletionStatus.Victory,
+                    isMultiplayerMatch: false, 
                     templateId: playcardResult.TemplateId,
                     weaponType: weapon?.Type ?? WeaponType.None, 
                     weaponTemplateId: weapon?.Id,
                     utilityItemTemplateId: playcardResult.UtilityItemTemplateId,
                     skinTemplateId: playcardResult.SkinTemplateId,
-                    skinSetId: skinSet?.Id,
-                    killCount: playcardResult.Kills?.Count ?? 0,
-                    attackCount: playcardResult.Attacks,
-                    stepCount: playcardResult.Steps,
+                    defaultSkinSetTemplateId: skinSet?.Id,
+                    kills: playcardResult.Kills?.Count ?? 0,
+                    attacks: playcardResult.Attacks,
+                    steps: playcardResult.Steps,
                     level: playcardResult.Level));
             }
 
             if (BattleResult.PremiumCar == null) return;
 
             context.Events.Add(new BattlePremiumCarUsedEvent(
-                wasVictory: BattleResult.CompletionStatus == MissionCompletionStatus.Victory,
-                isPremiumCar: false,
+                isVictory: BattleResult.CompletionStatus == MissionCompletionStatus.Victory,
+                isMultiplayerMatch: false,
                 templateId: BattleResult.PremiumCar.TemplateId,
-                killCount: BattleResult.PremiumCar.Kills?.Count ?? 0,
+                kills: BattleResult.PremiumCar.Kills?.Count ?? 0,
                 useCount: BattleResult.PremiumCar.UseCount,
                 realMoneySpent: BattleResult.RealMoneySpent));
 
@@ -269,19 +270,19 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Campaign
                 context.Events.Add(new BattleKillEvent(
                     isVictory: BattleResult.CompletionStatus == MissionCompletionStatus.Victory,
                     playcardTemplateId: string.Empty,
-                    killerWeaponType: WeaponType.None,
+                    playcardWeaponType: WeaponType.None,
                     victimTemplateId: killResult.VictimTemplateId,
                     victimWeaponType: victimWeapon?.Type ?? WeaponType.None,
-                    isStuff: killResult.VictimIsStuff,
-                    isAlly: killResult.VictimTeamId == killResult.KillerTeamId,
+                    victimIsStuff: killResult.VictimIsStuff,
+                    isTeamKill: killResult.VictimTeamId == killResult.KillerTeamId,
                     killWeaponTemplateId: killResult.KillWeaponTemplateId,
                     killUtilityItemTemplateId: killResult.KillUtilityItemTemplateId,
                     killAbilityTemplateId: killResult.KillAbilityTemplateId,
-                    killerSkinTemplateId: string.Empty,
-                    killerSkinSetId: string.Empty,
+                    playcardSkinTemplateId: string.Empty,
+                    playcardDefaultSkinSetTemplateId: string.Empty,
                     victimSkinTemplateId: killResult.VictimSkinTemplateId,
-                    victimSkinSetId: victimSkinSet?.Id,
-                    isPremiumCar: false,
+                    victimDefaultSkinSetTemplateId: victimSkinSet?.Id,
+                    isMultiplayerMatch: false,
                     premiumCarTemplateId: BattleResult.PremiumCar.TemplateId));
             }
         }
@@ -344,12 +345,12 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Campaign
 
                 // Issue an event.
                 context.Events.Add(new PremiumCarTrialFinishedEvent(
-                    premiumCarId: premiumCarResult.ItemId,
-                    premiumCarTemplateId: premiumCarResult.TemplateId,
-                    endTime: gameTime.Span,
+                    carItemId: premiumCarResult.ItemId,
+                    templateId: premiumCarResult.TemplateId,
+                    gameTime: gameTime.Span,
                     timeUntilEnd: TimeSpan.FromTicks(premiumCarItem.TimeUntilEnd),
-                    oldState: premiumCarItem.Status.ToString(),
-                    newState: PremiumCarStatus.Trial.ToString()));
+                    status: premiumCarItem.Status.ToString(),
+                    previousStatus: PremiumCarStatus.Trial.ToString()));
             }
             else if (premiumCarItem.Status == PremiumCarStatus.Rented && premiumCarItem.TimeUntilEnd < gameTime.Ticks)
             {
@@ -357,12 +358,12 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Campaign
                 
                 // Issue an event.
                 context.Events.Add(new PremiumCarRentFinishedEvent(
-                    premiumCarId: premiumCarResult.ItemId,
-                    premiumCarTemplateId: premiumCarResult.TemplateId,
-                    endTime: gameTime.Span,
+                    carItemId: premiumCarResult.ItemId,
+                    templateId: premiumCarResult.TemplateId,
+                    gameTime: gameTime.Span,
                     timeUntilEnd: TimeSpan.FromTicks(premiumCarItem.TimeUntilEnd),
-                    oldState: premiumCarItem.Status.ToString(),
-                    newState: PremiumCarStatus.Rented.ToString()));
+                    status: premiumCarItem.Status.ToString(),
+                    previousStatus: PremiumCarStatus.Rented.ToString()));
             }
 
             // Check if a premium car is not available and it is at squad.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Evrino.MadDogs.Artemis;
-using Evrino.MadDogs.Game.Commands.Common;
 using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;

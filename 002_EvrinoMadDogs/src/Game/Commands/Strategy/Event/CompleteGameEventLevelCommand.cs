@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 
-using GameDevWare.Dynamic.Expressions;
-
 using MediatR;
 
 using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.GameParameters;
 using Evrino.MadDogs.Game.Commands.Strategy.Battle;
+using Evrino.MadDogs.Game.Commands.Strategy.Missions;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
@@ -245,7 +244,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Event
 						attackerSkinSet?.Id,
 						killResult.VictimSkinTemplateId,
 						victimSkinSet?.Id,
-						isPremiumUnitCar: false,
+						isMultiplayerMatch: false,
 						string.Empty));
 				}
 
@@ -262,7 +261,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Event
 
 				context.Events.Add(new BattlePlaycardUsedEvent(
 					this.BattleResult.CompletionStatus == MissionCompletionStatus.Victory,
-					isAdvertisementUsage: false,
+					isMultiplayerMatch: false,
 					playcardResult.TemplateId,
 					attackerWeaponTemplate?.Type ?? WeaponType.None,
 					attackerWeaponTemplate?.Id,
@@ -281,7 +280,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Event
 
 			context.Events.Add(new BattlePremiumCarUsedEvent(
 				BattleResult.CompletionStatus == MissionCompletionStatus.Victory,
-				isAdvertisementUsage: false,
+				isMultiplayerMatch: false,
 				BattleResult.PremiumCar.TemplateId,
 				BattleResult.PremiumCar.Kills?.Count ?? 0,
 				BattleResult.PremiumCar.UseCount,
@@ -317,7 +316,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Event
 					string.Empty,
 					killResult.VictimSkinTemplateId,
 					victimSkinSet?.Id,
-					isPremiumUnitCar: false,
+					isMultiplayerMatch: false,
 					BattleResult.PremiumCar.TemplateId));
 			}
 		}

@@ -89,7 +89,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Missions
 				var sourceRewards = new MagicBag<ItemDrop>(20);
 				foreach (ItemDrop itemDrop in missionTemplate.Reward)
 				{
-					sourceRewards.Add(itemDrop, itemDrop.DropChance, 1d);
+					sourceRewards.Add(itemDrop, itemDrop.DropChance);
 				}
 				var finalReward = sourceRewards.ChooseFromAll(context.Random);
 				foreach (var itemDrop in finalReward)
@@ -150,7 +150,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Missions
 			if (reward.ContainsKey("Money") && carTemplate != null)
 			{
 				float moneyModifier = 1.0f;
-				if (Math.Abs(moneyModifier - 1) > Single.Epsilon)
+				if (Math.Abs(moneyModifier - 1) > float.Epsilon)
 					reward["Money"] = (int)(reward["Money"] * moneyModifier);
 			}
 			// Complete mission

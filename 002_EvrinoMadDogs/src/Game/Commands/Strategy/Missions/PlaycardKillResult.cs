@@ -1,5 +1,4 @@
 using Evrino.MadDogs.Game.Components.Tactical;
-using Evrino.MadDogs.Game.Systems.Tactical;
 using Evrino.MadDogs.GameParameters;
 using System;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Evrino.MadDogs.Game.Commands.Strategy.Missions

@@ -1,5 +1,6 @@
 using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Commands.Strategy.Battle;
+using Evrino.MadDogs.Game.Commands.Strategy.Missions;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
@@ -90,14 +91,14 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Multiplayer
 				var league = gameData.GetLeague(player.League);
 				// A league multiplier at or near zero is treated as unset and falls back to 1, so
 				// a missing setting cannot zero the money formula.
-				leagueMultiplyer = league.MultiplayerRewardMultiplier < Single.Epsilon ? 1.0f : league.MultiplayerRewardMultiplier;
+				leagueMultiplyer = league.MultiplayerRewardMultiplier < float.Epsilon ? 1.0f : league.MultiplayerRewardMultiplier;
 			}
 
 			if (BattleResult.CompletionStatus == MissionCompletionStatus.Victory)
 			{
-				// Add fixed rewards
+				// Add fixed rewards (ToItems gives quantities as removals, so their size is taken)
 				foreach (var reward in gameData.BattleSettings.MultiplayerMatchRewards.ToItems())
-					rewards.Increment(reward.Key, reward.Value);
+					rewards.Increment(reward.Key, Math.Abs(reward.Value));
 
 				// Add case reward
 				var caseDropSequence = context.GameData.FindCaseDropSequence(playerComponent.CaseSequenceNumber);

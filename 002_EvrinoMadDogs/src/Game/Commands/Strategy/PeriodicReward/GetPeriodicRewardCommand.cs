@@ -1,5 +1,5 @@
 using System;
-using Evrino.MadDogs.Core;
+using Evrino.MadDogs.GameParameters;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 
 namespace Evrino.MadDogs.Game.Commands.Strategy.PeriodicReward

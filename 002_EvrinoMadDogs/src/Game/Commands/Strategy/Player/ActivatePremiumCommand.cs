@@ -1,8 +1,6 @@
 using System;
 using System.Linq.Expressions;
-using Evrino.MadDogs.Game.Commands.Strategy.BattleLogic;
 using Evrino.MadDogs.Game.Components.Strategy;
-using Evrino.MadDogs.Game.Contracts;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 using JetBrains.Annotations;

@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
-using Evrino.MadDogs.Game.Services;
 using Evrino.MadDogs.GameParameters;
 using JetBrains.Annotations;
 // ReSharper disable ArgumentsStyleAnonymousFunction

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Evrino.MadDogs.Config;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
@@ -67,7 +66,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Raids
             MagicBag<ItemDrop> itemChestDropTable = new MagicBag<ItemDrop>(20);
 
             foreach (ItemDrop itemDrop in context.GameData.RaidMissionSettings.AdditionalReward)
-                itemChestDropTable.Add(itemDrop, itemDrop.DropChance, 1.0);
+                itemChestDropTable.Add(itemDrop, itemDrop.DropChance);
 
             ItemsWithQuantity reward = new ItemsWithQuantity();
 
@@ -91,7 +90,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Raids
             // events are raised.
             Items.AddReward(reward, context);
 
-            context.Events.Add(new RaidMissionCompleteEvent(mission.Tier, reward));
+            context.Events.Add(new RaidMissionCompleteEvent(mission.Tier, mission.TemplateId));
             context.Events.Add(new RaidProcessFinishedEvent(mission.Tier, process.Id, process.EndTime - process.StartTime, reward));
             context.Events.Add(new ProcessFinishedEvent(process.Id, process.Type, process.StartTime, process.EndTime, context.Time.Ticks, process.InvolvedItemIds.ToArray()));
         }

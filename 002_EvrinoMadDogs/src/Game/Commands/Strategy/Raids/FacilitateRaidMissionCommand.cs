@@ -35,7 +35,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Raids
 
             Artemis.Entity           entity  = raidMissionsHelper.Get(Tier);
 
-            Single facilitatedSquadPowerMultiplier = gameData.RaidMissionSettings.FacilitatedSquadPowerMultiplier;
+            float facilitatedSquadPowerMultiplier = gameData.RaidMissionSettings.FacilitatedSquadPowerMultiplier;
 
             RaidMissionComponent mission = raidMissionsHelper.GetRaidMission(entity);
 

@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using Evrino.MadDogs.Game.Commands.Strategy.BattleLogic;
-using Evrino.MadDogs.Game.Components.Actions;
-using Evrino.MadDogs.Game.Components.Actions.Reasons;
 using Evrino.MadDogs.Game.Components.Strategy;
-using Evrino.MadDogs.Game.Contracts;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
-using Evrino.MadDogs.Game.Services;
 using Evrino.MadDogs.GameParameters;
 using JetBrains.Annotations;
 // ReSharper disable ArgumentsStyleAnonymousFunction

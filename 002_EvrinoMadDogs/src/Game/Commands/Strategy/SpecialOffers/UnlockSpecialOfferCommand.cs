@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;

@@ -69,12 +69,16 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 			// The owner link lets Kill drop the summon from its owner, and DetonateC4 find its charges.
 			stuff.Entity.AddComponent(new DominationComponent { OwnerPlaycardOrStuffId = Source.Id, Summons = new List<SummonInfo>() });
 			stuff.Entity.Refresh();
-			if (Source.Domination == null)
+			var domination = Source.Domination;
+			if (domination == null)
 			{
-				Source.Entity.AddComponent(new DominationComponent { Summons = new List<SummonInfo>() });
+				domination = new DominationComponent();
+				Source.Entity.AddComponent(domination);
 				Source.Entity.Refresh();
 			}
-			Source.Domination.Summons.Add(new SummonInfo { PlaycardOrStuffId = stuff.Id, PlaycardOrStuffTemplateId = stuff.TemplateId });
+			if (domination.Summons == null)
+				domination.Summons = new List<SummonInfo>();
+			domination.Summons.Add(new SummonInfo { PlaycardOrStuffId = stuff.Id, PlaycardOrStuffTemplateId = stuff.TemplateId });
 			context.Events.Add(new EntitySummonSpawnedEvent(Source.Identity, Ability, stuff.Id, stuff.TemplateId));
 			return stuff;
 		}

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Evrino.MadDogs.Game.Components.Tactical;
-
 using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 

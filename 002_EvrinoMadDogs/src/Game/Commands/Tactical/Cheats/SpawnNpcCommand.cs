@@ -30,7 +30,8 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Cheats {
 			var mission = context.Resolve<GridHelper>().GetMission();
 			var npcTemplate = context.GameData.GetNPCTemplate(NpcTemplateId);
 			var rangedWeaponTemplate = npcTemplate.RangedWeapon;
-			var meleeWeaponTemplate = npcTemplate.MeleeWeapon;
+			// Without a melee weapon of its own the NPC gets the default one.
+			var meleeWeaponTemplate = npcTemplate.MeleeWeapon ?? context.GameData.BattleSettings.DefaultMeleeWeapon;
 			var npcLevel = Math.Max(1, mission.WorldLevel);
 			// Weapon damage grows with the world level as for campaign enemies.
 			var weaponLevelTemplate = context.GameData.FindWeaponLevelTemplate(npcLevel);

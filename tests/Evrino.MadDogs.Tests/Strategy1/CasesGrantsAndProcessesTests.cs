@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Evrino.MadDogs.Game.Commands.Strategy;
+using Evrino.MadDogs.Game.Commands.Strategy.Cases;
+using Evrino.MadDogs.Game.Commands.Strategy.Items;
+using Evrino.MadDogs.Game.Commands.Strategy.Playcards;
+using Evrino.MadDogs.Game.Components.Strategy;
+using Evrino.MadDogs.Game.Events;
+using Xunit;
+
+namespace Evrino.MadDogs.Tests.Strategy1
+{
+	public class CasesGrantsAndProcessesTests
+	{
+		[Fact]
+		public void StarCaseSpendsTheStarsAndTheSameSeedGivesTheSameDrop()
+		{
+			var first = OpenStarCase();
+			var second = OpenStarCase();
+
+			Assert.Equal(first, second);
+			Assert.Contains("Money", first);
+		}
+
+		[Fact]
+		public void StarCaseIsRefusedWithoutStarsAndBeforeItsCooldown()
+		{
+			var w = StrategyWorld.Create();
+			Assert.False(w.Run(new ReceiveStarCaseCommand()).IsSuccessful);
+
+			w.Grant("Star", 10);
+			w.Time = TimeSpan.FromMinutes(5);
+			Assert.True(w.Run(new ReceiveStarCaseCommand()).IsSuccessful);
+			w.Grant("Star", 10);
+			w.Time = TimeSpan.FromHours(1);
+			Assert.False(w.Run(new ReceiveStarCaseCommand()).IsSuccessful);
+			w.Time = TimeSpan.FromDays(1);
+			Assert.True(w.Run(new ReceiveStarCaseCommand()).IsSuccessful);
+		}
+
+		[Fact]
+		public void ItemTransactionAddsAndTakesItemsButNotMoreThanHeld()
+		{
+			var w = StrategyWorld.Create();
+
+			var result = w.Run(new ItemTransactionCommand { ItemChanges = new Dictionary<string, int> { { "Money", 100 }, { "RealMoney", -10 } }, Origin = ItemOrigin.Purchase });
+
+			Assert.True(result.IsSuccessful, result.Error);
+			Assert.Equal(1100, w.Quantity("Money"));
+			Assert.Equal(40, w.Quantity("RealMoney"));
+			Assert.False(w.Run(new ItemTransactionCommand { ItemChanges = new Dictionary<string, int> { { "RealMoney", -41 } } }).IsSuccessful);
+			Assert.Equal(40, w.Quantity("RealMoney"));
+		}
+
+		[Fact]
+		public void PveEnergyIsGeneratedOverTimeUpToTheCapacity()
+		{
+			var w = StrategyWorld.Create();
+			w.Time = TimeSpan.FromHours(1);
+
+			Assert.True(w.Run(new CollectPveEnergyCommand()).IsSuccessful);
+			Assert.Equal(26, w.Quantity("PveEnergy"));
+			Assert.False(w.Run(new CollectPveEnergyCommand()).IsSuccessful);
+
+			w.Time = TimeSpan.FromDays(1);
+			Assert.True(w.Run(new CollectPveEnergyCommand()).IsSuccessful);
+			Assert.Equal(30, w.Quantity("PveEnergy"));
+		}
+
+		[Fact]
+		public void BoostSpendsItsCostAndFinishesTheProcess()
+		{
+			var w = StrategyWorld.Create();
+			var bob = w.PlaycardId("Bob");
+			w.Grant("Vest", 1);
+			Assert.True(w.Run(new StartPlaycardEquippingCommand { PlaycardItemId = bob, EquipmentItemId = w.ItemId("Vest") }).IsSuccessful);
+			var processes = w.World.Strategy.Processes;
+			var processId = processes.GetProcess(processes.List(ProcessType.PlaycardEquipping).Single()).Id;
+			Assert.False(w.Run(new FinishPlaycardEquippingCommand { PlaycardEquippingProcessId = processId }).IsSuccessful);
+
+			var result = w.Run(new BoostProcessCommand { ProcessId = processId });
+
+			Assert.True(result.IsSuccessful, result.Error);
+			Assert.Equal(20, w.Quantity("RealMoney"));
+			Assert.Equal(950, w.Quantity("Money"));
+			Assert.True(w.Run(new FinishPlaycardEquippingCommand { PlaycardEquippingProcessId = processId }).IsSuccessful);
+			Assert.Contains("Vest", w.Items.GetPlaycard(bob).EquippedItems);
+		}
+
+		[Fact]
+		public void BoostThePlayerCannotAffordIsRefused()
+		{
+			var w = StrategyWorld.Create();
+			w.Grant("Vest", 1);
+			w.Grant("RealMoney", -25);
+			w.Run(new StartPlaycardEquippingCommand { PlaycardItemId = w.PlaycardId("Bob"), EquipmentItemId = w.ItemId("Vest") });
+			var processes = w.World.Strategy.Processes;
+			var process = processes.GetProcess(processes.List(ProcessType.PlaycardEquipping).Single());
+
+			Assert.False(w.Run(new BoostProcessCommand { ProcessId = process.Id }).IsSuccessful);
+			Assert.Equal(25, w.Quantity("RealMoney"));
+			Assert.False(process.IsBoosted);
+		}
+
+		[Fact]
+		public void MigrationToANewDataVersionKeepsThePlayersItems()
+		{
+			var w = StrategyWorld.Create(new Version(2023, 1, 1));
+			w.Run(new Game.Commands.Strategy.Shop.PurchaseWeaponCommand { ShopLotId = 3, Count = 1 });
+			var before = Inventory(w);
+
+			var result = w.Run(new MigrateToNewVersionCommand());
+
+			Assert.True(result.IsSuccessful, result.Error);
+			Assert.Equal(w.Data.Version, w.World.GameDataVersion);
+			Assert.Equal(before, Inventory(w));
+		}
+
+		private static string OpenStarCase()
+		{
+			var w = StrategyWorld.Create();
+			w.Grant("Star", 10);
+			w.Time = TimeSpan.FromMinutes(5);
+
+			var result = w.Run(new ReceiveStarCaseCommand());
+
+			Assert.True(result.IsSuccessful, result.Error);
+			Assert.Equal(0, w.Quantity("Star"));
+			var content = result.Events.OfType<CaseWasOpenedEvent>().Single().Content;
+			return string.Join(", ", content.OrderBy(i => i.Key).Select(i => i.Key + ": " + i.Value));
+		}
+
+		private static string Inventory(StrategyWorld w)
+		{
+			return string.Join(", ", w.Items.List().Select(w.Items.GetItem).OrderBy(i => i.Id).Select(i => i.Id + " " + i.TemplateId + ": " + i.Quantity));
+		}
+	}
+}

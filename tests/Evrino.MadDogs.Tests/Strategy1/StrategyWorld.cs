@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Evrino.MadDogs.Artemis;
+using Evrino.MadDogs.Game;
+using Evrino.MadDogs.Game.Commands;
+using Evrino.MadDogs.Game.Commands.Strategy;
+using Evrino.MadDogs.Game.Commands.Strategy.Items;
+using Evrino.MadDogs.Game.Helpers.Strategy;
+using Evrino.MadDogs.GameParameters;
+
+namespace Evrino.MadDogs.Tests.Strategy1
+{
+	/// <summary>
+	/// A player's strategy world made from the shipped data by InitializeCommand, run through the
+	/// command executor.
+	/// </summary>
+	internal sealed class StrategyWorld
+	{
+		private static readonly Lazy<GameData> ShippedData = new Lazy<GameData>(() => ShippedGameData.Load());
+
+		private int revision;
+
+		private StrategyWorld(Version gameDataVersion)
+		{
+			Data = ShippedData.Value;
+			var serviceProvider = new WorldServiceProvider(Data, new ConsoleLogManager());
+			World = new GameWorld(serviceProvider, new GameWorldInfo
+			{
+				GameWorldId = "p1", Revision = "p1", GameTime = 0,
+				WorldType = GameWorld.TYPE_STRATEGY, GameDataVersion = gameDataVersion ?? Data.Version
+			}, new EntityWorld());
+			serviceProvider.Bind(World);
+			Executor = new CommandExecutor(serviceProvider);
+		}
+
+		public GameData Data { get; }
+		public GameWorld World { get; }
+		public CommandExecutor Executor { get; }
+		public ItemsHelper Items => World.Strategy.Items;
+		public TimeSpan Time { get; set; }
+
+		public static StrategyWorld Create(Version gameDataVersion = null)
+		{
+			var world = new StrategyWorld(gameDataVersion);
+			var result = world.Run(new InitializeCommand());
+			if (!result.IsSuccessful) throw new InvalidOperationException(result.Error);
+			return world;
+		}
+
+		public ExecutionResult<T> Run<T>(T command) where T : Command
+		{
+			return Executor.Execute(command, "r" + (++revision), Time);
+		}
+
+		/// <summary>
+		/// Gives (or, when negative, takes) items through the server-side item transaction.
+		/// </summary>
+		public void Grant(string itemTemplateId, int quantity)
+		{
+			var result = Run(new ItemTransactionCommand { ItemChanges = new Dictionary<string, int> { { itemTemplateId, quantity } }, Origin = ItemOrigin.GameSupport });
+			if (!result.IsSuccessful) throw new InvalidOperationException(result.Error);
+		}
+
+		public int Quantity(string itemTemplateId) => Items.GetQuantity(itemTemplateId);
+
+		public int PlaycardId(string templateId) => Items.GetPlaycard(Items.ListPlaycards(templateId).First()).Id;
+
+		public int ItemId(string templateId) => Items.GetItem(Items.List(templateId).First()).Id;
+	}
+}

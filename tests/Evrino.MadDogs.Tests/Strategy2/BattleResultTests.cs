@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Evrino.MadDogs.Game.Commands.Strategy.Battle;
+using Evrino.MadDogs.Game.Commands.Strategy.Campaign;
+using Evrino.MadDogs.Game.Commands.Strategy.Event;
+using Evrino.MadDogs.Game.Commands.Strategy.Multiplayer;
+using Evrino.MadDogs.Game.Commands.Strategy.Raiting;
+using Evrino.MadDogs.Game.Events;
+using Evrino.MadDogs.Game.Helpers.Strategy;
+using Evrino.MadDogs.GameParameters;
+using Xunit;
+
+namespace Evrino.MadDogs.Tests.Strategy2
+{
+	public class BattleResultTests
+	{
+		private static BattleResult Result(string mapId, MissionCompletionStatus status, int scoreChange = 0)
+		{
+			return new BattleResult { MapId = mapId, CompletionStatus = status, VictoryType = MissionVictoryType.Elimination, ScoreChange = scoreChange, Round = 3 };
+		}
+
+		[Fact]
+		public void CampaignVictoryCompletesTheMissionOnceAndDefeatDoesNot()
+		{
+			var world = Strategy2World.Create();
+			var campaigns = world.World.Strategy.Resolve<CampaignHelper>();
+
+			world.StartBattle("Mission1");
+			world.Ok(new CompleteCampaignMissionCommand { BattleResult = Result("Mission1", MissionCompletionStatus.Defeat) });
+			Assert.Empty(campaigns.GetCompletedMissions());
+
+			world.StartBattle("Mission1");
+			var result = world.Ok(new CompleteCampaignMissionCommand { BattleResult = Result("Mission1", MissionCompletionStatus.Victory) });
+			Assert.Single(result.Events.OfType<CampaignMissionCompletedEvent>());
+			world.StartBattle("Mission2");
+			world.Ok(new CompleteCampaignMissionCommand { BattleResult = Result("Mission2", MissionCompletionStatus.Victory) });
+
+			// Winning Mission1 again does not make it the last completed (awaiting its reward) again.
+			world.StartBattle("Mission1");
+			world.Ok(new CompleteCampaignMissionCommand { BattleResult = Result("Mission1", MissionCompletionStatus.Victory) });
+			var campaign = campaigns.GetCampaign(campaigns.List().Single());
+			Assert.Equal("Mission2", campaign.LastCompletedMissionId);
+			Assert.Equal(new[] { "Mission1", "Mission2" }, campaign.CompletedMissionIds.OrderBy(id => id));
+			Assert.False(world.Run(new CompleteCampaignMissionCommand { BattleResult = Result("Mission1", MissionCompletionStatus.Victory) }).IsSuccessful);
+		}
+
+		[Fact]
+		public void MultiplayerResultChangesScoreAndPaysByTheLeagueFormula()
+		{
+			var world = Strategy2World.Create();
+			world.Ok(new UpdateLeagueAndSeason { Season = "SeasonLong", League = "Gold" });
+			var money = world.Quantity("Money");
+
+			world.StartBattle("Arena");
+			world.Ok(new CompleteMultiplayerMatchCommand { BattleResult = Result("Arena", MissionCompletionStatus.Victory, 15) });
+
+			// No playcard lost and no enemy left in under 10 rounds gives 4 stars; the money formula is
+			// starCount * 10 * leagueRewardMultiplier (Gold: 2) + gangLevel, on top of the fixed 100.
+			Assert.Equal(15, world.Quantity("Score"));
+			Assert.Equal(money + 100 + 4 * 10 * 2 + world.Player.GangLevel, world.Quantity("Money"));
+
+			// A loss never takes the score below 1.
+			world.StartBattle("Arena");
+			world.Ok(new CompleteMultiplayerMatchCommand { BattleResult = Result("Arena", MissionCompletionStatus.Defeat, -40) });
+			Assert.Equal(1, world.Quantity("Score"));
+		}
+
+		[Fact]
+		public void GameEventLevelIsStartedAndItsVictoryPaysTheUsualReward()
+		{
+			var world = Strategy2World.Create();
+			world.Ok(new RefreshGameEventsCommand());
+			world.Time = TimeSpan.FromMinutes(30);
+			world.Ok(new CollectGameEventEnergyCommand());
+			Assert.Equal(3, world.Quantity("EventEnergy"));
+
+			world.Ok(new StartGameEventLevelCommand { EventLevelId = "HalloweenLevel1", BattleRoomId = "room", PlaycardItemIds = world.SquadPlaycardIds(), CarItemId = world.CarId() });
+			Assert.Equal(1, world.Quantity("EventEnergy"));
+			var money = world.Quantity("Money");
+
+			var result = world.Ok(new CompleteGameEventLevelCommand { BattleResult = Result("HalloweenLevel1", MissionCompletionStatus.Victory) });
+			Assert.Single(result.Events.OfType<GameEventLevelCompletedEvent>());
+			Assert.Equal(money + 150, world.Quantity("Money"));
+			Assert.False(world.Run(new StartGameEventLevelCommand { EventLevelId = "HalloweenLevel1", BattleRoomId = "room2", PlaycardItemIds = world.SquadPlaycardIds(), CarItemId = world.CarId() }).IsSuccessful);
+		}
+
+		[Fact]
+		public void GameEventKeysSetRewardIsCollectedOnce()
+		{
+			var world = Strategy2World.Create();
+			Assert.False(world.Run(new CollectKeysSetRewardCommand()).IsSuccessful);
+			world.Ok(new RefreshGameEventsCommand());
+			var realMoney = world.Quantity("RealMoney");
+
+			world.Ok(new CollectKeysSetRewardCommand());
+			Assert.Equal(realMoney + 20, world.Quantity("RealMoney"));
+			Assert.False(world.Run(new CollectKeysSetRewardCommand()).IsSuccessful);
+		}
+	}
+}

@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Evrino.MadDogs.Game.Commands.Strategy;
+using Evrino.MadDogs.Game.Commands.Strategy.Missions;
+using Evrino.MadDogs.Game.Commands.Strategy.Player;
+using Evrino.MadDogs.Game.Commands.Strategy.Raids;
+using Evrino.MadDogs.Game.Commands.Strategy.Raiting;
+using Evrino.MadDogs.Game.Commands.Strategy.SpecialOffers;
+using Evrino.MadDogs.Game.Components.Strategy;
+using Evrino.MadDogs.Game.Events;
+using Evrino.MadDogs.Game.Helpers.Strategy;
+using Evrino.MadDogs.GameParameters;
+using Xunit;
+
+namespace Evrino.MadDogs.Tests.Strategy2
+{
+	public class ProfileAndMissionsTests
+	{
+		[Fact]
+		public void PromoCodeIsRefusedTheSecondTime()
+		{
+			var world = Strategy2World.Create();
+			var money = world.Quantity("Money");
+
+			world.Ok(new ActivatePromoCodeCommand { PromoCode = "HELLO", Reward = new Dictionary<string, int> { { "Money", 100 } } });
+			Assert.Equal(money + 100, world.Quantity("Money"));
+			Assert.False(world.Run(new ActivatePromoCodeCommand { PromoCode = "HELLO", Reward = new Dictionary<string, int> { { "Money", 100 } } }).IsSuccessful);
+		}
+
+		[Fact]
+		public void LevelUpNeedsItsExperience()
+		{
+			var world = Strategy2World.Create();
+			Assert.False(world.Run(new LevelUpCommand()).IsSuccessful);
+
+			world.Give("Experience", 100);
+			world.Ok(new LevelUpCommand());
+			Assert.Equal(2, world.Player.Level);
+			Assert.Equal(0, world.Quantity("Experience"));
+		}
+
+		[Fact]
+		public void PlayerProfileCommandsRun()
+		{
+			var world = Strategy2World.Create();
+			Assert.False(world.Run(new ActivatePremiumCommand { Count = 1 }).IsSuccessful);
+			world.Give("Premium1Day", 2);
+			world.Ok(new ActivatePremiumCommand { Count = 2 });
+			Assert.Equal(TimeSpan.FromDays(2).Ticks, world.Player.PremiumExpirationTime);
+
+			// The achievement "FirstGoods" counts item changes; the premium days above completed it.
+			var realMoney = world.Quantity("RealMoney");
+			world.Ok(new CompleteAchievementCommand { AchievementId = "FirstGoods" });
+			Assert.Equal(realMoney + 5, world.Quantity("RealMoney"));
+			Assert.False(world.Run(new CompleteAchievementCommand { AchievementId = "FirstGoods" }).IsSuccessful);
+
+			world.Ok(new SetPlatformCommand { PlatformId = "WebGL" });
+			Assert.Equal("WebGL", world.Player.PlatformId);
+			var join = world.Ok(new JoinCrossPromoCommand { ExternalAccountId = "x1", CrossPromoId = "Unknown" });
+			Assert.Single(join.Events.OfType<PlayerFailedJoinCrossPromoEvent>());
+		}
+
+		[Fact]
+		public void SpecialOfferIsUnlockedThenActivated()
+		{
+			var world = Strategy2World.Create();
+			Assert.False(world.Run(new ActivateNextSpecialOfferCommand()).IsSuccessful);
+
+			world.Ok(new UnlockSpecialOfferCommand { SpecialOfferId = "StarterPack" });
+			world.Ok(new ActivateNextSpecialOfferCommand());
+			var shop = world.World.Strategy.Resolve<ShopHelper>().GetShop();
+			Assert.Equal("StarterPack", shop.CurrentSpecialOfferId);
+			Assert.Equal(TimeSpan.FromDays(2).Ticks, shop.CurrentSpecialOfferExpiration);
+			Assert.False(world.Run(new UnlockSpecialOfferCommand { SpecialOfferId = "StarterPack" }).IsSuccessful);
+		}
+
+		[Fact]
+		public void RaidSendsTheSquadAwayOnceAndPaysOnCompletion()
+		{
+			var world = Strategy2World.Create();
+			world.Time = TimeSpan.FromHours(1);
+			world.Ok(new UpdateRaidMissionsCommand());
+			var squad = world.SquadPlaycardIds();
+			var money = world.Quantity("Money");
+
+			world.Ok(new StartRaidMissionCommand { Tier = RaidMissionTier.Easy, UniqueId = "raid1", PlaycardItemIds = squad, CarItemId = world.CarId() });
+			Assert.All(squad, id => Assert.Equal(Occupation.OnMission, world.Items.GetOccupation(id).Occupation));
+			// A mission can't start twice.
+			Assert.False(world.Run(new StartRaidMissionCommand { Tier = RaidMissionTier.Easy, UniqueId = "raid2", PlaycardItemIds = squad, CarItemId = world.CarId() }).IsSuccessful);
+
+			var result = new MissionResult { IsVictory = true, VictoryType = MissionVictoryType.Elimination, Playcards = new OrderedSet<PlaycardMissionResult>(), Enemies = new OrderedSet<PlaycardMissionResult>() };
+			world.Ok(new CompleteMissionCommand { MissionTemplateId = "RaidMissionEasy", UniqueId = "raid1", MissionResult = result });
+			Assert.Equal(money + 300, world.Quantity("Money"));
+			Assert.All(squad, id => Assert.Null(world.Items.GetOccupation(id)));
+
+			// The completed mission leaves a bonus reward (50 Money) to take once.
+			world.Ok(new GetMissionBonusRewardCommand());
+			Assert.Equal(money + 350, world.Quantity("Money"));
+			Assert.False(world.Run(new GetMissionBonusRewardCommand()).IsSuccessful);
+		}
+
+		[Fact]
+		public void CancelledMissionFreesTheSquadWithoutReward()
+		{
+			var world = Strategy2World.Create();
+			world.Time = TimeSpan.FromHours(1);
+			world.Ok(new UpdateRaidMissionsCommand());
+			var squad = world.SquadPlaycardIds();
+			world.Ok(new StartRaidMissionCommand { Tier = RaidMissionTier.Easy, UniqueId = "raid1", PlaycardItemIds = squad, CarItemId = world.CarId() });
+			var money = world.Quantity("Money");
+
+			world.Ok(new CancelMissionCommand { MissionTemplateId = "RaidMissionEasy", UniqueId = "raid1" });
+			Assert.All(squad, id => Assert.Null(world.Items.GetOccupation(id)));
+			Assert.Equal(money, world.Quantity("Money"));
+			Assert.False(world.Run(new GetMissionBonusRewardCommand()).IsSuccessful);
+		}
+
+		[Fact]
+		public void DroneRaidNeedsTheLocationsGangAndADroneCharge()
+		{
+			var world = Strategy2World.Create();
+			Assert.False(world.Run(new StartRaidCommand { LocationId = "Docks" }).IsSuccessful);
+			world.Give("DocksGang", 1);
+			world.Give("DroneCharge", 2);
+
+			var result = world.Ok(new StartRaidCommand { LocationId = "Docks" });
+			// The first raid uses the first raid reward: one hour long.
+			var started = result.Events.OfType<RaidStartedEvent>().Single();
+			Assert.Equal(TimeSpan.FromHours(1).Ticks, started.EndTime - started.StartTime);
+			Assert.Equal(1, world.Quantity("DroneCharge"));
+			// One raid at a time in the Docks.
+			Assert.False(world.Run(new StartRaidCommand { LocationId = "Docks" }).IsSuccessful);
+		}
+
+		[Fact]
+		public void RaidMissionIsEasedOnceAndResetForItsCost()
+		{
+			var world = Strategy2World.Create();
+			world.Time = TimeSpan.FromHours(1);
+			world.Ok(new UpdateRaidMissionsCommand());
+
+			world.Ok(new FacilitateRaidMissionCommand { Tier = RaidMissionTier.Easy });
+			Assert.False(world.Run(new FacilitateRaidMissionCommand { Tier = RaidMissionTier.Easy }).IsSuccessful);
+
+			var realMoney = world.Quantity("RealMoney");
+			world.Ok(new ResetRaidMissionCommand { Tier = RaidMissionTier.Easy });
+			Assert.Equal(realMoney - 5, world.Quantity("RealMoney"));
+		}
+
+		[Fact]
+		public void SeasonRewardIsGivenOnce()
+		{
+			var world = Strategy2World.Create();
+			world.Ok(new UpdateLeagueAndSeason { Season = "Season2020", League = "Gold" });
+			Assert.True(world.Player.IsBotDisabled);
+			var realMoney = world.Quantity("RealMoney");
+
+			// Season2020 is over; its reward goes to its top league, Gold, whose score is trimmed to 1000.
+			world.Ok(new LeagueRewardCommand());
+			Assert.Equal(realMoney + 100, world.Quantity("RealMoney"));
+			Assert.Equal(1000, world.Quantity("Score"));
+			Assert.Null(world.Player.Season);
+			Assert.False(world.Run(new LeagueRewardCommand()).IsSuccessful);
+		}
+	}
+}

@@ -1,0 +1,111 @@
+using System;
+using System.Linq;
+using Evrino.MadDogs.Game.Commands.Strategy.BattlePass;
+using Evrino.MadDogs.Game.Commands.Strategy.DailyQuests;
+using Evrino.MadDogs.Game.Commands.Strategy.DailyReward;
+using Evrino.MadDogs.Game.Commands.Strategy.PeriodicReward;
+using Evrino.MadDogs.Game.Components.Strategy;
+using Evrino.MadDogs.Game.Events;
+using Evrino.MadDogs.Game.Helpers.Strategy;
+using Xunit;
+
+namespace Evrino.MadDogs.Tests.Strategy2
+{
+	public class QuestsAndRewardsTests
+	{
+		[Fact]
+		public void DailyQuestProgressGrowsWithTrackedEventsAndItsRewardIsTakenOnce()
+		{
+			var world = Strategy2World.Create();
+			// The first refresh is due a day after the daily update moment (00:00) the player started in.
+			world.Time = TimeSpan.FromHours(25);
+			var refresh = world.Ok(new RefreshDailyQuestsCommand());
+			Assert.Equal(new[] { "CollectItems", "WinMatch" }, refresh.Events.OfType<DailyQuestBecameAvailableEvent>().Select(e => e.DailyQuestId).OrderBy(id => id));
+
+			// "CollectItems" counts every ItemsChanged event (its handler: events.Last == events.ItemsChanged ? 1 : 0).
+			Assert.Equal(1, world.Give("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
+			Assert.Equal(2, world.Give("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
+
+			// The reward (10 RealMoney) costs 3 DailyQuestPoint, so it is taken once.
+			world.Give("DailyQuestPoint", 3);
+			var realMoney = world.Quantity("RealMoney");
+			world.Ok(new GetDailyQuestRewardCommand { RewardId = 1 });
+			Assert.Equal(realMoney + 10, world.Quantity("RealMoney"));
+			Assert.False(world.Run(new GetDailyQuestRewardCommand { RewardId = 1 }).IsSuccessful);
+		}
+
+		[Fact]
+		public void DailyQuestIsDiscardedOncePerRefresh()
+		{
+			var world = Strategy2World.Create();
+			world.Time = TimeSpan.FromHours(25);
+			world.Ok(new RefreshDailyQuestsCommand());
+
+			world.Ok(new DiscardDailyQuestsCommand { DailyQuestId = "WinMatch" });
+			Assert.Null(world.World.Strategy.Resolve<DailyQuestsHelper>().Find("WinMatch"));
+			Assert.False(world.Run(new DiscardDailyQuestsCommand { DailyQuestId = "CollectItems" }).IsSuccessful);
+		}
+
+		[Fact]
+		public void DailyRewardIsRefusedBeforeItsTime()
+		{
+			var world = Strategy2World.Create();
+			world.Time = TimeSpan.FromHours(1);
+			world.Ok(new RefreshDailyRewardCommand());
+			var money = world.Quantity("Money");
+
+			world.Ok(new GetDailyRewardCommand());
+			Assert.Equal(money + 100, world.Quantity("Money"));
+			Assert.False(world.Run(new GetDailyRewardCommand()).IsSuccessful);
+
+			world.Time = TimeSpan.FromDays(1);
+			var realMoney = world.Quantity("RealMoney");
+			world.Ok(new GetDailyRewardCommand());
+			Assert.Equal(realMoney + 5, world.Quantity("RealMoney"));
+		}
+
+		[Fact]
+		public void PeriodicRewardIsTakenOncePerPeriodAfterItsToken()
+		{
+			var world = Strategy2World.Create();
+			Assert.False(world.Run(new GetPeriodicRewardCommand { PeriodicRewardId = "VipDaily" }).IsSuccessful);
+			world.Give("VipToken", 1);
+			var realMoney = world.Quantity("RealMoney");
+
+			world.Ok(new GetPeriodicRewardCommand { PeriodicRewardId = "VipDaily" });
+			Assert.Equal(realMoney + 3, world.Quantity("RealMoney"));
+			Assert.False(world.Run(new GetPeriodicRewardCommand { PeriodicRewardId = "VipDaily" }).IsSuccessful);
+			world.Time = TimeSpan.FromDays(1);
+			world.Ok(new GetPeriodicRewardCommand { PeriodicRewardId = "VipDaily" });
+		}
+
+		[Fact]
+		public void BattlePassRewardNeedsItsMilestone()
+		{
+			var world = Strategy2World.Create();
+			// Passes are planned by calendar month from the player's clock: fix it to the 1st of March.
+			world.Player.CreationDate = new DateTime(2026, 3, 1);
+			world.Ok(new RefreshBattlePassesCommand());
+			world.Ok(new JoinBattlePassCommand());
+			var battlePass = world.World.Strategy.Resolve<BattlePassHelper>().FindActiveBattlePass();
+			Assert.Equal("BattlePass03", battlePass.Id);
+			Assert.False(world.Run(new TakeBattlePassRewardCommand { Milestone = 1 }).IsSuccessful);
+
+			// The easy quest "BpCollect" completes with any item change; the refresh pays its 10 points.
+			world.Give("Money", 1);
+			world.Ok(new RefreshBattlePassQuestsCommand());
+			Assert.Equal(10, battlePass.Score);
+			var money = world.Quantity("Money");
+			world.Ok(new TakeBattlePassRewardCommand { Milestone = 1 });
+			Assert.Equal(money + 200, world.Quantity("Money"));
+			Assert.False(world.Run(new TakeBattlePassRewardCommand { Milestone = 1 }).IsSuccessful);
+			Assert.False(world.Run(new TakeBattlePassRewardCommand { Milestone = 1, IsPremium = true }).IsSuccessful);
+
+			// After the month the pass is completed; the claimed milestone is not paid again.
+			world.Time = TimeSpan.FromDays(31);
+			world.Ok(new CompleteBattlePassCommand());
+			Assert.Equal(money + 200, world.Quantity("Money"));
+			Assert.Equal(BattlePassStatus.Finished, battlePass.Status);
+		}
+	}
+}
