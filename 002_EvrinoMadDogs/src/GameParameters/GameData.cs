@@ -44,7 +44,8 @@ namespace Evrino.MadDogs.GameParameters
 		private readonly Dictionary<string, Dictionary<object, Document>> documentsByType = new Dictionary<string, Dictionary<object, Document>>(StringComparer.Ordinal);
 		// class name → documents in data order (first one wins for a repeated id).
 		private readonly Dictionary<string, List<Document>> listsByType = new Dictionary<string, List<Document>>(StringComparer.Ordinal);
-		private readonly Dictionary<Type, object> readOnlyLists = new Dictionary<Type, object>();
+		// Built on first use; the game data is shared between worlds, so possibly by several threads.
+		private readonly System.Collections.Concurrent.ConcurrentDictionary<Type, object> readOnlyLists = new System.Collections.Concurrent.ConcurrentDictionary<Type, object>();
 		// Every document, also those whose id repeats one indexed before (embedded ones often do).
 		private readonly List<Document> allDocuments;
 
@@ -171,13 +172,9 @@ namespace Evrino.MadDogs.GameParameters
 		/// </summary>
 		internal ReadOnlyList<T> All<T>() where T : Document
 		{
-			if (readOnlyLists.TryGetValue(typeof(T), out var cached)) return (ReadOnlyList<T>)cached;
-
-			var list = listsByType.TryGetValue(typeof(T).Name, out var documents)
+			return (ReadOnlyList<T>)readOnlyLists.GetOrAdd(typeof(T), type => listsByType.TryGetValue(type.Name, out var documents)
 				? ReadOnlyList<T>.Create(documents.Cast<T>().ToList())
-				: ReadOnlyList<T>.Empty;
-			readOnlyLists[typeof(T)] = list;
-			return list;
+				: ReadOnlyList<T>.Empty);
 		}
 
 		/// <summary>

@@ -24,9 +24,10 @@ namespace Evrino.MadDogs.Game.Ai.Helpers
 			if (IsMeleePlaycard(playacard))
 				return playacard.MeleeWeapon.UseCost <= playerPoints;
 			
-			// A null ranged weapon makes this comparison false, so the method returns false.
+			// A null ranged weapon makes this comparison false, so the method returns false. A weapon
+			// without a magazine never runs dry.
 			if (playacard.RangedWeapon?.UseCost <= playerPoints)
-				return playacard.WeaponMagazine.ShotsLeft > 0;
+				return playacard.WeaponMagazine == null || playacard.WeaponMagazine.ShotsLeft > 0;
 			
 			return false;
 		}

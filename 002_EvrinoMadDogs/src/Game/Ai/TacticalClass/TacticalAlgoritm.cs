@@ -275,7 +275,7 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
 
             // Ranged units with an empty magazine report the need to reload instead of attacking.
             // Melee units skip this check.
-            if (!PlaycardHelper.IsMeleePlaycard (context.Self) && context.Self.WeaponMagazine.ShotsLeft == 0)
+            if (!PlaycardHelper.IsMeleePlaycard (context.Self) && context.Self.WeaponMagazine?.ShotsLeft == 0)
                 return new ActionResultInfo { Result = TacticalResult.ReloadWeaponRequred };
 
             // A null answer from the check is treated as "cannot be used".
@@ -859,9 +859,9 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
         }
 
         public static ActionResultInfo ReloadWeapon (AiDecisionContext context) {
-            // Two or more shots left count as loaded. Reload happens with one shot or an empty
-            // magazine.
-            if (context.Self.WeaponMagazine.ShotsLeft >= 2)
+            // Two or more shots left, or no magazine at all, count as loaded. Reload happens with
+            // one shot or an empty magazine.
+            if (context.Self.WeaponMagazine == null || context.Self.WeaponMagazine.ShotsLeft >= 2)
                 return new ActionResultInfo { Result = TacticalResult.WeaponIsLoaded };
 
             // With RightMoment and too few points for a shot, a reload command is not issued.
@@ -1351,7 +1351,7 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
             if (PlaycardHelper.IsMeleePlaycard(context.Self))
                 return new ActionResultInfo { Result = TacticalResult.PlayerIsMelee };
 
-            if (context.Self.WeaponMagazine.ShotsLeft == 0)
+            if (context.Self.WeaponMagazine?.ShotsLeft == 0)
                 return new ActionResultInfo { Result = TacticalResult.ReloadWeaponRequred };
 
             var abilityHelper = context.ServiceProvider.Resolve<PlaycardsHelper>();

@@ -104,7 +104,7 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass
             var weaponMagazine = context.Self.WeaponMagazine;
             // Integer halving: with a capacity of 7 the limit is 3, so 4 shots skip the reload and
             // 3 trigger it. Reload is attempted only from a safe cell, checked above.
-            if (weaponMagazine.ShotsLeft > weaponMagazine.Capacity / 2)
+            if (weaponMagazine == null || weaponMagazine.ShotsLeft > weaponMagazine.Capacity / 2)
                 return new ActionResultInfo { Result = TacticalResult.WeaponNotRequiredReloaded };
 
             return TacticalAlgoritm.DoExecuteSelfAbility(context, context.GameData.Abilities.Reload.Id);

@@ -410,8 +410,8 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass
         {
             // Reloads when the magazine is empty, or when it is below capacity and the current
             // cell is a safe row. A full magazine, or a partly used one on an unsafe cell, returns
-            // AbilityNotApplicable so later actions can run.
-            if (!(context.Self.WeaponMagazine.ShotsLeft >= context.Self.WeaponMagazine.Capacity || !TacticalAlgoritm.IsSafeRow(context, context.Self.Position)) || context.Self.WeaponMagazine.ShotsLeft==0)
+            // AbilityNotApplicable so later actions can run, as does a weapon without a magazine.
+            if (context.Self.WeaponMagazine != null && (!(context.Self.WeaponMagazine.ShotsLeft >= context.Self.WeaponMagazine.Capacity || !TacticalAlgoritm.IsSafeRow(context, context.Self.Position)) || context.Self.WeaponMagazine.ShotsLeft==0))
                 return TacticalAlgoritm.ReloadWeapon(context);
             return new ActionResultInfo{Result=TacticalResult.AbilityNotApplicable};
         }

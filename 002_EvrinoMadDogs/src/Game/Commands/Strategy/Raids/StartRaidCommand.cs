@@ -67,8 +67,8 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Raids
             var player = context.Resolve<PlayerHelper>();
             var sub = player.HasSubscription ? context.GameData.FindSubscription(player.SubscriptionId) : null;
 
-            // Apply subscription multiplier
-            timeToComplete = (long)Math.Round(timeToComplete * (sub?.RaidTimeMultiplier ?? 1));
+            // Apply subscription multiplier (in double: a float product loses ticks, an hour gives 2048 less)
+            timeToComplete = (long)Math.Round(timeToComplete * (double)(sub?.RaidTimeMultiplier ?? 1));
 
             var endTime = startTime + timeToComplete;
 

@@ -1,10 +1,9 @@
-using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Сумка коктейлей Молотова: a bottle is thrown at every hostile unit in the use zone, each bursting over its own impact zone.
+	/// A bottle is thrown at every hostile unit in the use zone, each bursting over its own impact zone.
 	/// </summary>
 	public class BagMolotovAbilityApplier : SelfAbilityApplier
 	{

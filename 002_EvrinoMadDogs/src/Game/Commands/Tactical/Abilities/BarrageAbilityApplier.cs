@@ -6,7 +6,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Шквальный огонь: every hostile unit in the impact zone around the target is attacked.
+	/// Every hostile unit in the impact zone around the target is attacked.
 	/// </summary>
 	public class BarrageAbilityApplier : AttackAbilityApplier
 	{

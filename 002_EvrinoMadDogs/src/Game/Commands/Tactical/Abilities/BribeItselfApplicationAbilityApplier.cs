@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Подкуп, действие на себя: the bribed unit, as caster, goes over to the team of the unit that bribed it.
+	/// The bribed unit, as caster, goes over to the team of the unit that bribed it.
 	/// </summary>
 	public class BribeItselfApplicationAbilityApplier : SelfAbilityApplier
 	{

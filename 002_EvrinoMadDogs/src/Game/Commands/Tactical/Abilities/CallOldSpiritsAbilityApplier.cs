@@ -1,10 +1,9 @@
-using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Зов древних духов: every hostile unit on the field gets the ability's Target effects.
+	/// Every hostile unit on the field gets the ability's Target effects.
 	/// </summary>
 	public class CallOldSpiritsAbilityApplier : SelfAbilityApplier
 	{

@@ -6,7 +6,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Цепь: a hit pulls the target along the line towards the caster, up to the first blocked cell.
+	/// A hit pulls the target along the line towards the caster, up to the first blocked cell.
 	/// </summary>
 	public class CaptureChainAbilityApplier : AttackAbilityApplier
 	{

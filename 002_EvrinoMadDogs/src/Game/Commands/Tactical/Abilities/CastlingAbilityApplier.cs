@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Рокировка: the caster exchanges cells with an ally only.
+	/// The caster exchanges cells with an ally only.
 	/// </summary>
 	public class CastlingAbilityApplier : SwapAbilityApplier
 	{

@@ -4,16 +4,16 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Камера смертников: a hit that leaves the target at a quarter of its hit points or less executes it.
+	/// A hit that leaves the target at a quarter of its hit points or less executes it.
 	/// </summary>
 	public class DeathRowAbilityApplier : AttackAbilityApplier
 	{
+		private const float ExecutionHitPointsRatio = 0.25f;
+
 		public DeathRowAbilityApplier(AbilityContext abilityContext, BattleEntity target)
 			: base(abilityContext, target)
 		{
 		}
-
-		private const float ExecutionHitPointsRatio = 0.25f;
 
 		protected override void OnHit(ExecutionContext context, BattleEntity victim)
 		{

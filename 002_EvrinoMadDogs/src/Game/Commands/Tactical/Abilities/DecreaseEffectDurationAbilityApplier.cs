@@ -1,10 +1,9 @@
-using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Сокращение эффектов: every lasting effect on the caster loses one unit of duration; the ones that run out end now.
+	/// Every lasting effect on the caster loses one unit of duration; the ones that run out end now.
 	/// </summary>
 	public class DecreaseEffectDurationAbilityApplier : SelfAbilityApplier
 	{

@@ -3,7 +3,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Пламя Анны: the Impact effects weaken with the distance from the target cell: a unit d cells away gets 1 / (1 + d) of their value.
+	/// The Impact effects weaken with the distance from the target cell: a unit d cells away gets 1 / (1 + d) of their value.
 	/// </summary>
 	public class DecreaseImpactWithDistanceAbilityApplier : GroundAbilityApplier
 	{

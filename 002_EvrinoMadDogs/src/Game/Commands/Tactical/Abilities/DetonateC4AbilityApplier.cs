@@ -5,7 +5,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Подрыв C4: every C4 charge the caster has planted explodes and is destroyed.
+	/// Every C4 charge the caster has planted explodes and is destroyed.
 	/// </summary>
 	public class DetonateC4AbilityApplier : SelfAbilityApplier
 	{

@@ -5,7 +5,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Пончики: an overwatch that renews itself: the caster also gets the renewer, which restarts the overwatch once it has fired.
+	/// An overwatch that renews itself: the caster also gets the renewer, which restarts the overwatch once it has fired.
 	/// </summary>
 	public class DonutsOverwatchAbilityApplier : OverwatchAbilityApplier
 	{

@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Пончики, возобновление: restarts the caster's overwatch after it has fired.
+	/// Restarts the caster's overwatch after it has fired.
 	/// </summary>
 	public class DonutsOverwatchRenewerAbilityApplier : OverwatchAbilityApplier
 	{

@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Двойной удар: the target is attacked twice.
+	/// The target is attacked twice.
 	/// </summary>
 	public class DoubleAttackAbilityApplier : AttackAbilityApplier
 	{

@@ -1,10 +1,9 @@
-using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Побег: the caster vanishes to the clear cell of its zone farthest from the enemies.
+	/// The caster vanishes to the clear cell of its zone farthest from the enemies.
 	/// </summary>
 	public class EscapeAbilityApplier : SelfAbilityApplier
 	{

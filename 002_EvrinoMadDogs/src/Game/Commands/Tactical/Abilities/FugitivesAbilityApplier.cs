@@ -5,7 +5,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Беглецы, тактическое отступление: the caster runs to the clear cell of its zone farthest from the enemies; overwatches on the way may fire.
+	/// The caster runs to the clear cell of its zone farthest from the enemies; overwatches on the way may fire.
 	/// </summary>
 	public class FugitivesAbilityApplier : SelfAbilityApplier
 	{

@@ -1,11 +1,10 @@
 using Evrino.MadDogs.Game.Components.Tactical;
-using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Снимает пассив гамбита: cancels every effect on the caster that comes from the ability that granted this remover, the remover itself with it.
+	/// Cancels every effect on the caster that comes from the ability that granted this remover, the remover itself with it.
 	/// </summary>
 	public class GambitoPassiveRemover : SelfAbilityApplier
 	{

@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Святая пуля: the damage ignores armor and goes straight to hit points.
+	/// The damage ignores armor and goes straight to hit points.
 	/// </summary>
 	public class HolyBulletAbilityApplier : AttackAbilityApplier
 	{

@@ -1,10 +1,9 @@
-using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Последнее слово: when a blow brings the caster to zero hit points, it answers its killer with the first last-word ability it has.
+	/// When a blow brings the caster to zero hit points, it answers its killer with the first last-word ability it has.
 	/// </summary>
 	public class LastWordAbilityApplier : SelfAbilityApplier
 	{

@@ -1,10 +1,9 @@
-using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Главный: every ally of the caster on the field, the caster included, gets the ability's Target effects.
+	/// Every ally of the caster on the field, the caster included, gets the ability's Target effects.
 	/// </summary>
 	public class MainAbilityApplier : SelfAbilityApplier
 	{

@@ -6,7 +6,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Массовое развеивание: removes harmful effects from every ally on the field, not just those in the impact zone.
+	/// Removes harmful effects from every ally on the field, not just those in the impact zone.
 	/// </summary>
 	public class MassDispellAbilityApplier : DispellAbilityApplier
 	{

@@ -5,7 +5,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// К союзнику: the ally gets the damage bonus and the caster jumps to the clear cell next to it.
+	/// The ally gets the damage bonus and the caster jumps to the clear cell next to it.
 	/// </summary>
 	public class MoveToAllyDamageUpAbilityApplier : TargetedAbilityApplier
 	{

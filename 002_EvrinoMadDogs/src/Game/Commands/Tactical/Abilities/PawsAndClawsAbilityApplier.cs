@@ -5,7 +5,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Лапы и когти: after a hit the caster's living summons attack the same target with their own weapons.
+	/// After a hit the caster's living summons attack the same target with their own weapons.
 	/// </summary>
 	public class PawsAndClawsAbilityApplier : AttackAbilityApplier
 	{

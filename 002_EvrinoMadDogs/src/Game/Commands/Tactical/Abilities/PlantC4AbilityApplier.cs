@@ -3,16 +3,16 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Заложить C4: places a C4 of the caster's team on the target cell.
+	/// Places a C4 of the caster's team on the target cell.
 	/// </summary>
 	public class PlantC4AbilityApplier : GroundAbilityApplier
 	{
+		private const string StuffTemplateId = "C4";
+
 		public PlantC4AbilityApplier(AbilityContext abilityContext, Point targetPosition)
 			: base(abilityContext, targetPosition)
 		{
 		}
-
-		private const string StuffTemplateId = "C4";
 
 		protected override bool Apply(ExecutionContext context)
 		{

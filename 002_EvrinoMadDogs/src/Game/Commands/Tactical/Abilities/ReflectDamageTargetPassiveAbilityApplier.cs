@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Отражение урона: the hit point damage the caster has just taken is dealt back to its source.
+	/// The hit point damage the caster has just taken is dealt back to its source.
 	/// </summary>
 	public class ReflectDamageTargetPassiveAbilityApplier : TargetedAbilityApplier
 	{

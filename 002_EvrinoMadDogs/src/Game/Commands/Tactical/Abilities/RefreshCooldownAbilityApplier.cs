@@ -5,7 +5,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Перезарядка: every other ability of the target comes off cooldown.
+	/// Every other ability of the target comes off cooldown.
 	/// </summary>
 	public class RefreshCooldownAbilityApplier : TargetedAbilityApplier
 	{

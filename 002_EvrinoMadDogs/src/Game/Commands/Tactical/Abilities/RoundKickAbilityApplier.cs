@@ -5,7 +5,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Удар с разворота: the caster attacks every hostile unit in its zone.
+	/// The caster attacks every hostile unit in its zone.
 	/// </summary>
 	public class RoundKickAbilityApplier : AttackAbilityApplier
 	{

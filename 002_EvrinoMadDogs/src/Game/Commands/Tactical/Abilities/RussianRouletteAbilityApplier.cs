@@ -4,16 +4,16 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Русская рулетка: one chamber of six is loaded; if it comes up the target dies.
+	/// One chamber of six is loaded; if it comes up the target dies.
 	/// </summary>
 	public class RussianRouletteAbilityApplier : TargetedAbilityApplier
 	{
+		private const int Chambers = 6;
+
 		public RussianRouletteAbilityApplier(AbilityContext abilityContext, BattleEntity target)
 			: base(abilityContext, target)
 		{
 		}
-
-		private const int Chambers = 6;
 
 		protected override bool Apply(ExecutionContext context)
 		{

@@ -6,7 +6,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Дикий рывок: the caster runs up to the target, then attacks it.
+	/// The caster runs up to the target, then attacks it.
 	/// </summary>
 	public class SavageRushAbilityApplier : AttackAbilityApplier
 	{

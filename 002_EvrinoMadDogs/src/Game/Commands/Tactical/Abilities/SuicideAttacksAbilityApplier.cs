@@ -7,7 +7,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Атака смертника: the caster blows itself up; each hostile unit in its zone takes its hit points less a tenth, halved behind cover.
+	/// The caster blows itself up; each hostile unit in its zone takes its hit points less a tenth, halved behind cover.
 	/// </summary>
 	public class SuicideAttacksAbilityApplier : AttackAbilityApplier
 	{

@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Заградительный огонь очередью: the target takes a burst of three shots.
+	/// The target takes a burst of three shots.
 	/// </summary>
 	public class SustainedFireAbilityApplier : AttackAbilityApplier
 	{

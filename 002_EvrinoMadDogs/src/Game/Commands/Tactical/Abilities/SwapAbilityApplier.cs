@@ -6,7 +6,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Рокировка с любым: the caster and the target exchange their cells.
+	/// The caster and the target exchange their cells.
 	/// </summary>
 	public class SwapAbilityApplier : TargetedAbilityApplier
 	{

@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Обмен здоровьем: the caster and the target exchange their hit points, each capped by its own maximum.
+	/// The caster and the target exchange their hit points, each capped by its own maximum.
 	/// </summary>
 	public class SwapHpAbilityApplier : TargetedAbilityApplier
 	{

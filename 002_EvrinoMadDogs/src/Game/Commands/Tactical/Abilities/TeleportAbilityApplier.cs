@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Телепорт: the caster moves to the target cell at once, if it is clear.
+	/// The caster moves to the target cell at once, if it is clear.
 	/// </summary>
 	public class TeleportAbilityApplier : GroundAbilityApplier
 	{

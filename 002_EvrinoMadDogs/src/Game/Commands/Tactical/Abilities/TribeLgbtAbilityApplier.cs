@@ -1,11 +1,10 @@
 using System.Linq;
-using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Племя: the allies that belong to the same tribe, the caster included, get the ability's Target effects.
+	/// The allies that belong to the same tribe, the caster included, get the ability's Target effects.
 	/// </summary>
 	public class TribeLgbtAbilityApplier : SelfAbilityApplier
 	{

@@ -4,7 +4,7 @@ using Evrino.MadDogs.GameParameters;
 namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 {
 	/// <summary>
-	/// Без ограничений: the target may attack again this turn, its weapon attack comes off cooldown.
+	/// The target may attack again this turn, its weapon attack comes off cooldown.
 	/// </summary>
 	public class UnlimitedAttackAbilityApplier : TargetedAbilityApplier
 	{
