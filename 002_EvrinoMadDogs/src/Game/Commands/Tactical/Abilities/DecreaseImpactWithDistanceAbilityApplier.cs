@@ -28,7 +28,10 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Abilities
 
 					float value;
 					if (!effectTemplate.Value.TryInvoke(new EffectContext(Source, victim, abilityContext), out value, context.Log))
+					{
+						context.Log.Error($"Failed to apply ability's '{Ability.TemplateId}' effect '{effectTemplate.Id}' to entity with id '{victim.Id}'.");
 						continue;
+					}
 
 					TacticalCommand.Effects.AddEffect(victim, effectTemplate, value * factor, Ability, context);
 				}

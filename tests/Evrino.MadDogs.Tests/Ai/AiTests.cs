@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Linq;
+using Evrino.MadDogs.Game.Ai;
+using Evrino.MadDogs.Game.Commands;
+using Evrino.MadDogs.Game.Commands.Tactical;
+using Evrino.MadDogs.Game.Commands.Tactical.Cheats;
+using Evrino.MadDogs.Game.Components.Tactical;
+using Evrino.MadDogs.Game.Helpers.Tactical;
+using Evrino.MadDogs.GameParameters;
+using Evrino.MadDogs.Tests.Tactical;
+using Xunit;
+
+namespace Evrino.MadDogs.Tests.Ai
+{
+	public class AiTests
+	{
+		private static readonly TeamId Ai = (TeamId)1;
+		private static readonly TeamId Enemy = (TeamId)2;
+
+		private readonly ILog log = new ConsoleLogManager(ConsoleLogManager.Level.Error).GetLogger(typeof(AiTests));
+		private readonly List<ExecutionResult<Command>> issued = new List<ExecutionResult<Command>>();
+		private Battle battle;
+
+		/// <summary>
+		/// A started battle on Alley (5×9) whose team 1 is computer-controlled and has the turn; out
+		/// of range, its first unit is teleported to the corner (0, 0), 6+ cells from every enemy.
+		/// </summary>
+		private BattleEntity Start(bool outOfRange = false)
+		{
+			battle = Battle.CreateStarted("Alley");
+			foreach (var u in battle.Tactical.Playcards.List()) u.Entity.AddComponent(battle.Tactical.Teams.Get(u.Team.Id).GetComponent<ActivityComponent>()); // SHIM
+			var unit = battle.Tactical.Playcards.List(Ai).First();
+			foreach (var u in battle.Tactical.Playcards.List(Ai)) battle.Ok(battle.Run(new SwitchAiCommand { StuffOrPlaycardId = u.Id }));
+			if (outOfRange) battle.Ok(battle.Run(new ForceMoveCommand { StuffOrPlaycardId = unit.Id, NewPosition = new Point(0, 0), MovementType = MovementType.Teleport }));
+			return unit;
+		}
+
+		private ExecutionResult<Command> Execute(Command command)
+		{
+			var result = battle.Run(command);
+			issued.Add(result);
+			return result;
+		}
+
+		private void Play(BattleEntity unit, bool classTactics)
+		{
+			if (classTactics) { CommonPlaycardAi.Instance.DoAction(unit, battle.Tactical, Execute, log); return; }
+			var decision = PlaycardAi.Act(unit, battle.Tactical, new AiDecisionContext(battle.Tactical, unit));
+			if (decision.Action != null) Execute(decision.Action);
+		}
+
+		private float DistanceToEnemies(BattleEntity unit) => battle.Tactical.Playcards.List(Enemy).Min(e => e.Position.Distance(unit.Position.ToPoint()));
+
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void UnitInRangeOfAnEnemy_AttacksIt(bool classTactics)
+		{
+			var unit = Start();
+
+			Play(unit, classTactics);
+
+			var attack = Assert.IsType<UseTargetedAbilityCommand>(issued.First().Command);
+			Assert.True(issued.First().IsSuccessful);
+			Assert.Equal(Enemy, battle.Unit(attack.TargetStuffOrPlaycardId).Team.Id);
+			Assert.Equal(unit.Id, attack.StuffOrPlaycardId);
+		}
+
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void UnitOutOfRange_MovesCloser(bool classTactics)
+		{
+			var unit = Start(outOfRange: true);
+			var before = DistanceToEnemies(unit);
+
+			Play(unit, classTactics);
+
+			Assert.IsType<MoveCommand>(issued.First().Command);
+			Assert.True(issued.First().IsSuccessful);
+			Assert.True(DistanceToEnemies(battle.Unit(unit.Id)) < before);
+		}
+
+		[Theory]
+		[InlineData(true)]
+		[InlineData(false)]
+		public void UnitWithoutActionPoints_EndsWithoutACommand(bool classTactics)
+		{
+			Start();
+			// Team 2 does not have the turn, so it has no action points.
+			var enemy = battle.Tactical.Playcards.List(Enemy).First();
+			battle.Ok(battle.Run(new SwitchAiCommand { StuffOrPlaycardId = enemy.Id }));
+
+			Play(enemy, classTactics);
+
+			Assert.Empty(issued);
+		}
+
+		[Fact]
+		public void TeamTurn_IssuesOnlyCommandsThatPassTheirConditions_ThenTheBattleMovesOn()
+		{
+			Start(outOfRange: true);
+
+			var actions = AiTeamTurn.Play(battle.Tactical, Ai, Execute, log);
+
+			Assert.True(actions > 0);
+			Assert.All(issued, r => Assert.True(r.IsSuccessful, r.ToString()));
+			Assert.IsType<EndTurnCommand>(issued.Last().Command);
+			Assert.True(issued.Count > 1);
+			Assert.True(battle.HasTurn(Enemy));
+			Assert.False(battle.HasTurn(Ai));
+		}
+	}
+}
