@@ -494,6 +494,50 @@ namespace Evrino.MadDogs.Game
             return result;
         }
 
+        /// <summary>
+        /// A story chapter (group SINGLEMISSION) listing its single missions by template id.
+        /// </summary>
+        public static Entity CreateMissionChapter(this EntityWorld world, string chapterId, string previousChapterId, List<string> missionTemplateIds)
+        {
+            if (world == null) throw new ArgumentNullException(nameof(world));
+            if (chapterId == null) throw new ArgumentNullException(nameof(chapterId));
+            if (missionTemplateIds == null) throw new ArgumentNullException(nameof(missionTemplateIds));
+
+            var result = world.CreateEntity(Groups.SINGLE_MISSION);
+            result.AddComponent(new MissionChapterComponent()
+            {
+                ChapterId = chapterId,
+                PreviousChapter = previousChapterId,
+                MissionTemplateIds = missionTemplateIds,
+                MissionsIds = new List<int>()
+            });
+            result.Refresh();
+
+            return result;
+        }
+
+        /// <summary>
+        /// A single mission of a chapter (group SINGLEMISSION), not passed yet.
+        /// </summary>
+        public static Entity CreateSingleMission(this EntityWorld world, string templateMissionId, string chapterId, List<string> requiredMissionTemplateIds)
+        {
+            if (world == null) throw new ArgumentNullException(nameof(world));
+            if (templateMissionId == null) throw new ArgumentNullException(nameof(templateMissionId));
+            if (chapterId == null) throw new ArgumentNullException(nameof(chapterId));
+            if (requiredMissionTemplateIds == null) throw new ArgumentNullException(nameof(requiredMissionTemplateIds));
+
+            var result = world.CreateEntity(Groups.SINGLE_MISSION);
+            result.AddComponent(new SingleMissionComponent()
+            {
+                TemplateMissionId = templateMissionId,
+                ChapterId = chapterId,
+                RequiredMissionTemplateIds = requiredMissionTemplateIds
+            });
+            result.Refresh();
+
+            return result;
+        }
+
         public static Entity CreateMission(this EntityWorld world, Map map, TeamId roundEndingTeam, int worldLevel)
         {
             if (world == null) throw new ArgumentNullException(nameof(world));

@@ -70,7 +70,11 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
         public MeleeWeaponComponent MeleeWeapon { get { if (meleeWeapon == null) meleeWeapon = Entity.GetComponent<MeleeWeaponComponent>(); return meleeWeapon; } set { meleeWeapon = value; } }
         public RangedWeaponComponent RangedWeapon { get { if (rangedWeapon == null) rangedWeapon = Entity.GetComponent<RangedWeaponComponent>(); return rangedWeapon; } set { rangedWeapon = value; } }
         public WeaponMagazineComponent WeaponMagazine { get { if (weaponMagazine == null) weaponMagazine = Entity.GetComponent<WeaponMagazineComponent>(); return weaponMagazine; } }
-        public ActivityComponent Activity { get { if (activity == null) activity = Entity.GetComponent<ActivityComponent>(); return activity; } }
+        /// <summary>
+        /// Action points belong to the team, so an entity without an ActivityComponent of its own
+        /// (every unit) gives its team's.
+        /// </summary>
+        public ActivityComponent Activity { get { if (activity == null) activity = Entity.GetComponent<ActivityComponent>() ?? FindTeamEntity()?.GetComponent<ActivityComponent>(); return activity; } }
         public MovementComponent Movement { get { if (movement == null) movement = Entity.GetComponent<MovementComponent>(); return movement; } }
         public HealthComponent Health { get { if (health == null) health = Entity.GetComponent<HealthComponent>(); return health; } }
         public ArmorComponent Armor { get { if (armor == null) armor = Entity.GetComponent<ArmorComponent>(); return armor; } }
@@ -304,6 +308,14 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
         /// </summary>
         public static bool operator ==(BattleEntity x, BattleEntity y) => Equals(x, y);
         public static bool operator !=(BattleEntity x, BattleEntity y) => !Equals(x, y);
+
+        private Entity FindTeamEntity()
+        {
+            if (Team == null)
+                return null;
+            return Entity.EntityWorld.GroupManager.GetEntities(EntityWorldUtils.Groups.TEAM)
+                .FirstOrDefault(team => !team.IsDeleted && team.GetComponent<TeamComponent>()?.Id == Team.Id);
+        }
 
         public static BattleEntity Create(Entity entity)
         {

@@ -169,6 +169,9 @@ namespace Evrino.MadDogs.GameParameters
 		public TalentTrainingTemplate FindTalentTrainingTemplate(int id) => Find<TalentTrainingTemplate>(id);
 		public WeaponModificationTemplate FindWeaponModificationTemplate(string id) => Find<WeaponModificationTemplate>(id);
 
+		public ReadOnlyList<MissionTemplate> GetMissionTemplates(bool excludeUnavailable = false) => All<MissionTemplate>();
+		public SingleMissionTemplate FindSingleMissionTemplate(string id) => Find<SingleMissionTemplate>(id);
+
 		public sealed partial class AbilityTemplates
 		{
 			public AbilityTemplate AnnaFlameActive => data.Get<AbilityTemplate>(AbilityIds.AnnaFlameActive);

@@ -28,7 +28,6 @@ namespace Evrino.MadDogs.Tests.Ai
 		private BattleEntity Start(bool outOfRange = false)
 		{
 			battle = Battle.CreateStarted("Alley");
-			foreach (var u in battle.Tactical.Playcards.List()) u.Entity.AddComponent(battle.Tactical.Teams.Get(u.Team.Id).GetComponent<ActivityComponent>()); // SHIM
 			var unit = battle.Tactical.Playcards.List(Ai).First();
 			foreach (var u in battle.Tactical.Playcards.List(Ai)) battle.Ok(battle.Run(new SwitchAiCommand { StuffOrPlaycardId = u.Id }));
 			if (outOfRange) battle.Ok(battle.Run(new ForceMoveCommand { StuffOrPlaycardId = unit.Id, NewPosition = new Point(0, 0), MovementType = MovementType.Teleport }));

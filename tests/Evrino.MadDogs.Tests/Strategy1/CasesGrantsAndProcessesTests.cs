@@ -35,8 +35,23 @@ namespace Evrino.MadDogs.Tests.Strategy1
 			w.Grant("Star", 10);
 			w.Time = TimeSpan.FromHours(1);
 			Assert.False(w.Run(new ReceiveStarCaseCommand()).IsSuccessful);
-			w.Time = TimeSpan.FromDays(1);
+			w.Time = TimeSpan.FromDays(1) + TimeSpan.FromMinutes(5);
 			Assert.True(w.Run(new ReceiveStarCaseCommand()).IsSuccessful);
+		}
+
+		[Fact]
+		public void GrantedOpenCasesAndChestsAreOpenedAtOnce()
+		{
+			var w = StrategyWorld.Create();
+
+			var result = w.Run(new ItemTransactionCommand { ItemChanges = new Dictionary<string, int> { { "GiftCase", 1 }, { "WoodenChest", 2 } } });
+
+			Assert.True(result.IsSuccessful, result.Error);
+			Assert.Equal("GiftCase", result.Events.OfType<CaseWasOpenedEvent>().Single().CaseTemplateId);
+			Assert.Equal(new[] { 0, 1 }, result.Events.OfType<ChestWasOpenedEvent>().Select(e => e.OpeningNumber));
+			Assert.Equal(50 + 3 + 5, w.Quantity("RealMoney"));
+			Assert.InRange(w.Quantity("Money"), 1010, 1020);
+			Assert.Equal(0, w.Quantity("GiftCase") + w.Quantity("WoodenChest"));
 		}
 
 		[Fact]

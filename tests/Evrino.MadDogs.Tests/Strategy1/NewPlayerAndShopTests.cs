@@ -64,6 +64,13 @@ namespace Evrino.MadDogs.Tests.Strategy1
 			Assert.True(w.Run(new PurchasePlaycardCommand { ShopLotId = 2, Count = 1 }).IsSuccessful);
 			Assert.Equal(3, w.Quantity("Bob"));
 			Assert.Equal(400, w.Quantity("Money"));
+
+			Assert.True(w.Run(new RefreshCarShopCommand()).IsSuccessful);
+			Assert.True(w.Run(new RefreshTalentShopCommand()).IsSuccessful);
+			Assert.True(w.Run(new RefreshWeaponShopCommand()).IsSuccessful);
+			Assert.True(w.Run(new RefreshCarShopCommand()).IsSuccessful);
+			Assert.Equal(0, w.Quantity("RealMoney"));
+			Assert.False(w.Run(new RefreshTalentShopCommand()).IsSuccessful);
 		}
 
 		[Fact]

@@ -38,6 +38,16 @@ namespace Evrino.MadDogs.Tests.Tactical
 		}
 
 		[Fact]
+		public void NonSquareGrid_FindsASpawnCellAtTheFarEndOfATallGrid()
+		{
+			// 2 wide, 12 tall, everything blocked but (1, 11).
+			var cells = Enumerable.Range(0, 2).Select(x => Enumerable.Repeat(CellState.LargeStaticObstacle, 12).ToArray()).ToArray();
+			cells[1][11] = CellState.Clear;
+
+			Assert.Equal(new Point(1, 11), new MoveGraph(cells).FindSpawnLocation(new Point(0, 0), Point.Zero));
+		}
+
+		[Fact]
 		public void NonSquareMap_MovesAUnitOnTheCellsOfTheMap()
 		{
 			var battle = Battle.CreateStarted("Alley");

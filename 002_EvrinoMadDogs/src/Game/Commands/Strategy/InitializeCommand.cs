@@ -48,6 +48,10 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
 			// Set starting squad.
 			SetSquad(context);
 
+			// Create the missions and the chapters of the single missions.
+			Missions.StartMissionCommand.CreateMissions(context);
+			Single.StartSingleMissionCommand.CreateChapters(context);
+
 			// Create shop component.
 			var shop = EntityWorldUtils.CreateShop(world.World);
 			var shopComponent = shop.GetComponent<ShopComponent>();

@@ -704,9 +704,9 @@ namespace Evrino.MadDogs.Game.Components.Tactical
 
             // Wave start from x,y, it is first wave. Total graph is width * height. We just need cells enough to check all of them.
             uint iterations = 0;
-            // The iteration limit is derived from the grid size. For a 10 by 10 grid, sqrt(100 +
-            // 10 + 10) is about 10.95, which gives Ceiling 11 plus 1, so 12 waves.
-            var maxIterations = (uint) (Math.Ceiling(Math.Sqrt(this.gridWidth * this.gridWidth + this.gridHeight + this.gridHeight)) + 1);
+            // The iteration limit is the grid's diagonal. For a 10 by 10 grid, sqrt(100 + 100) is
+            // about 14.14, which gives Ceiling 15 plus 1, so 16 waves.
+            var maxIterations = (uint) (Math.Ceiling(Math.Sqrt(this.gridWidth * this.gridWidth + this.gridHeight * this.gridHeight)) + 1);
             do
             {
                 // Each cell of the current wave is checked against the wanted state before the

@@ -15,8 +15,9 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy
 		public PlaycardHitPointsHelper(IServiceProvider serviceProvider) : base(serviceProvider) { }
 
 		/// <summary>
-		/// The maximum hit points of a playcard template at a level, as precomputed per level on
-		/// the template; the template's base hit points for a level it has none for.
+		/// The maximum hit points of a playcard template at a level: its hit points scaled by the
+		/// level's hit point bonus, as the data precomputes them per level; the base hit points for
+		/// a level the data has none for.
 		/// </summary>
 		public static int GetMaxHitPoint(PlaycardTemplate playcardTemplate, int level)
 		{
@@ -35,18 +36,11 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy
 			playcardEntity.Refresh();
 		}
 
-		/// <summary>
-		/// The template's hit points scaled by the level's hit point bonus.
-		/// </summary>
 		public int GetMaxHitPoint(PlaycardComponent playcard)
 		{
 			if (playcard == null) throw new ArgumentNullException(nameof(playcard));
 
-			var playcardTemplate = GameData.GetPlaycardTemplate(playcard.TemplateId);
-			var levelTemplate = GameData.FindPlaycardLevelTemplate(playcard.Level);
-			if (levelTemplate == null)
-				return GetMaxHitPoint(playcardTemplate, playcard.Level);
-			return (int)Math.Round(playcardTemplate.HitPoints * levelTemplate.HitpointBonusMultiplier);
+			return GetMaxHitPoint(GameData.GetPlaycardTemplate(playcard.TemplateId), playcard.Level);
 		}
 
 		/// <summary>

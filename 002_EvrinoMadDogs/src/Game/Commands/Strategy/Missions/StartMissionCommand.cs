@@ -163,6 +163,16 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Missions {
 				playcardEntityTemplateIds.ToArray(), missionEntityWeaponAndUtilityItemTemplateIds.ToArray(), carEntityTemplateId));
 		}
 
+		/// <summary>
+		/// Creates a new player's missions: an available one for each mission this command may start.
+		/// A raid mission gets its own when the raid starts.
+		/// </summary>
+		internal static void CreateMissions(ExecutionContext context) {
+			foreach (var missionTemplate in context.GameData.GetMissionTemplates()) {
+				if (missionTemplate.Type != MissionType.Raid) EntityWorldUtils.CreateMission(context.GameWorld.World, missionTemplate, true);
+			}
+		}
+
 		public override string ToString() {
 			// This tolerates a null playcard list, because ToString may run before the checks.
 			return $"{RemoveCommandSuffix(GetType().Name)}, Mission Template Id: {MissionTemplateId}, Playcard Ids: {string.Join(", ", Array.ConvertAll(PlaycardItemIds?.ToArray() ?? new int[0], Convert.ToString))}, Car Id: {CarItemId}, Unique Id: {UniqueId}.";

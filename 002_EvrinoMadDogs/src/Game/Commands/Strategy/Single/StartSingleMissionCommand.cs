@@ -7,6 +7,7 @@ using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Evrino.MadDogs.Game.Commands.Strategy.Single
 {
@@ -190,6 +191,25 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Single
 			// stands at start.
 			context.Events.Add(new SingleMissionStartedEvent(singleMission.Id, playcardTemplateIds.ToArray(), itemTemplateIds.ToArray(), carTemplateId, singleMissionComponent.ChapterId,
 				singleMissionComponent.PassedCount, singleMissionComponent.RequiredMissionTemplateIds.ToArray()));
+		}
+
+		/// <summary>
+		/// Creates a new player's chapters and their single missions. A campaign mission that has a
+		/// single mission (of the same id) is one, in the campaign mission's chapter, after the
+		/// campaign mission's required missions.
+		/// </summary>
+		internal static void CreateChapters(ExecutionContext context)
+		{
+			GameData gameData = context.GameData;
+			EntityWorld world = context.GameWorld.World;
+			var singleMissions = gameData.GetCampaignMissions().Where(campaignMission => gameData.FindSingleMissionTemplate(campaignMission.Id) != null);
+			foreach (var chapterMissions in singleMissions.GroupBy(campaignMission => campaignMission.Chapter.Id))
+			{
+				CampaignChapter chapter = chapterMissions.First().Chapter;
+				EntityWorldUtils.CreateMissionChapter(world, chapter.Id, chapter.PrevChapter?.Id, chapterMissions.Select(campaignMission => campaignMission.Id).ToList());
+				foreach (CampaignMission campaignMission in chapterMissions)
+					EntityWorldUtils.CreateSingleMission(world, campaignMission.Id, chapter.Id, campaignMission.RequiredMissions.Select(requiredMission => requiredMission.Id).ToList());
+			}
 		}
 
 		public override string ToString()
