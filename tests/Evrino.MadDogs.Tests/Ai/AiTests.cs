@@ -22,16 +22,21 @@ namespace Evrino.MadDogs.Tests.Ai
 		private Battle battle;
 
 		/// <summary>
-		/// A started battle on Alley (5×9) whose team 1 is computer-controlled and has the turn; out
-		/// of range, its first unit is teleported to the corner (0, 0), 6+ cells from every enemy.
+		/// A started battle on Alley (5×9), two units a team; team 1 is computer-controlled and has the
+		/// turn. Returns team 1's unit of the given template (its class picks the tactic); out of range,
+		/// it is teleported to the corner (0, 0), 6+ cells from every enemy.
 		/// </summary>
-		private BattleEntity Start(bool outOfRange = false)
+		private BattleEntity Start(bool outOfRange = false, string templateId = "Bob")
 		{
-			battle = Battle.CreateStarted("Alley");
-			var unit = battle.Tactical.Playcards.List(Ai).First();
+			battle = Battle.Create("Alley");
+			var id = battle.Spawn(Ai, 1, 0, templateId).Id;
+			battle.Spawn(Ai, 2, 0);
+			battle.Spawn(Enemy, 1, 8);
+			battle.Spawn(Enemy, 2, 8);
+			battle.Ok(battle.Run(new StartGameCommand()));
 			foreach (var u in battle.Tactical.Playcards.List(Ai)) battle.Ok(battle.Run(new SwitchAiCommand { StuffOrPlaycardId = u.Id }));
-			if (outOfRange) battle.Ok(battle.Run(new ForceMoveCommand { StuffOrPlaycardId = unit.Id, NewPosition = new Point(0, 0), MovementType = MovementType.Teleport }));
-			return unit;
+			if (outOfRange) battle.Ok(battle.Run(new ForceMoveCommand { StuffOrPlaycardId = id, NewPosition = new Point(0, 0), MovementType = MovementType.Teleport }));
+			return battle.Unit(id);
 		}
 
 		private ExecutionResult<Command> Execute(Command command)
@@ -51,11 +56,14 @@ namespace Evrino.MadDogs.Tests.Ai
 		private float DistanceToEnemies(BattleEntity unit) => battle.Tactical.Playcards.List(Enemy).Min(e => e.Position.Distance(unit.Position.ToPoint()));
 
 		[Theory]
-		[InlineData(true)]
-		[InlineData(false)]
-		public void UnitInRangeOfAnEnemy_AttacksIt(bool classTactics)
+		[InlineData(true, "Bob")]
+		[InlineData(true, "Ann")]
+		[InlineData(true, "Max")]
+		[InlineData(true, "Eva")]
+		[InlineData(false, "Bob")]
+		public void UnitInRangeOfAnEnemy_AttacksIt(bool classTactics, string templateId)
 		{
-			var unit = Start();
+			var unit = Start(templateId: templateId);
 
 			Play(unit, classTactics);
 
@@ -66,12 +74,16 @@ namespace Evrino.MadDogs.Tests.Ai
 		}
 
 		[Theory]
-		[InlineData(true)]
-		[InlineData(false)]
-		public void UnitOutOfRange_MovesCloser(bool classTactics)
+		[InlineData(true, "Bob")]
+		[InlineData(true, "Ann")]
+		[InlineData(true, "Max")]
+		[InlineData(true, "Eva")]
+		[InlineData(false, "Bob")]
+		public void UnitOutOfRange_MovesCloser(bool classTactics, string templateId)
 		{
-			var unit = Start(outOfRange: true);
+			var unit = Start(outOfRange: true, templateId: templateId);
 			var before = DistanceToEnemies(unit);
+			Assert.True(before > 5);
 
 			Play(unit, classTactics);
 
