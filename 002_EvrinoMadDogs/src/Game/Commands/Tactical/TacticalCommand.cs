@@ -1851,6 +1851,11 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                             killerWeapon.PlaycardKillsCount++;
                     }
                 }
+
+                // A team whose last unit dies is out of the battle (elimination).
+                var team = battleEntity.Team?.Id ?? TeamId.Neutral;
+                if (battleEntity.IsPlaycard && team != TeamId.Neutral && !context.GameWorld.Tactical.Playcards.List(team).Any(p => p.IsAlive))
+                    Teams.Surrender(team, context);
             }
 
             /// <summary>
