@@ -62,17 +62,18 @@ internal static class Program
 		Run(battleExecutor, new SpawnGameEventNpcCommand { Team = (TeamId)2, Enemies = gameEvent.NextStageLevelEnemies.ToList() }, TimeSpan.Zero);
 		Run(battleExecutor, new StartGameCommand(), TimeSpan.Zero);
 		foreach (var unit in tactical.Playcards.List())
-			Console.WriteLine($"  team {unit.Team}: {unit.TemplateId} at {unit.Position}, {unit.Health.HitPoints} HP");
+			Console.WriteLine($"  team {unit.Team.Id}: {unit.TemplateId} at {unit.Position}, {unit.Health.HitPoints} HP");
 
-		// The AI plays both sides' turns until one team is defeated.
-		Func<Command, ExecutionResult<Command>> execute = c => battleExecutor.Execute(c, "b" + (++revision), TimeSpan.Zero);
+		// The AI plays both sides' turns until one team is defeated; each command has its own game time (its random seed).
+		Func<Command, ExecutionResult<Command>> execute = c => battleExecutor.Execute(c, "b" + (++revision), TimeSpan.FromSeconds(revision));
 		var log = logs.GetLogger(typeof(AiTeamTurn));
 		TeamId winner = TeamId.Neutral;
 		for (int turn = 0; turn < 200 && winner == TeamId.Neutral; turn++)
 		{
 			var team = tactical.Teams.List().Select(t => tactical.Teams.GetTeam(t).Id).First(t => t != TeamId.Neutral && tactical.Teams.Get(t).HasTurn());
 			int actions = AiTeamTurn.Play(tactical, team, execute, log);
-			Console.WriteLine($"  round {tactical.Grid.GetMission().Round}: team {team} made {actions} actions");
+			Console.WriteLine($"  round {tactical.Grid.GetMission().Round}: team {team} made {actions} actions; hit points left: "
+				+ string.Join(", ", tactical.Playcards.List().Select(u => $"{u.TemplateId} {u.Health.HitPoints}")));
 			foreach (var t in new[] { (TeamId)1, (TeamId)2 })
 				if (tactical.Teams.Get(t).IsDefeated()) winner = t == (TeamId)1 ? (TeamId)2 : (TeamId)1;
 		}
