@@ -16,6 +16,19 @@ namespace Evrino.MadDogs.GameParameters
 
 		protected internal abstract void SetLanguage(string languageId);
 
+		// Documents with settable properties (AiAction) are filled by the loader, then made read-only by Init.
+		protected bool isReadOnly;
+
+		protected internal virtual void SetReadOnly()
+		{
+			this.isReadOnly = true;
+		}
+
+		protected void ThrowIfReadOnly()
+		{
+			if (this.isReadOnly) throw new InvalidOperationException($"This {GetType().Name} is read-only and can't be changed.");
+		}
+
 		public static bool operator ==(Document value1, Document value2)
 		{
 			if (ReferenceEquals(value1, value2)) return true;

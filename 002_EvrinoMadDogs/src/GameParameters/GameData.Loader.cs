@@ -5,10 +5,12 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
+using GameDevWare.Dynamic.Expressions;
 
 namespace Evrino.MadDogs.GameParameters
 {
@@ -172,6 +174,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			var constructor = type.GetConstructors().OrderByDescending(candidate => candidate.GetParameters().Length).First();
 			var parameters = constructor.GetParameters();
+			if (parameters.Length == 0) return ConstructBySetters(type, members, path);
 
 			var unknown = members.Keys.Where(key => !parameters.Any(parameter => string.Equals(parameter.Name, key, StringComparison.OrdinalIgnoreCase))).ToList();
 			if (unknown.Count > 0)
@@ -186,6 +189,52 @@ namespace Evrino.MadDogs.GameParameters
 				arguments[i] = Read(key == null ? null : members[key], parameters[i].ParameterType, path + "." + parameters[i].Name);
 			}
 			return constructor.Invoke(arguments);
+		}
+
+		// A document of the older kind (AiAction) has an empty constructor and settable properties, named by their
+		// [DataMember] (or their own name); a formula property is built from the tree with the document as its scope.
+		private static object ConstructBySetters(Type type, Dictionary<string, object> members, string path)
+		{
+			var document = Activator.CreateInstance(type);
+			var properties = type.GetProperties().Where(property => property.GetSetMethod() != null)
+				.ToDictionary(property => property.GetCustomAttribute<DataMemberAttribute>()?.Name ?? property.Name, StringComparer.OrdinalIgnoreCase);
+
+			var unknown = members.Keys.Where(key => !properties.ContainsKey(key)).ToList();
+			if (unknown.Count > 0)
+			{
+				throw new FormatException($"{path}: {type.Name} has no {string.Join(", ", unknown)}; its fields are {string.Join(", ", properties.Keys)}.");
+			}
+
+			foreach (var member in members)
+			{
+				var property = properties[member.Key];
+				var formula = property.PropertyType.GetConstructor(new[] { typeof(SyntaxTreeNode), type });
+				if (formula == null || member.Value == null)
+				{
+					property.SetValue(document, Read(member.Value, property.PropertyType, path + "." + member.Key));
+				}
+				else if (member.Value is Dictionary<string, object> tree)
+				{
+					property.SetValue(document, CreateFormula(() => formula.Invoke(new object[] { new SyntaxTreeNode(tree), document }), path + "." + member.Key));
+				}
+				else
+				{
+					throw new FormatException($"{path}.{member.Key}: a formula tree is expected.");
+				}
+			}
+			return document;
+		}
+
+		private static object CreateFormula(Func<object> create, string path)
+		{
+			try
+			{
+				return create();
+			}
+			catch (TargetInvocationException error)
+			{
+				throw new FormatException($"{path}: {error.InnerException?.Message}", error.InnerException ?? error);
+			}
 		}
 	}
 }

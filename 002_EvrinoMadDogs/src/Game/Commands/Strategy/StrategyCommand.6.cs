@@ -161,8 +161,8 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                 bool result;
 
                 // Special item types are handled by their own routines and usually return early.
-                // Only EventKey, and a Case that isn't opened as an addition, continue to the
-                // default stack logic.
+                // Only EventKey, a Weapon removal, and a Case that isn't opened as an addition,
+                // continue to the default stack logic.
                 switch (itemTemplate.Type)
                 {
                     case ItemType.Playcard:

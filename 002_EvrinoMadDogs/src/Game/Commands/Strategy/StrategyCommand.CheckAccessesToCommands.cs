@@ -165,17 +165,17 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                 return itemEntity != null && itemEntity.IsNotOccupied();
             }
 
-            /// <summary> Check if mission process completed </summary>
-            /// <param name="serviceProvider"> The serviceProvider </param>
-            /// <param name="processId"> The process id </param>
-            /// <param name="isPaid"> Is paid flag </param>
-            /// <returns> true if missions is already completed </returns>
             /// <summary> Check if the process has run its full time </summary>
             public static bool? ProcessIsFinished(IServiceProvider serviceProvider, int processId)
             {
                 return ProcessIsFinished(serviceProvider, processId, false);
             }
 
+            /// <summary> Check if mission process completed </summary>
+            /// <param name="serviceProvider"> The serviceProvider </param>
+            /// <param name="processId"> The process id </param>
+            /// <param name="isPaid"> Is paid flag </param>
+            /// <returns> true if missions is already completed </returns>
             public static bool? ProcessIsFinished(IServiceProvider serviceProvider, int processId, bool isPaid)
             {
                 if (serviceProvider == null) throw new ArgumentNullException(nameof(serviceProvider));

@@ -23,9 +23,9 @@ namespace Evrino.MadDogs.Game.Commands.Tactical {
 			var teamRepository = context.Resolve<TeamsHelper>();
 			foreach (var entityId in teamRepository.List()) {
 				var candidateTeamId = teamRepository.GetTeam(entityId).Id;
-				// Neutral is never made to surrender, and the acting team is skipped, so after the
-				// loop only it and Neutral remain undefeated.
-				if (candidateTeamId == TeamId.Neutral || Team == candidateTeamId)
+				// Nature is never made to surrender, and the acting team is skipped, so after the
+				// loop only it and Nature remain undefeated.
+				if (candidateTeamId == TeamId.Nature || Team == candidateTeamId)
 					continue;
 				Teams.Surrender(candidateTeamId, context);
 			}

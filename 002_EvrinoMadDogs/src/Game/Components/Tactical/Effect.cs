@@ -63,7 +63,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
 			else if (ApplicationMethod == EffectApplicationMethod.Set)
 				sign = "=";
 			var duration = "";
-			if (DurationUnits != EntityEvent.None && Duration.HasValue)
+			if (DurationUnits != EntityEvent.Undefined && Duration.HasValue)
 			{
 				duration = $" on {Duration} {DurationUnits}";
 			}

@@ -35,7 +35,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Cases
 
 			// The item flags are overridden with NotDroppedInCase on everything dropped from this
 			// case.
-			var itemsDropped = StrategyCommand.Cases.AddDrop(starCase, random, context, null, ItemFlags.NotDroppedInCase);
+			var itemsDropped = StrategyCommand.Cases.AddDrop(starCase, random, context, itemFlags: ItemFlags.NotDroppedInCase);
 
 			// This timestamp is what the cooldown check reads.
 			player.LastStarCaseReceiveTime = context.Time.Ticks;

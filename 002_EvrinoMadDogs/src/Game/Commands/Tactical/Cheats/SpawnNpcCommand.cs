@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components.Tactical;
-using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.Game.Helpers.Tactical;
 using Evrino.MadDogs.GameParameters;
 using Point = Evrino.MadDogs.GameParameters.Point;
@@ -29,23 +28,31 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Cheats {
 		protected override void Commit(ExecutionContext context) {
 			var mission = context.Resolve<GridHelper>().GetMission();
 			var npcTemplate = context.GameData.GetNPCTemplate(NpcTemplateId);
-			var rangedWeaponTemplate = npcTemplate.RangedWeapon;
-			// Without a melee weapon of its own the NPC gets the default one.
-			var meleeWeaponTemplate = npcTemplate.MeleeWeapon ?? context.GameData.BattleSettings.DefaultMeleeWeapon;
-			var npcLevel = Math.Max(1, mission.WorldLevel);
-			// Weapon damage grows with the world level as for campaign enemies.
-			var weaponLevelTemplate = context.GameData.FindWeaponLevelTemplate(npcLevel);
-			var npcHitPoints = PlaycardHitPointsHelper.GetMaxHitPoint(npcTemplate.Playcard, npcLevel);
+			var rangedWeaponTemplate = npcTemplate.RangedWeapon != null
+				? context.GameData.GetWeaponTemplate(npcTemplate.RangedWeapon.Id) : null;
+			// A template without a ranged weapon gets zero accuracy and crit, and no ranged weapon
+			// is equipped below.
+			var npcRangedWeaponAccuracy = rangedWeaponTemplate?.Accuracy ?? 0f;
+			var npcRangedWeaponCriticalStrikeChance = rangedWeaponTemplate?.CriticalStrikeChance ?? 0f;
+			var npcRangedWeaponUpgradeLevel = 0;
+			var npcRangedWeaponModifications = Enumerable.Empty<WeaponModificationTemplate>();
+			var meleeWeaponTemplate = npcTemplate.MeleeWeapon != null
+				? context.GameData.GetWeaponTemplate(npcTemplate.MeleeWeapon.Id) : context.GameData.BattleSettings.DefaultMeleeWeapon;
+			var npcMeleeWeaponAccuracy = meleeWeaponTemplate?.Accuracy ?? 0f;
+			var npcMeleeWeaponCriticalStrikeChance = meleeWeaponTemplate?.CriticalStrikeChance ?? 0f;
+			// A playcard template carries no melee damage bonus, so the melee weapon is not upgraded.
+			var npcMeleeWeaponUpgradeLevel = 0;
+			var npcMeleeWeaponModifications = Enumerable.Empty<WeaponModificationTemplate>();
+			var npcHitPoints = npcTemplate.Playcard.HitPoints;
 			var npcEvasion = npcTemplate.Playcard.Evasion;
 			var npcSpeed = npcTemplate.Playcard.Speed;
 			var npcActionPoints = npcTemplate.Playcard.ActionPoints;
 			// Template abilities win when there is at least one; an empty list falls back to the
 			// playcard's own abilities.
 			var npcAbility = npcTemplate.Abilities.Count > 0 ? npcTemplate.Abilities : npcTemplate.Playcard.Abilities;
-			// First throws if the playcard has no skin marked default.
-			var skin = npcTemplate.Playcard.Skins.First(s => s.IsDefault);
+			var npcLevel = mission.WorldLevel;
 
-			var npc = Playcards.CreatePlaycard(-1, npcTemplate.Playcard, skin,
+			var npc = Playcards.CreatePlaycard(-1, npcTemplate.Playcard, npcTemplate.Playcard.DefaultSkin,
 				npcLevel,
 				npcHitPoints,
 				npcHitPoints,
@@ -54,11 +61,21 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Cheats {
 				npcEvasion,
 				npcAbility,
 				Position, Team, context);
-			foreach (var weaponTemplate in new[] { rangedWeaponTemplate, meleeWeaponTemplate }) {
-				if (weaponTemplate == null)
-					continue;
-				var damage = weaponLevelTemplate == null ? 0 : (int)Math.Round(weaponTemplate.DamageHitPoints * weaponLevelTemplate.DamageMultiplierBonusPerLevel);
-				Playcards.EquipWeapon(npc, weaponTemplate, weaponTemplate.Accuracy, weaponTemplate.CriticalStrikeChance, damage, context);
+			if (rangedWeaponTemplate != null) {
+				Playcards.EquipWeapon(npc,
+					rangedWeaponTemplate,
+					npcRangedWeaponAccuracy,
+					npcRangedWeaponCriticalStrikeChance,
+					GetWeaponDamage(rangedWeaponTemplate, npcRangedWeaponUpgradeLevel, context),
+					context);
+			}
+			if (meleeWeaponTemplate != null) {
+				Playcards.EquipWeapon(npc,
+					meleeWeaponTemplate,
+					npcMeleeWeaponAccuracy,
+					npcMeleeWeaponCriticalStrikeChance,
+					GetWeaponDamage(meleeWeaponTemplate, npcMeleeWeaponUpgradeLevel, context),
+					context);
 			}
 			if (npcTemplate.UtilityItem != null) {
 				Playcards.EquipUtilityItems(npc, npcTemplate.UtilityItem, context);
@@ -67,6 +84,14 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Cheats {
 			// Added last so the unit joins the turn order only after it is fully equipped and
 			// initialized.
 			mission.PlaycardsTurnOrder.Add(npc.Id);
+		}
+
+		/// <summary>
+		/// The weapon's damage at the upgrade level: level 0 keeps the template's damage.
+		/// </summary>
+		private static int GetWeaponDamage(WeaponTemplate weaponTemplate, int upgradeLevel, ExecutionContext context) {
+			var weaponLevelTemplate = context.GameData.FindWeaponLevelTemplate(upgradeLevel);
+			return (int)Math.Round(weaponTemplate.DamageHitPoints * (weaponLevelTemplate?.DamageMultiplierBonusPerLevel ?? 1f));
 		}
 		
 		public override string ToString() {
