@@ -375,6 +375,7 @@ namespace Evrino.MadDogs.GameParameters
     private readonly ReadOnlyList<DocumentReference<PlaycardEquipment>> _items;
     private ReadOnlyList<PlaycardEquipment> _items_Dereferenced;
     private readonly bool _isPublished;
+    private readonly int _meleeDamageBonus;
 
     public readonly System.Collections.Generic.Dictionary<int, int> HitPointsByLevel = new System.Collections.Generic.Dictionary<int, int>();
 
@@ -393,8 +394,9 @@ namespace Evrino.MadDogs.GameParameters
     public ReadOnlyList<PlaycardSkinTemplate> Skins { get { return DereferenceCollection<PlaycardSkinTemplate>(_skins, ref _skins_Dereferenced); } }
     public ReadOnlyList<PlaycardEquipment> Items { get { return DereferenceCollection<PlaycardEquipment>(_items, ref _items_Dereferenced); } }
     public bool IsPublished { get { return _isPublished; } }
+    public int MeleeDamageBonus { get { return _meleeDamageBonus; } }
 
-    public PlaycardTemplate(string id, ItemTemplate item, int hitPoints, PlaycardClass @class, int actionPoints, System.Single evasion, ReadOnlyList<DocumentReference<AbilityTemplate>> abilities, System.Single speed, WeaponTemplate weapon, ReadOnlyList<DocumentReference<PlaycardSkinTemplate>> skins, ReadOnlyList<DocumentReference<PlaycardEquipment>> items, bool isPublished)
+    public PlaycardTemplate(string id, ItemTemplate item, int hitPoints, PlaycardClass @class, int actionPoints, System.Single evasion, ReadOnlyList<DocumentReference<AbilityTemplate>> abilities, System.Single speed, WeaponTemplate weapon, ReadOnlyList<DocumentReference<PlaycardSkinTemplate>> skins, ReadOnlyList<DocumentReference<PlaycardEquipment>> items, bool isPublished, int meleeDamageBonus)
     {
       this._id = id;
       this._item = item;
@@ -411,6 +413,7 @@ namespace Evrino.MadDogs.GameParameters
       this._items = items;
       EmptyIfNull(ref this._items);
       this._isPublished = isPublished;
+      this._meleeDamageBonus = meleeDamageBonus;
       hashCode = ComputeHashCode();
     }
 

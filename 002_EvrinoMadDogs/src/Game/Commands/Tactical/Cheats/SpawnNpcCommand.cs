@@ -40,8 +40,9 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Cheats {
 				? context.GameData.GetWeaponTemplate(npcTemplate.MeleeWeapon.Id) : context.GameData.BattleSettings.DefaultMeleeWeapon;
 			var npcMeleeWeaponAccuracy = meleeWeaponTemplate?.Accuracy ?? 0f;
 			var npcMeleeWeaponCriticalStrikeChance = meleeWeaponTemplate?.CriticalStrikeChance ?? 0f;
-			// A playcard template carries no melee damage bonus, so the melee weapon is not upgraded.
-			var npcMeleeWeaponUpgradeLevel = 0;
+			// Abs turns a negative melee damage bonus into a positive upgrade level, e.g. a bonus
+			// of -2 gives level 2.
+			var npcMeleeWeaponUpgradeLevel = Math.Abs(npcTemplate.Playcard.MeleeDamageBonus);
 			var npcMeleeWeaponModifications = Enumerable.Empty<WeaponModificationTemplate>();
 			var npcHitPoints = npcTemplate.Playcard.HitPoints;
 			var npcEvasion = npcTemplate.Playcard.Evasion;
