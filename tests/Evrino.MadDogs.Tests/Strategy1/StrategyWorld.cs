@@ -6,6 +6,7 @@ using Evrino.MadDogs.Game;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Commands.Strategy.Items;
+using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.GameParameters;
 
@@ -38,6 +39,7 @@ namespace Evrino.MadDogs.Tests.Strategy1
 		public GameWorld World { get; }
 		public CommandExecutor Executor { get; }
 		public ItemsHelper Items => World.Strategy.Items;
+		public PlayerComponent Player => World.Strategy.Player.GetPlayer();
 		public TimeSpan Time { get; set; }
 
 		public static StrategyWorld Create(Version gameDataVersion = null)
@@ -54,12 +56,33 @@ namespace Evrino.MadDogs.Tests.Strategy1
 		}
 
 		/// <summary>
+		/// Runs a command that must succeed.
+		/// </summary>
+		public ExecutionResult<T> Ok<T>(T command) where T : Command
+		{
+			var result = Run(command);
+			if (!result.IsSuccessful) throw new InvalidOperationException(typeof(T).Name + " failed: " + result.Error);
+			return result;
+		}
+
+		/// <summary>
 		/// Gives (or, when negative, takes) items through the server-side item transaction.
 		/// </summary>
-		public void Grant(string itemTemplateId, int quantity)
+		public ExecutionResult<ItemTransactionCommand> Grant(string itemTemplateId, int quantity)
 		{
-			var result = Run(new ItemTransactionCommand { ItemChanges = new Dictionary<string, int> { { itemTemplateId, quantity } }, Origin = ItemOrigin.GameSupport });
-			if (!result.IsSuccessful) throw new InvalidOperationException(result.Error);
+			return Ok(new ItemTransactionCommand { ItemChanges = new Dictionary<string, int> { { itemTemplateId, quantity } }, Origin = ItemOrigin.GameSupport });
+		}
+
+		public List<int> SquadPlaycardIds() => Items.ListPlaycards().Select(e => Items.GetPlaycard(e).Id).Take(4).ToList();
+
+		public int CarId() => Items.GetCar(Items.ListCars().First()).Id;
+
+		/// <summary>
+		/// Starts a battle on the map, as the (server-side) start commands do.
+		/// </summary>
+		public void StartBattle(string mapId)
+		{
+			World.World.CreateBattle(mapId, "room-" + mapId, new List<int>(), 0, new List<int>(), Time.Ticks);
 		}
 
 		public int Quantity(string itemTemplateId) => Items.GetQuantity(itemTemplateId);

@@ -11,6 +11,8 @@ using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.GameParameters;
 using Xunit;
 
+using Evrino.MadDogs.Tests.Strategy1;
+
 namespace Evrino.MadDogs.Tests.Strategy2
 {
 	public class BattleResultTests
@@ -23,7 +25,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void CampaignVictoryCompletesTheMissionOnceAndDefeatDoesNot()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			var campaigns = world.World.Strategy.Resolve<CampaignHelper>();
 
 			world.StartBattle("Mission1");
@@ -48,7 +50,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void MultiplayerResultChangesScoreAndPaysByTheLeagueFormula()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			world.Ok(new UpdateLeagueAndSeason { Season = "SeasonLong", League = "Gold" });
 			var money = world.Quantity("Money");
 
@@ -69,7 +71,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void GameEventLevelIsStartedAndItsVictoryPaysTheUsualReward()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			world.Ok(new RefreshGameEventsCommand());
 			world.Time = TimeSpan.FromMinutes(30);
 			world.Ok(new CollectGameEventEnergyCommand());
@@ -88,7 +90,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void GameEventKeysSetRewardIsCollectedOnce()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			Assert.False(world.Run(new CollectKeysSetRewardCommand()).IsSuccessful);
 			world.Ok(new RefreshGameEventsCommand());
 			var realMoney = world.Quantity("RealMoney");

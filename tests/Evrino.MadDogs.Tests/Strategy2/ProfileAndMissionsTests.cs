@@ -13,6 +13,8 @@ using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.GameParameters;
 using Xunit;
 
+using Evrino.MadDogs.Tests.Strategy1;
+
 namespace Evrino.MadDogs.Tests.Strategy2
 {
 	public class ProfileAndMissionsTests
@@ -20,7 +22,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void PromoCodeIsRefusedTheSecondTime()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			var money = world.Quantity("Money");
 
 			world.Ok(new ActivatePromoCodeCommand { PromoCode = "HELLO", Reward = new Dictionary<string, int> { { "Money", 100 } } });
@@ -31,10 +33,10 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void LevelUpNeedsItsExperience()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			Assert.False(world.Run(new LevelUpCommand()).IsSuccessful);
 
-			world.Give("Experience", 100);
+			world.Grant("Experience", 100);
 			world.Ok(new LevelUpCommand());
 			Assert.Equal(2, world.Player.Level);
 			Assert.Equal(0, world.Quantity("Experience"));
@@ -43,9 +45,9 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void PlayerProfileCommandsRun()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			Assert.False(world.Run(new ActivatePremiumCommand { Count = 1 }).IsSuccessful);
-			world.Give("Premium1Day", 2);
+			world.Grant("Premium1Day", 2);
 			world.Ok(new ActivatePremiumCommand { Count = 2 });
 			Assert.Equal(TimeSpan.FromDays(2).Ticks, world.Player.PremiumExpirationTime);
 
@@ -64,7 +66,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void SpecialOfferIsUnlockedThenActivated()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			Assert.False(world.Run(new ActivateNextSpecialOfferCommand()).IsSuccessful);
 
 			world.Ok(new UnlockSpecialOfferCommand { SpecialOfferId = "StarterPack" });
@@ -78,7 +80,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void RaidSendsTheSquadAwayOnceAndPaysOnCompletion()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			world.Time = TimeSpan.FromHours(1);
 			world.Ok(new UpdateRaidMissionsCommand());
 			var squad = world.SquadPlaycardIds();
@@ -103,7 +105,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void CancelledMissionFreesTheSquadWithoutReward()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			world.Time = TimeSpan.FromHours(1);
 			world.Ok(new UpdateRaidMissionsCommand());
 			var squad = world.SquadPlaycardIds();
@@ -119,10 +121,10 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void DroneRaidNeedsTheLocationsGangAndADroneCharge()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			Assert.False(world.Run(new StartRaidCommand { LocationId = "Docks" }).IsSuccessful);
-			world.Give("DocksGang", 1);
-			world.Give("DroneCharge", 2);
+			world.Grant("DocksGang", 1);
+			world.Grant("DroneCharge", 2);
 
 			var result = world.Ok(new StartRaidCommand { LocationId = "Docks" });
 			// The first raid uses the first raid reward: one hour long.
@@ -136,7 +138,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void RaidMissionIsEasedOnceAndResetForItsCost()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			world.Time = TimeSpan.FromHours(1);
 			world.Ok(new UpdateRaidMissionsCommand());
 
@@ -151,7 +153,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void SeasonRewardIsGivenOnce()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			world.Ok(new UpdateLeagueAndSeason { Season = "Season2020", League = "Gold" });
 			Assert.True(world.Player.IsBotDisabled);
 			var realMoney = world.Quantity("RealMoney");

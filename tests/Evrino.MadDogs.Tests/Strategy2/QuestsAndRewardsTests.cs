@@ -9,6 +9,8 @@ using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 using Xunit;
 
+using Evrino.MadDogs.Tests.Strategy1;
+
 namespace Evrino.MadDogs.Tests.Strategy2
 {
 	public class QuestsAndRewardsTests
@@ -16,18 +18,18 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void DailyQuestProgressGrowsWithTrackedEventsAndItsRewardIsTakenOnce()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			// The first refresh is due a day after the daily update moment (00:00) the player started in.
 			world.Time = TimeSpan.FromHours(25);
 			var refresh = world.Ok(new RefreshDailyQuestsCommand());
 			Assert.Equal(new[] { "CollectItems", "WinMatch" }, refresh.Events.OfType<DailyQuestBecameAvailableEvent>().Select(e => e.DailyQuestId).OrderBy(id => id));
 
 			// "CollectItems" counts every ItemsChanged event (its handler: events.Last == events.ItemsChanged ? 1 : 0).
-			Assert.Equal(1, world.Give("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
-			Assert.Equal(2, world.Give("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
+			Assert.Equal(1, world.Grant("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
+			Assert.Equal(2, world.Grant("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
 
 			// The reward (10 RealMoney) costs 3 DailyQuestPoint, so it is taken once.
-			world.Give("DailyQuestPoint", 3);
+			world.Grant("DailyQuestPoint", 3);
 			var realMoney = world.Quantity("RealMoney");
 			world.Ok(new GetDailyQuestRewardCommand { RewardId = 1 });
 			Assert.Equal(realMoney + 10, world.Quantity("RealMoney"));
@@ -37,7 +39,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void DailyQuestIsDiscardedOncePerRefresh()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			world.Time = TimeSpan.FromHours(25);
 			world.Ok(new RefreshDailyQuestsCommand());
 
@@ -49,7 +51,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void DailyRewardIsRefusedBeforeItsTime()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			world.Time = TimeSpan.FromHours(1);
 			world.Ok(new RefreshDailyRewardCommand());
 			var money = world.Quantity("Money");
@@ -67,9 +69,9 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void PeriodicRewardIsTakenOncePerPeriodAfterItsToken()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			Assert.False(world.Run(new GetPeriodicRewardCommand { PeriodicRewardId = "VipDaily" }).IsSuccessful);
-			world.Give("VipToken", 1);
+			world.Grant("VipToken", 1);
 			var realMoney = world.Quantity("RealMoney");
 
 			world.Ok(new GetPeriodicRewardCommand { PeriodicRewardId = "VipDaily" });
@@ -82,7 +84,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void BattlePassRewardNeedsItsMilestone()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			// Passes are planned by calendar month from the player's clock: fix it to the 1st of March.
 			world.Player.CreationDate = new DateTime(2026, 3, 1);
 			world.Ok(new RefreshBattlePassesCommand());
@@ -92,7 +94,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 			Assert.False(world.Run(new TakeBattlePassRewardCommand { Milestone = 1 }).IsSuccessful);
 
 			// The easy quest "BpCollect" completes with any item change; the refresh pays its 10 points.
-			world.Give("Money", 1);
+			world.Grant("Money", 1);
 			world.Ok(new RefreshBattlePassQuestsCommand());
 			Assert.Equal(10, battlePass.Score);
 			var money = world.Quantity("Money");

@@ -8,6 +8,8 @@ using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.GameParameters;
 using Xunit;
 
+using Evrino.MadDogs.Tests.Strategy1;
+
 namespace Evrino.MadDogs.Tests.Strategy2
 {
 	public class SingleMissionsTests
@@ -17,7 +19,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void MissionStartsOnce()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			var squad = world.SquadPlaycardIds();
 
 			world.Ok(new StartMissionCommand { MissionTemplateId = "SingleMission1", UniqueId = "m1", PlaycardItemIds = squad, CarItemId = world.CarId() });
@@ -28,7 +30,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void SingleMissionStartsOnceAndPaysItsFirstRewardOnVictory()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			var squad = world.SquadPlaycardIds();
 			var money = world.Quantity("Money");
 			// Mission2 requires Mission1.
@@ -46,7 +48,7 @@ namespace Evrino.MadDogs.Tests.Strategy2
 		[Fact]
 		public void CheatStartsASingleMissionThatIsNotAvailableYet()
 		{
-			var world = Strategy2World.Create();
+			var world = StrategyWorld.Create();
 			var squad = world.SquadPlaycardIds();
 
 			world.Ok(new StartSingleMissionCheatCommand { ChapterId = "Chapter1", MissionId = "Mission2", UniqueId = "c1", PlaycardItemIds = squad, CarItemId = world.CarId() });
