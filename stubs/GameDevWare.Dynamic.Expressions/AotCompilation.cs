@@ -1,3 +1,4 @@
+// Part of the stand-in for the GameDevWare.Dynamic.Expressions package, which the registry does not serve (see SyntaxTreeNode.cs and the README).
 using System;
 
 namespace GameDevWare.Dynamic.Expressions
