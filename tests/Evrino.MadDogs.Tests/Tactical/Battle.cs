@@ -20,14 +20,14 @@ namespace Evrino.MadDogs.Tests.Tactical
 
 		private int revision;
 
-		private Battle(string worldType = GameWorld.TYPE_TACTICAL)
+		private Battle()
 		{
 			Data = ShippedData.Value;
 			var serviceProvider = new WorldServiceProvider(Data, new ConsoleLogManager(ConsoleLogManager.Level.Error));
 			World = new GameWorld(serviceProvider, new GameWorldInfo
 			{
 				GameWorldId = "b1", Revision = "b1", GameTime = 0,
-				WorldType = worldType, GameDataVersion = Data.Version
+				WorldType = GameWorld.TYPE_TACTICAL, GameDataVersion = Data.Version
 			}, new EntityWorld());
 			serviceProvider.Bind(World);
 			Executor = new CommandExecutor(serviceProvider);
@@ -63,13 +63,6 @@ namespace Evrino.MadDogs.Tests.Tactical
 			battle.Spawn((TeamId)2, 2, bottom);
 			battle.Ok(battle.Run(new StartGameCommand()));
 			return battle;
-		}
-
-		public static Battle CreateStrategy()
-		{
-			var world = new Battle(GameWorld.TYPE_STRATEGY);
-			world.Ok(world.Run(new Game.Commands.Strategy.InitializeCommand()));
-			return world;
 		}
 
 		public ExecutionResult<T> Run<T>(T command) where T : Command

@@ -4,6 +4,7 @@ using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Commands.Tactical;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.GameParameters;
+using Evrino.MadDogs.Tests.Strategy1;
 using Xunit;
 
 namespace Evrino.MadDogs.Tests.Tactical
@@ -43,7 +44,7 @@ namespace Evrino.MadDogs.Tests.Tactical
 		[Fact]
 		public void SpawnPlaycardCreate_TakesThePlayersPlaycard()
 		{
-			var strategy = Battle.CreateStrategy();
+			var strategy = StrategyWorld.Create();
 			var items = strategy.World.Strategy.Items;
 			var playcardItemId = items.GetPlaycard(items.ListPlaycards("Bob").First()).Id;
 

@@ -8,12 +8,23 @@ using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components.Tactical;
 using MissionComponent = Evrino.MadDogs.Game.Components.Tactical.MissionComponent;
 using Evrino.MadDogs.GameParameters;
+using Evrino.MadDogs.Tests.Strategy1;
 using Xunit;
 
 namespace Evrino.MadDogs.Tests.World
 {
     public class SaveLoadTests
     {
+        // Saves the world as JSON and loads it back on a provider of its own.
+        private static (GameWorld, WorldServiceProvider) RoundTrip(GameWorld world, GameData data)
+        {
+            var json = GameWorldSerializer.Serialize(new SerializableGameWorld(world));
+            var provider = new WorldServiceProvider(data, new ConsoleLogManager(ConsoleLogManager.Level.Error));
+            var loaded = GameWorldSerializer.Deserialize<SerializableGameWorld>(json).ToGameWorld(provider);
+            provider.Bind(loaded);
+            return (loaded, provider);
+        }
+
         [Fact]
         public void BattleWorldRoundTrip()
         {
@@ -21,10 +32,7 @@ namespace Evrino.MadDogs.Tests.World
             var (world, executor) = CommandExecutionTests.NewBattle(data);
             executor.Execute(new InitializeCommand { MapId = "m1", WorldLevel = 3, NumberOfTeams = 2, NpcTeam = (TeamId)2, FirstTurnTeam = (TeamId)1 }, "b1", "b1.1", TimeSpan.FromSeconds(5));
 
-            var json = GameWorldSerializer.Serialize(new SerializableGameWorld(world));
-            var provider = new WorldServiceProvider(data, new ConsoleLogManager());
-            var loaded = GameWorldSerializer.Deserialize<SerializableGameWorld>(json).ToGameWorld(provider);
-            provider.Bind(loaded);
+            var (loaded, provider) = RoundTrip(world, data);
 
             Assert.Equal("b1.1", loaded.Revision);
             Assert.Equal(TimeSpan.FromSeconds(5), loaded.Time.Span);
@@ -42,17 +50,10 @@ namespace Evrino.MadDogs.Tests.World
         [Fact]
         public void StrategyWorldRoundTripKeepsThePlayerAndItems()
         {
-            var data = ShippedGameData.Load();
-            var provider = new WorldServiceProvider(data, new ConsoleLogManager(ConsoleLogManager.Level.Error));
-            var world = new GameWorld(provider, new GameWorldInfo { GameWorldId = "p1", Revision = "p1", WorldType = GameWorld.TYPE_STRATEGY, GameDataVersion = data.Version }, new EntityWorld());
-            provider.Bind(world);
-            var executor = new CommandExecutor(provider);
-            Assert.True(executor.Execute(new Game.Commands.Strategy.InitializeCommand(), "r1", TimeSpan.Zero).IsSuccessful);
+            var world = StrategyWorld.Create().World;
             world.World.TagManager.GetEntity(EntityWorldUtils.Tags.PLAYER).GetComponent<PlayerComponent>().CrossPromoIds.Add("Promo");
 
-            var loadedProvider = new WorldServiceProvider(data, new ConsoleLogManager(ConsoleLogManager.Level.Error));
-            var loaded = GameWorldSerializer.Deserialize<SerializableGameWorld>(GameWorldSerializer.Serialize(new SerializableGameWorld(world))).ToGameWorld(loadedProvider);
-            loadedProvider.Bind(loaded);
+            var (loaded, _) = RoundTrip(world, world.Strategy.Resolve<GameData>());
 
             var player = loaded.World.TagManager.GetEntity(EntityWorldUtils.Tags.PLAYER).GetComponent<PlayerComponent>();
             Assert.Contains("PROMO", player.CrossPromoIds);
