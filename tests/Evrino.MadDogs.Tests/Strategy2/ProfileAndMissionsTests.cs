@@ -90,6 +90,8 @@ namespace Evrino.MadDogs.Tests.Strategy2
 			Assert.All(squad, id => Assert.Equal(Occupation.OnMission, world.Items.GetOccupation(id).Occupation));
 			// A mission can't start twice.
 			Assert.False(world.Run(new StartRaidMissionCommand { Tier = RaidMissionTier.Easy, UniqueId = "raid2", PlaycardItemIds = squad, CarItemId = world.CarId() }).IsSuccessful);
+			// A raid started as a battle has no timed raid process, so the timed completion is refused and pays nothing.
+			Assert.False(world.Run(new CompleteRaidMissionCommand { Tier = RaidMissionTier.Easy }).IsSuccessful);
 
 			var result = new MissionResult { IsVictory = true, VictoryType = MissionVictoryType.Elimination, Playcards = new OrderedSet<PlaycardMissionResult>(), Enemies = new OrderedSet<PlaycardMissionResult>() };
 			world.Ok(new CompleteMissionCommand { MissionTemplateId = "RaidMissionEasy", UniqueId = "raid1", MissionResult = result });
