@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Evrino.MadDogs.Game;
+using Evrino.MadDogs.Utils;
 
 namespace Evrino.MadDogs.GameParameters
 {
@@ -17,7 +18,7 @@ namespace Evrino.MadDogs.GameParameters
 			var result = new ItemsWithQuantity();
 			foreach (var reward in rewards)
 			{
-				Add(result, reward.Item.Id, random.Next(reward.QuantityMin, reward.QuantityMax + 1));
+				result.Increment(reward.Item.Id, random.Next(reward.QuantityMin, reward.QuantityMax + 1));
 			}
 			return result;
 		}
@@ -33,15 +34,9 @@ namespace Evrino.MadDogs.GameParameters
 			var result = new ItemsWithQuantity();
 			foreach (var reward in rewards)
 			{
-				Add(result, reward.Item.Id, random.Next(reward.QuantityMin, reward.QuantityMax + 1));
+				result.Increment(reward.Item.Id, random.Next(reward.QuantityMin, reward.QuantityMax + 1));
 			}
 			return result;
-		}
-
-		private static void Add(ItemsWithQuantity items, string itemId, int quantity)
-		{
-			items.TryGetValue(itemId, out var current);
-			items[itemId] = current + quantity;
 		}
 	}
 }
