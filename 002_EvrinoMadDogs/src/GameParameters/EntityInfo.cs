@@ -275,17 +275,15 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
 
         /// <summary>
         /// Action points belong to the team, not to the unit: returns the ActivityComponent of the
-        /// entity's team, or null when the entity has no team or the team is absent.
+        /// entity's team (see <see cref="Activity"/>, which finds the team in the entity's own world), or
+        /// null when the entity has no team or the team is absent.
         /// </summary>
         public static ActivityComponent FindTeamActivity(BattleEntity battleEntity, IServiceProvider serviceProvider)
         {
             if (battleEntity == null) throw new ArgumentNullException("battleEntity");
             if (serviceProvider == null) throw new ArgumentNullException("serviceProvider");
 
-            if (battleEntity.Team == null)
-                return null;
-            var teamEntity = serviceProvider.Resolve<TeamsHelper>().Find(battleEntity.Team.Id);
-            return teamEntity?.GetComponent<ActivityComponent>();
+            return battleEntity.Activity;
         }
 
         /// <summary>
