@@ -11,6 +11,13 @@ namespace Evrino.MadDogs.Tests
     {
         public static string Path => System.IO.Path.Combine(AppContext.BaseDirectory, "data", "gamedata.json");
 
+        private static readonly Lazy<GameData> Shared = new Lazy<GameData>(() => Load());
+
+        /// <summary>
+        /// The file loaded once, for the world fixtures.
+        /// </summary>
+        public static GameData Value => Shared.Value;
+
         public static GameData Load(string languageId = GameData.DefaultLanguageId)
         {
             return GameData.LoadFile(Path, languageId);

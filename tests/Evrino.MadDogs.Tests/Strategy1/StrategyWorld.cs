@@ -18,13 +18,11 @@ namespace Evrino.MadDogs.Tests.Strategy1
 	/// </summary>
 	internal sealed class StrategyWorld
 	{
-		private static readonly Lazy<GameData> ShippedData = new Lazy<GameData>(() => ShippedGameData.Load());
-
 		private int revision;
 
 		private StrategyWorld(Version gameDataVersion)
 		{
-			Data = ShippedData.Value;
+			Data = ShippedGameData.Value;
 			var serviceProvider = new WorldServiceProvider(Data, new ConsoleLogManager());
 			World = new GameWorld(serviceProvider, new GameWorldInfo
 			{

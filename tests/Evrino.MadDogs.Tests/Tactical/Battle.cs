@@ -16,13 +16,11 @@ namespace Evrino.MadDogs.Tests.Tactical
 	/// </summary>
 	internal sealed class Battle
 	{
-		private static readonly Lazy<GameData> ShippedData = new Lazy<GameData>(() => ShippedGameData.Load());
-
 		private int revision;
 
 		private Battle()
 		{
-			Data = ShippedData.Value;
+			Data = ShippedGameData.Value;
 			var serviceProvider = new WorldServiceProvider(Data, new ConsoleLogManager(ConsoleLogManager.Level.Error));
 			World = new GameWorld(serviceProvider, new GameWorldInfo
 			{
