@@ -4,7 +4,7 @@ using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Commands.Tactical;
 using Evrino.MadDogs.Game.Components.Tactical;
 using Evrino.MadDogs.GameParameters;
-using Evrino.MadDogs.Tests.Strategy1;
+using Evrino.MadDogs.Tests.StrategyItems;
 using Xunit;
 
 namespace Evrino.MadDogs.Tests.Tactical

@@ -8,7 +8,7 @@ using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components.Tactical;
 using MissionComponent = Evrino.MadDogs.Game.Components.Tactical.MissionComponent;
 using Evrino.MadDogs.GameParameters;
-using Evrino.MadDogs.Tests.Strategy1;
+using Evrino.MadDogs.Tests.StrategyItems;
 using Xunit;
 
 namespace Evrino.MadDogs.Tests.World

@@ -9,7 +9,7 @@ using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Xunit;
 
-namespace Evrino.MadDogs.Tests.Strategy1
+namespace Evrino.MadDogs.Tests.StrategyItems
 {
 	public class CasesGrantsAndProcessesTests
 	{

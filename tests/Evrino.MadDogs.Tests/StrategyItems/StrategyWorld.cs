@@ -10,7 +10,7 @@ using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.GameParameters;
 
-namespace Evrino.MadDogs.Tests.Strategy1
+namespace Evrino.MadDogs.Tests.StrategyItems
 {
 	/// <summary>
 	/// A player's strategy world made from the shipped data by InitializeCommand, run through the

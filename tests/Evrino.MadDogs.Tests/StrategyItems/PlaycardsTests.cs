@@ -9,7 +9,7 @@ using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.GameParameters;
 using Xunit;
 
-namespace Evrino.MadDogs.Tests.Strategy1
+namespace Evrino.MadDogs.Tests.StrategyItems
 {
 	public class PlaycardsTests
 	{

@@ -11,9 +11,9 @@ using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.GameParameters;
 using Xunit;
 
-using Evrino.MadDogs.Tests.Strategy1;
+using Evrino.MadDogs.Tests.StrategyItems;
 
-namespace Evrino.MadDogs.Tests.Strategy2
+namespace Evrino.MadDogs.Tests.StrategyProgress
 {
 	public class BattleResultTests
 	{

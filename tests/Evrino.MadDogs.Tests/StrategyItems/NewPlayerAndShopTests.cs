@@ -4,7 +4,7 @@ using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Commands.Strategy.Shop;
 using Xunit;
 
-namespace Evrino.MadDogs.Tests.Strategy1
+namespace Evrino.MadDogs.Tests.StrategyItems
 {
 	public class NewPlayerAndShopTests
 	{
