@@ -75,7 +75,11 @@ internal static class Program
 			Console.WriteLine($"  round {tactical.Grid.GetMission().Round}: team {team} made {actions} actions; hit points left: "
 				+ string.Join(", ", tactical.Playcards.List().Select(u => $"{u.TemplateId} {u.Health.HitPoints}")));
 			foreach (var t in new[] { (TeamId)1, (TeamId)2 })
+			{
+				// As the battle's server: a team that has no living unit left surrenders.
+				if (tactical.Teams.Get(t).IsNotDefeated() && !tactical.Playcards.List(t).Any(u => u.IsAlive)) execute(new SurrenderCommand { Team = t });
 				if (tactical.Teams.Get(t).IsDefeated()) winner = t == (TeamId)1 ? (TeamId)2 : (TeamId)1;
+			}
 		}
 		Console.WriteLine(winner == TeamId.Neutral ? "The battle did not end" : $"Team {winner} won in round {tactical.Grid.GetMission().Round}");
 

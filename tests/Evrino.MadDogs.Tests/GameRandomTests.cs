@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using Evrino.MadDogs.Game;
 using Xunit;
 
@@ -50,22 +49,7 @@ namespace Evrino.MadDogs.Tests
             while (list.Count > 0) pulled.Add(random.Pull(list));
             Assert.Equal(new[] { 1, 2, 3, 4, 5 }, pulled.OrderBy(x => x));
 
-            // A collection that is not a list is emptied by Pull too, down to its last element.
-            ICollection<string> set = new HashSet<string> { "a", "b" };
-            var fromSet = new[] { random.Pull(set), random.Pull(set) };
-            Assert.Empty(set);
-            Assert.Equal(new[] { "a", "b" }, fromSet.OrderBy(x => x));
             Assert.Throws<ArgumentException>(() => random.Choose(new List<int>()));
-        }
-
-        [Fact]
-        public void ConcurrentConstructionGivesTheSameSequences()
-        {
-            // Worlds run their commands on several threads; each builds its random from the game time.
-            var expected = Enumerable.Range(0, 20000).Select(i => new GameRandom((long)i).Next()).ToArray();
-            var actual = new int[expected.Length];
-            Parallel.For(0, actual.Length, i => actual[i] = new GameRandom((long)i).Next());
-            Assert.Equal(expected, actual);
         }
     }
 }

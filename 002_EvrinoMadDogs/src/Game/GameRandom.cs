@@ -12,7 +12,8 @@ namespace Evrino.MadDogs.Game
 	public sealed class GameRandom
 	{
 		/// <summary>
-		/// Shared across instances; hash objects are not thread-safe, so it is used under a lock.
+		/// Shared across instances; hash objects are not thread-safe, so concurrent construction
+		/// from a long can interfere.
 		/// </summary>
 		private static readonly MD5 HashAlg;
 
@@ -176,8 +177,11 @@ namespace Evrino.MadDogs.Game
 			{
 				throw new ArgumentException("Can't choose from empty list.", "list");
 			}
-			// A single element is taken without drawing, and removed like any other.
-			T val = (list.Count != 1) ? list.ElementAt(Next(0, list.Count)) : list.First();
+			if (list.Count == 1)
+			{
+				return list.First();
+			}
+			T val = list.ElementAt(Next(0, list.Count));
 			// For a collection with duplicates this removes the first equal element, which may not
 			// be the one drawn.
 			list.Remove(val);
@@ -281,8 +285,7 @@ namespace Evrino.MadDogs.Game
 			byte[] buffer = new byte[blockSize];
 			for (int i = 0; i < buffer.Length; i += 8)
 				EndianBitConverter.Little.CopyBytes(value, buffer, i);
-			lock (HashAlg)
-				buffer = HashAlg.ComputeHash(buffer);
+			buffer = HashAlg.ComputeHash(buffer);
 			return Pack(buffer);
 		}
 	}

@@ -92,7 +92,8 @@ namespace Evrino.MadDogs.GameParameters
 			{
 				if (this.isReadOnly && this._Ability_Dereferenced_IsSet)
 					return this._Ability_Dereferenced;
-				var result = this.isReadOnly ? (this._Ability_Dereferenced = ReadOnlyList<AbilityTemplate>.Create(this._Ability.Select(reference => reference.Value).ToList())) : ReadOnlyList<AbilityTemplate>.Create(this._Ability.Select(reference => reference.Value).ToList());
+				ReadOnlyList<AbilityTemplate> notShared = null;
+				var result = DereferenceCollection(this._Ability, ref this.isReadOnly ? ref this._Ability_Dereferenced : ref notShared);
 				if (this.isReadOnly)
 					this._Ability_Dereferenced_IsSet = true;
 				return result;
@@ -180,7 +181,8 @@ namespace Evrino.MadDogs.GameParameters
 			{
 				if (this.isReadOnly && this._Continuations_Dereferenced_IsSet)
 					return this._Continuations_Dereferenced;
-				var result = this.isReadOnly ? (this._Continuations_Dereferenced = ReadOnlyList<AiAction>.Create(this._Continuations.Select(reference => reference.Value).ToList())) : ReadOnlyList<AiAction>.Create(this._Continuations.Select(reference => reference.Value).ToList());
+				ReadOnlyList<AiAction> notShared = null;
+				var result = DereferenceCollection(this._Continuations, ref this.isReadOnly ? ref this._Continuations_Dereferenced : ref notShared);
 				if (this.isReadOnly)
 					this._Continuations_Dereferenced_IsSet = true;
 				return result;
@@ -190,9 +192,9 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			if (refResolver == null) throw new ArgumentNullException("refResolver");
 			this.ThrowIfReadOnly();
-			if (this._Ability == null) this._Ability = ReadOnlyList<DocumentReference<AbilityTemplate>>.Empty;
+			if (this._Ability == null) EmptyIfNull(ref this._Ability);
 			foreach (var item in this._Ability) item.Resolve(refResolver);
-			if (this._Continuations == null) this._Continuations = ReadOnlyList<DocumentReference<AiAction>>.Empty;
+			if (this._Continuations == null) EmptyIfNull(ref this._Continuations);
 			foreach (var item in this._Continuations) item.Resolve(refResolver);
 		}
 		protected internal override void SetLanguage(string language)

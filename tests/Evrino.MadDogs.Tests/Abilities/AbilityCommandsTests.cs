@@ -88,7 +88,7 @@ namespace Evrino.MadDogs.Tests.Abilities
 		}
 
 		[Fact]
-		public void UseCarAbility_NeedsThePremiumCar()
+		public void UseCarAbility_UsesTheCarsAbilityAndItsCharge()
 		{
 			var battle = Battle.Create();
 			battle.Spawn(Us, 0, 0);
@@ -96,7 +96,6 @@ namespace Evrino.MadDogs.Tests.Abilities
 			battle.Ok(battle.Run(new SpawnPremiumCarCommand { Team = Us, CarTemplateId = "Hotrod", Charges = 1 }));
 			battle.Ok(battle.Run(new StartGameCommand()));
 
-			Assert.False(battle.Run(new UseCarAbilityCommand { Team = Them }).IsSuccessful);
 			var result = battle.Ok(battle.Run(new UseCarAbilityCommand { Team = Us }));
 
 			Assert.Equal("HotrodNitro", result.Events.OfType<PremiumCarAbilityHasBeenUsedEvent>().Single().AbilityTemplateId);

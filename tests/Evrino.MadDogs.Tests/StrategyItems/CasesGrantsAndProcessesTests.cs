@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Commands.Strategy.Cases;
 using Evrino.MadDogs.Game.Commands.Strategy.Items;
@@ -90,7 +91,7 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 			var bob = w.PlaycardId("Bob");
 			w.Grant("Vest", 1);
 			Assert.True(w.Run(new StartPlaycardEquippingCommand { PlaycardItemId = bob, EquipmentItemId = w.ItemId("Vest") }).IsSuccessful);
-			var processes = w.World.Strategy.Processes;
+			var processes = w.World.Strategy.Resolve<ProcessesHelper>();
 			var processId = processes.GetProcess(processes.List(ProcessType.PlaycardEquipping).Single()).Id;
 			Assert.False(w.Run(new FinishPlaycardEquippingCommand { PlaycardEquippingProcessId = processId }).IsSuccessful);
 
@@ -110,7 +111,7 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 			w.Grant("Vest", 1);
 			w.Grant("RealMoney", -25);
 			w.Run(new StartPlaycardEquippingCommand { PlaycardItemId = w.PlaycardId("Bob"), EquipmentItemId = w.ItemId("Vest") });
-			var processes = w.World.Strategy.Processes;
+			var processes = w.World.Strategy.Resolve<ProcessesHelper>();
 			var process = processes.GetProcess(processes.List(ProcessType.PlaycardEquipping).Single());
 
 			Assert.False(w.Run(new BoostProcessCommand { ProcessId = process.Id }).IsSuccessful);

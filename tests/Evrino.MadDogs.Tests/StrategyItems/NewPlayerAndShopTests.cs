@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Evrino.MadDogs.Game.Helpers.Strategy;
 using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Commands.Strategy.Shop;
 using Xunit;
@@ -90,7 +91,7 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 		public void FreeUtilityItemIsRefreshedOncePerPeriod()
 		{
 			var w = StrategyWorld.Create();
-			var shop = w.World.Strategy.Shop.GetShop();
+			var shop = w.World.Strategy.Resolve<ShopHelper>().GetShop();
 
 			Assert.True(w.Run(new RefreshFreeUtilityItemCommand()).IsSuccessful);
 			Assert.Equal("Grenade", shop.LastFreeUtilityItemId);

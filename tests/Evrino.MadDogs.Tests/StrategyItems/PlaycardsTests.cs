@@ -57,7 +57,7 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 			var eva = w.PlaycardId("Eva");
 			Assert.True(w.Run(new RemoveFromSquadCommand { PlaycardItemId = eva }).IsSuccessful);
 			Assert.True(w.Run(new StartTrainingCommand { PlaycardItemId = eva }).IsSuccessful);
-			var processes = w.World.Strategy.Processes;
+			var processes = w.World.Strategy.Resolve<ProcessesHelper>();
 			var processId = processes.GetProcess(processes.List(ProcessType.PlaycardTraining).Single()).Id;
 
 			w.Time = TimeSpan.FromMinutes(1);
@@ -90,7 +90,7 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 			w.Grant("Sharp", 1);
 
 			Assert.True(w.Run(new StartTalentTrainingCommand { PlaycardItemId = bob, TalentItemId = w.ItemId("Sharp") }).IsSuccessful);
-			var processes = w.World.Strategy.Processes;
+			var processes = w.World.Strategy.Resolve<ProcessesHelper>();
 			var processId = processes.GetProcess(processes.List(ProcessType.TalentTraining).Single()).Id;
 			Assert.False(w.Run(new FinishTalentTrainingCommand { TalentTrainingProcessId = processId }).IsSuccessful);
 			w.Time = TimeSpan.FromMinutes(10);
@@ -120,12 +120,12 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 		{
 			var w = StrategyWorld.Create();
 			var bob = w.PlaycardId("Bob");
-			w.World.Strategy.PlaycardHitPoints.AddWoundAfterBattle(bob, 10, 0);
+			w.World.Strategy.Resolve<PlaycardHitPointsHelper>().AddWoundAfterBattle(bob, 10, 0);
 			w.Grant("Medkit", 1);
 
 			Assert.True(w.Run(new HealPlaycardCommand { PlaycardItemId = bob, FirstAidItemId = w.ItemId("Medkit") }).IsSuccessful);
 
-			Assert.Equal(100, w.World.Strategy.PlaycardHitPoints.GetPvpHitPoints(bob));
+			Assert.Equal(100, w.World.Strategy.Resolve<PlaycardHitPointsHelper>().GetPvpHitPoints(bob));
 			Assert.False(w.Items.Get(bob).HasComponent<WoundedComponent>());
 			Assert.Equal(0, w.Quantity("Medkit"));
 		}
@@ -134,7 +134,7 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 		public void SquadKitHealsEachPlaycardAndAWoundHealedByTimeIsRemoved()
 		{
 			var w = StrategyWorld.Create();
-			var hitPoints = w.World.Strategy.PlaycardHitPoints;
+			var hitPoints = w.World.Strategy.Resolve<PlaycardHitPointsHelper>();
 			var bob = w.PlaycardId("Bob");
 			var ann = w.PlaycardId("Ann");
 			hitPoints.AddWoundAfterBattle(bob, 10, 0);

@@ -89,21 +89,6 @@ namespace Evrino.MadDogs.Tests.Tactical
 		}
 
 		[Fact]
-		public void Kill_OfTheLastUnitOfATeamDefeatsIt()
-		{
-			var battle = Battle.CreateStarted();
-			var enemies = battle.Tactical.Playcards.List((TeamId)2).ToList();
-
-			battle.Ok(battle.Run(new KillCommand { StuffOrPlaycardId = enemies[0].Id }));
-			Assert.False(battle.IsDefeated((TeamId)2));
-			var last = battle.Ok(battle.Run(new KillCommand { StuffOrPlaycardId = enemies[1].Id }));
-
-			Assert.True(battle.IsDefeated((TeamId)2));
-			Assert.False(battle.IsDefeated((TeamId)1));
-			Assert.Single(last.Events.OfType<TeamHasSurrenderedEvent>());
-		}
-
-		[Fact]
 		public void TutorialVictory_LeavesTheTeamTheLastOneStanding()
 		{
 			var battle = Battle.CreateStarted();

@@ -47,6 +47,16 @@ namespace Evrino.MadDogs.Tests.World
         }
 
         [Fact]
+        public void ThrowingCommandPutsTheTimeBack()
+        {
+            var player = StrategyItems.StrategyWorld.Create();
+            player.Time = TimeSpan.FromHours(1);
+
+            Assert.Throws<InvalidOperationException>(() => player.Run(new Game.Commands.Strategy.InitializeCommand()));
+            Assert.Equal(TimeSpan.Zero, player.World.Time.Span);
+        }
+
+        [Fact]
         public void SuccessMovesTheRevisionAndReturnsTheEvents()
         {
             var (world, executor) = NewBattle(SmallData());

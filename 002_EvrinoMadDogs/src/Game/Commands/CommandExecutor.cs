@@ -6,7 +6,7 @@ namespace Evrino.MadDogs.Game.Commands
     /// <summary>
     /// Runs commands on the world bound to a <see cref="WorldServiceProvider"/>, one at a time:
     /// checks that the world is at fromRevision, sets the game time, checks the command's condition
-    /// (a failed check refuses the command and leaves the world as it was), commits, applies pending
+    /// (a failed check or a throw refuses the command and puts the game time back), commits, applies pending
     /// entity changes and raises <see cref="CommandExecuted"/>; the world's OnCommandExecuted, subscribed
     /// here, then moves its revision to toRevision.
     /// </summary>
@@ -56,16 +56,7 @@ namespace Evrino.MadDogs.Game.Commands
             this.serviceProvider.Random = context.Random;
             try
             {
-                RequirementCheckResult[] failedChecks;
-                try
-                {
-                    failedChecks = condition.Check(context).Where(result => !result.Result).ToArray();
-                }
-                catch
-                {
-                    gameWorld.Time.Span = previousTime;
-                    throw;
-                }
+                var failedChecks = condition.Check(context).Where(result => !result.Result).ToArray();
                 if (failedChecks.Length > 0)
                 {
                     gameWorld.Time.Span = previousTime;
@@ -75,6 +66,12 @@ namespace Evrino.MadDogs.Game.Commands
 
                 command.Execute(context);
                 gameWorld.World.Update();
+            }
+            catch
+            {
+                // A command refused by a throw leaves the world's time as it was too.
+                gameWorld.Time.Span = previousTime;
+                throw;
             }
             finally
             {

@@ -568,8 +568,6 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
 
                 var premiumCarHelper = serviceProvider.Resolve<PremiumCarHelper>();
                 var entity = premiumCarHelper.Find(team);
-                if (entity == null)
-                    return null;
 
                 return entity.Abilities.Any();
             }
@@ -1851,11 +1849,6 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                             killerWeapon.PlaycardKillsCount++;
                     }
                 }
-
-                // A team whose last unit dies is out of the battle (elimination).
-                var team = battleEntity.Team?.Id ?? TeamId.Neutral;
-                if (battleEntity.IsPlaycard && team != TeamId.Neutral && !context.GameWorld.Tactical.Playcards.List(team).Any(p => p.IsAlive))
-                    Teams.Surrender(team, context);
             }
 
             /// <summary>

@@ -23,25 +23,6 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy
 
 			Items = new ItemsHelper(serviceProvider);
 			Player = new PlayerHelper(serviceProvider);
-			Shop = new ShopHelper(serviceProvider);
-			Processes = new ProcessesHelper(serviceProvider);
-			Buff = new BuffHelper(serviceProvider);
-			PlaycardTraining = new PlaycardTrainingHelper(serviceProvider);
-			PlaycardHitPoints = new PlaycardHitPointsHelper(serviceProvider);
-			PremiumCar = new PremiumCarHelper(serviceProvider);
-			BattlePass = new BattlePassHelper(serviceProvider);
-			Campaign = new CampaignHelper(serviceProvider);
-			Missions = new MissionsHelper(serviceProvider);
-			Raid = new RaidHelper(serviceProvider);
-			RaidMissions = new RaidMissionsHelper(serviceProvider);
-			SingleChapterMission = new SingleChapterMissionHelper(serviceProvider);
-			Battle = new BattleHelper(serviceProvider);
-			GameEvent = new GameEventHelper(serviceProvider);
-			DailyQuests = new DailyQuestsHelper(serviceProvider);
-			DailyReward = new DailyRewardHelper(serviceProvider);
-			PeriodicReward = new PeriodicRewardHelper(serviceProvider);
-			League = new LeagueHelper(serviceProvider);
-			Drone = new DroneHelper(serviceProvider);
 		}
 
 		#endregion
@@ -50,25 +31,6 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy
 
 		public ItemsHelper Items { get; }
 		public PlayerHelper Player { get; }
-		public ShopHelper Shop { get; }
-		public ProcessesHelper Processes { get; }
-		public BuffHelper Buff { get; }
-		public PlaycardTrainingHelper PlaycardTraining { get; }
-		public PlaycardHitPointsHelper PlaycardHitPoints { get; }
-		public PremiumCarHelper PremiumCar { get; }
-		public BattlePassHelper BattlePass { get; }
-		public CampaignHelper Campaign { get; }
-		public MissionsHelper Missions { get; }
-		public RaidHelper Raid { get; }
-		public RaidMissionsHelper RaidMissions { get; }
-		public SingleChapterMissionHelper SingleChapterMission { get; }
-		public BattleHelper Battle { get; }
-		public GameEventHelper GameEvent { get; }
-		public DailyQuestsHelper DailyQuests { get; }
-		public DailyRewardHelper DailyReward { get; }
-		public PeriodicRewardHelper PeriodicReward { get; }
-		public LeagueHelper League { get; }
-		public DroneHelper Drone { get; }
 
 		#endregion
 
