@@ -75,10 +75,10 @@ namespace LormeVio
             outcomeError = null;
         }
 
-        private void ReportAuth(User user, string error)
+        private void ReportAuth(User user, string error, bool clearLoginFlag = true)
         {
-            // A login ends here either way, so the login flag set by Login and Signup is cleared.
-            PrefUtil.IsOnLogin(false);
+            // A login ends here either way, so the login flag set by Login and Signup is cleared; LoginByPassword leaves it unchanged.
+            if (clearLoginFlag) PrefUtil.IsOnLogin(false);
             hasOutcome = true;
             outcomeUser = user;
             outcomeError = error;
@@ -107,16 +107,16 @@ namespace LormeVio
             yield return BaseRepository.Instance.LoadTokenByPassword(username, password, (result) => tokenResult = result);
             if (tokenResult is Result<Token>.SuccessResult == false)
             {
-                OnAuthError(tokenResult.ErrorMsg);
+                ReportAuth(null, tokenResult.ErrorMsg, false);
                 yield break;
             }
             yield return BaseRepository.Instance.LoadUser((result) => userResult = result);
             if (userResult is Result<User>.SuccessResult == false)
             {
-                OnAuthError(userResult.ErrorMsg);
+                ReportAuth(null, userResult.ErrorMsg, false);
                 yield break;
             }
-            OnAuthSuccess();
+            ReportAuth(GetUser(), null, false);
         }
 
         internal IEnumerator RegisterUser(string clientSecret, string username, string password, string email, bool checkTermsOfUse,
@@ -153,15 +153,9 @@ namespace LormeVio
 
         internal IEnumerator LoadWhitelabel(OnResultSuccessDelegate onSuccess, OnResultFailureDelegate onFailure)
         {
-            var apiPrefs = ApiPrefsUtil.LoadMergedApiPrefs();
-            var jwtTokenResult = Result<string>.Undefined();
-            yield return BaseRepository.Instance.LoadJwtToken(apiPrefs.accessKey, (result) => jwtTokenResult = result);
-            if (jwtTokenResult is Result<string>.SuccessResult == false)
-            {
-                onFailure?.Invoke(jwtTokenResult.ErrorMsg);
-                yield break;
-            }
-            yield return BaseRepository.Instance.LoadWhitelabel(jwtTokenResult.Data, apiPrefs.whitelabelId, (result) => Report(result, onSuccess, onFailure));
+            // Loads it anew even when one is stored, as the settings' whitelabel may have changed since.
+            return BaseRepository.Instance.WithWhitelabel<Whitelabel>((result) => Report(result, onSuccess, onFailure),
+                (whitelabel) => { onSuccess?.Invoke(); return null; }, true);
         }
 
         internal IEnumerator LoadCurrentQuest(OnResult<QuestData> onSuccess, OnResultFailureDelegate onFailure)

@@ -127,6 +127,7 @@ namespace LormeVio.Tests
             using (var game = new Game())
             {
                 game.LogIn();
+                game.Service.SetQuest("first-steps", "First steps", 10);
                 var points = new List<DataPoint> { new DataPoint { name = "kills", value = 3 }, new DataPoint { name = "wins", value = 1 } };
 #pragma warning disable CS0618
                 Assert.Null(Game.Call((s, f) => BrimeLia.AddDataPoints(points, s, f)));
@@ -152,8 +153,9 @@ namespace LormeVio.Tests
             using (var game = new Game())
             {
                 game.LogIn();
+                game.Service.SetQuest("daily-raid", "Daily raid", 3);
                 var quest = Game.Load<QuestData>(BrimeLia.LoadCurrentQuest);
-                Assert.Equal(("first-steps", 0, 10), (quest.id, quest.progress, quest.goal));
+                Assert.Equal(("daily-raid", "Daily raid", 0, 3), (quest.id, quest.name, quest.progress, quest.goal));
             }
         }
 

@@ -39,6 +39,17 @@ namespace LormeVio.Tests
         }
 
         [Fact]
+        public void APasswordLoginLeavesThePendingLoginFlag()
+        {
+            using (var game = new Game())
+            {
+                BrimeLia.Login("en");
+                game.LogIn();
+                Assert.True(BrimeLia.IsLogging());
+            }
+        }
+
+        [Fact]
         public void SignupOnThePageRegistersAndLogsIn()
         {
             using (new Game())

@@ -135,11 +135,11 @@ namespace LormeVio.Repository
 
         /// <summary>
         /// Runs the call with the stored whitelabel, loading it first (access key, then the whitelabel id of the settings)
-        /// when none is stored yet.
+        /// when none is stored yet or reload is asked.
         /// </summary>
-        private IEnumerator WithWhitelabel<T>(Action<Result<T>> onResult, Func<Whitelabel, IEnumerator> call)
+        internal IEnumerator WithWhitelabel<T>(Action<Result<T>> onResult, Func<Whitelabel, IEnumerator> call, bool reload = false)
         {
-            var whitelabel = storage.GetWhitelabel();
+            var whitelabel = reload ? null : storage.GetWhitelabel();
             if (whitelabel == null)
             {
                 var apiPrefs = ApiPrefsUtil.LoadMergedApiPrefs();

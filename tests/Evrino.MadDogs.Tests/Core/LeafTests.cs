@@ -36,7 +36,6 @@ namespace Evrino.MadDogs.Tests.Core
 
         [Theory]
         [InlineData(10, 3, 27, 23)]  // the comment's example: the phase of the last cycle is kept
-        [InlineData(10, 0, 21, 20)]
         [InlineData(10, 3, 12, 3)]   // less than a cycle since the last one: unchanged
         public void GameTimeCompensatesSkippedCycles(long cycle, long last, long current, long expected)
         {

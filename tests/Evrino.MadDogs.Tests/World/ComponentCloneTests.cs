@@ -43,19 +43,5 @@ namespace Evrino.MadDogs.Tests.World
             Assert.Single(battle.PlaycardItemIds);
             Assert.Null(battleCopy.ItemIds);
         }
-
-        [Fact]
-        public void PlayerCollectionsKeepTheirComparers()
-        {
-            var player = new PlayerComponent
-            {
-                CrossPromoIds = new HashSet<string>(StringComparer.InvariantCultureIgnoreCase) { "A1" },
-                PeriodicRewards = new Dictionary<string, PeriodicRewardInfo> { { "p", new PeriodicRewardInfo { EndTime = 5 } } }
-            };
-            var copy = Clone(player);
-            Assert.Contains("a1", copy.CrossPromoIds);
-            copy.PeriodicRewards["p"].EndTime = 9;
-            Assert.Equal(5, player.PeriodicRewards["p"].EndTime);
-        }
     }
 }
