@@ -92,6 +92,24 @@ namespace Evrino.MadDogs.Tests.Ai
 			Assert.True(DistanceToEnemies(battle.Unit(unit.Id)) < before);
 		}
 
+		[Fact]
+		public void MeleeUnitOutOfReach_WalksTowardTheNearestEnemy()
+		{
+			battle = Battle.Create("Alley");
+			var spawn = battle.SpawnCommand(Ai, 0, 0, "Max");
+			spawn.WeaponTemplateId = "Knife";
+			battle.Ok(battle.Run(spawn));
+			var enemy = battle.Spawn(Enemy, 4, 4);
+			battle.Ok(battle.Run(new StartGameCommand()));
+			var unit = battle.Tactical.Playcards.List(Ai).Single();
+
+			Play(unit, true);
+
+			Assert.IsType<MoveCommand>(issued.First().Command);
+			Assert.True(issued.First().IsSuccessful);
+			Assert.True(battle.Unit(unit.Id).Position.Distance(enemy.Position.ToPoint()) < new Point(0, 0).Distance(enemy.Position.ToPoint()));
+		}
+
 		[Theory]
 		[InlineData(true)]
 		[InlineData(false)]
