@@ -10,7 +10,6 @@ namespace Evrino.MadDogs.GameParameters
 		Movement = 1,
 		Attack = 2,
 		AbilityUse = 3,
-		Support = 4,
 	}
 }
 #pragma warning restore

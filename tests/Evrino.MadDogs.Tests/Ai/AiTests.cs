@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Evrino.MadDogs.Game.Ai;
 using Evrino.MadDogs.Game.Commands;
@@ -26,9 +27,9 @@ namespace Evrino.MadDogs.Tests.Ai
 		/// turn. Returns team 1's unit of the given template (its class picks the tactic); out of range,
 		/// it is teleported to the corner (0, 0), 6+ cells from every enemy.
 		/// </summary>
-		private BattleEntity Start(bool outOfRange = false, string templateId = "Bob")
+		private BattleEntity Start(bool outOfRange = false, string templateId = "Bob", GameData data = null)
 		{
-			battle = Battle.Create("Alley");
+			battle = Battle.Create("Alley", data);
 			var id = battle.Spawn(Ai, 1, 0, templateId).Id;
 			battle.Spawn(Ai, 2, 0);
 			battle.Spawn(Enemy, 1, 8);
@@ -90,6 +91,19 @@ namespace Evrino.MadDogs.Tests.Ai
 			Assert.IsType<MoveCommand>(issued.First().Command);
 			Assert.True(issued.First().IsSuccessful);
 			Assert.True(DistanceToEnemies(battle.Unit(unit.Id)) < before);
+		}
+
+		[Fact]
+		public void DataDecisionOfTypeAbilityUse_UsesTheAbility()
+		{
+			var data = GameData.Load(File.ReadAllText(ShippedGameData.Path).Replace("\"Type\": \"Attack\"", "\"Type\": \"AbilityUse\""));
+			Assert.DoesNotContain(data.GetAiActions(), a => a.Type == AiActionType.Attack);
+			var unit = Start(data: data);
+
+			var decision = PlaycardAi.Act(unit, battle.Tactical, new AiDecisionContext(battle.Tactical, unit));
+
+			Assert.Equal(AiActionType.AbilityUse, data.GetAiActions().Single(a => a.Id == decision.ActionName).Type);
+			Assert.True(Execute(decision.Action).IsSuccessful);
 		}
 
 		[Fact]

@@ -18,9 +18,9 @@ namespace Evrino.MadDogs.Tests.Tactical
 	{
 		private int revision;
 
-		private Battle()
+		private Battle(GameData data)
 		{
-			Data = ShippedGameData.Value;
+			Data = data ?? ShippedGameData.Value;
 			var serviceProvider = new WorldServiceProvider(Data, new ConsoleLogManager(ConsoleLogManager.Level.Error));
 			World = new GameWorld(serviceProvider, new GameWorldInfo
 			{
@@ -39,11 +39,11 @@ namespace Evrino.MadDogs.Tests.Tactical
 		public MissionComponent Mission => Tactical.Grid.GetMission();
 
 		/// <summary>
-		/// A battle on the map with teams Neutral, 1 and 2; team 1 has the first turn.
+		/// A battle on the map with teams Neutral, 1 and 2; team 1 has the first turn; the shipped data unless given.
 		/// </summary>
-		public static Battle Create(string mapId = "Arena")
+		public static Battle Create(string mapId = "Arena", GameData data = null)
 		{
-			var battle = new Battle();
+			var battle = new Battle(data);
 			battle.Ok(battle.Run(new InitializeCommand { MapId = mapId, WorldLevel = 1, NumberOfTeams = 2, NpcTeam = (TeamId)2, FirstTurnTeam = (TeamId)1 }));
 			return battle;
 		}

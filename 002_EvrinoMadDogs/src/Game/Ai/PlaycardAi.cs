@@ -43,7 +43,7 @@ namespace Evrino.MadDogs.Game.Ai
 						Movement(playcardInfo, tactical, aiContext, aiAction, decisionsByWeight, aiComponent.PreferedActions);
 						break;
 					case AiActionType.Attack:
-					case AiActionType.Support:
+					case AiActionType.AbilityUse:
 						AbilityUse(playcardInfo, tactical, aiAction, aiContext, decisionsByWeight, aiComponent.PreferedActions);
 						break;
 				}
