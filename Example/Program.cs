@@ -62,17 +62,26 @@ internal static class Program
 		Run(battleExecutor, new SpawnGameEventNpcCommand { Team = (TeamId)2, Enemies = gameEvent.NextStageLevelEnemies.ToList() }, TimeSpan.Zero);
 		Run(battleExecutor, new StartGameCommand(), TimeSpan.Zero);
 		foreach (var unit in tactical.Playcards.List())
-			Console.WriteLine($"  team {unit.Team.Id}: {unit.TemplateId} at {unit.Position}, {unit.Health.HitPoints} HP");
+			Console.WriteLine($"  team {unit.Team.Id}: {unit.TemplateId} #{unit.Id} at {unit.Position}, {unit.Health.HitPoints} HP");
 
 		// The AI plays both sides' turns until one team is defeated; each command has its own game time (its random seed).
+		// As the server runs each AI entry: the player's squad on auto-play through CommonPlaycardAi (IPlayerAi, the class
+		// tactics), each NPC's own data decision through PlaycardAi.Act, then AiTeamTurn plays the NPC team's turn to its end.
 		Func<Command, ExecutionResult<Command>> execute = c => battleExecutor.Execute(c, "b" + (++revision), TimeSpan.FromSeconds(revision));
 		var log = logs.GetLogger(typeof(AiTeamTurn));
+		int actions = 0;
+		Func<string, Func<Command, ExecutionResult<Command>>> by = ai => c => { var r = execute(c); actions++; Console.WriteLine($"    {ai}: {c}{(r.IsSuccessful ? "" : " refused: " + r.Error)}"); return r; };
 		TeamId winner = TeamId.Neutral;
-		for (int turn = 0; turn < 200 && winner == TeamId.Neutral; turn++)
+		for (int turn = 0; turn < 200 && winner == TeamId.Neutral; turn++, actions = 0)
 		{
 			var team = tactical.Teams.List().Select(t => tactical.Teams.GetTeam(t).Id).First(t => t != TeamId.Neutral && tactical.Teams.Get(t).HasTurn());
-			int actions = AiTeamTurn.Play(tactical, team, execute, log);
-			Console.WriteLine($"  round {tactical.Grid.GetMission().Round}: team {team} made {actions} actions; hit points left: "
+			bool autoPlay = team == (TeamId)1;
+			foreach (var unit in tactical.Playcards.List(team).Where(u => u.IsAlive).ToList())
+				if (autoPlay) CommonPlaycardAi.Instance.DoAction(unit, tactical, by($"CommonPlaycardAi moved {unit.TemplateId} #{unit.Id}"), log);
+				else if (unit.Ai != null && PlaycardAi.Act(unit, tactical, new AiDecisionContext(tactical, unit)) is var d && d.Action != null) by($"PlaycardAi ({d.ActionName}) moved {unit.TemplateId} #{unit.Id}")(d.Action);
+			if (autoPlay) execute(new EndTurnCommand { Team = team });
+			else AiTeamTurn.Play(tactical, team, by("AiTeamTurn"), log);
+			Console.WriteLine($"  round {tactical.Grid.GetMission().Round}: team {team} issued {actions} commands; hit points left: "
 				+ string.Join(", ", tactical.Playcards.List().Select(u => $"{u.TemplateId} {u.Health.HitPoints}")));
 			foreach (var t in new[] { (TeamId)1, (TeamId)2 })
 				if (tactical.Teams.Get(t).IsDefeated()) winner = t == (TeamId)1 ? (TeamId)2 : (TeamId)1;
