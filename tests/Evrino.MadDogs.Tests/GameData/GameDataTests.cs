@@ -12,7 +12,7 @@ namespace Evrino.MadDogs.Tests
         {
             var data = ShippedGameData.Load();
 
-            Assert.Equal(new Version(1, 0, 0, 0), data.Version);
+            Assert.Equal(new Version(2023, 1, 1, 0), data.Version);
             Assert.Equal(100, data.GetPlaycardTemplate("Bob").HitPoints);
             Assert.True(data.HasCarTemplate("Jeep"));
             Assert.True(data.TryGetPlaycardTemplate("Ann", out var ann) && ann.Id == "Ann");

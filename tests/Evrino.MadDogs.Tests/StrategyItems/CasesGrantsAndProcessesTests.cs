@@ -1,12 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using Evrino.MadDogs.Game;
+using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Commands.Strategy.Cases;
 using Evrino.MadDogs.Game.Commands.Strategy.Items;
 using Evrino.MadDogs.Game.Commands.Strategy.Playcards;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
+using Evrino.MadDogs.Game.Helpers.Strategy;
+using Evrino.MadDogs.GameParameters;
+using Evrino.MadDogs.Tests.World;
 using Xunit;
 
 namespace Evrino.MadDogs.Tests.StrategyItems
@@ -121,15 +127,18 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 		[Fact]
 		public void MigrationToANewDataVersionKeepsThePlayersItems()
 		{
-			var w = StrategyWorld.Create(new Version(2023, 1, 1));
+			var w = StrategyWorld.Create();
 			w.Run(new Game.Commands.Strategy.Shop.PurchaseWeaponCommand { ShopLotId = 3, Count = 1 });
-			var before = Inventory(w);
+			var before = Inventory(w.Items);
+			// The saved world is loaded with a newer copy of the shipped data.
+			var newer = GameData.Load(File.ReadAllText(ShippedGameData.Path).Replace($"\"Version\": \"{w.Data.Version}\"", "\"Version\": \"2023.2.1.0\""));
+			var (world, provider) = SaveLoadTests.RoundTrip(w.World, newer);
 
-			var result = w.Run(new MigrateToNewVersionCommand());
+			var result = new CommandExecutor(provider).Execute(new MigrateToNewVersionCommand(), "r9", w.Time);
 
 			Assert.True(result.IsSuccessful, result.Error);
-			Assert.Equal(w.Data.Version, w.World.GameDataVersion);
-			Assert.Equal(before, Inventory(w));
+			Assert.Equal(new Version(2023, 2, 1, 0), world.GameDataVersion);
+			Assert.Equal(before, Inventory(world.Strategy.Items));
 		}
 
 		private static string OpenStarCase()
@@ -146,9 +155,9 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 			return string.Join(", ", content.OrderBy(i => i.Key).Select(i => i.Key + ": " + i.Value));
 		}
 
-		private static string Inventory(StrategyWorld w)
+		private static string Inventory(ItemsHelper items)
 		{
-			return string.Join(", ", w.Items.List().Select(w.Items.GetItem).OrderBy(i => i.Id).Select(i => i.Id + " " + i.TemplateId + ": " + i.Quantity));
+			return string.Join(", ", items.List().Select(items.GetItem).OrderBy(i => i.Id).Select(i => i.Id + " " + i.TemplateId + ": " + i.Quantity));
 		}
 	}
 }

@@ -20,14 +20,14 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 	{
 		private int revision;
 
-		private StrategyWorld(Version gameDataVersion)
+		private StrategyWorld()
 		{
 			Data = ShippedGameData.Value;
 			var serviceProvider = new WorldServiceProvider(Data, new ConsoleLogManager());
 			World = new GameWorld(serviceProvider, new GameWorldInfo
 			{
 				GameWorldId = "p1", Revision = "p1", GameTime = 0,
-				WorldType = GameWorld.TYPE_STRATEGY, GameDataVersion = gameDataVersion ?? Data.Version
+				WorldType = GameWorld.TYPE_STRATEGY, GameDataVersion = Data.Version
 			}, new EntityWorld());
 			serviceProvider.Bind(World);
 			Executor = new CommandExecutor(serviceProvider);
@@ -40,9 +40,9 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 		public PlayerComponent Player => World.Strategy.Player.GetPlayer();
 		public TimeSpan Time { get; set; }
 
-		public static StrategyWorld Create(Version gameDataVersion = null)
+		public static StrategyWorld Create()
 		{
-			var world = new StrategyWorld(gameDataVersion);
+			var world = new StrategyWorld();
 			var result = world.Run(new InitializeCommand());
 			if (!result.IsSuccessful) throw new InvalidOperationException(result.Error);
 			return world;

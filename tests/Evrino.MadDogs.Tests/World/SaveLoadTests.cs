@@ -16,7 +16,7 @@ namespace Evrino.MadDogs.Tests.World
     public class SaveLoadTests
     {
         // Saves the world as JSON and loads it back on a provider of its own.
-        private static (GameWorld, WorldServiceProvider) RoundTrip(GameWorld world, GameData data)
+        internal static (GameWorld, WorldServiceProvider) RoundTrip(GameWorld world, GameData data)
         {
             var json = GameWorldSerializer.Serialize(new SerializableGameWorld(world));
             var provider = new WorldServiceProvider(data, new ConsoleLogManager(ConsoleLogManager.Level.Error));
