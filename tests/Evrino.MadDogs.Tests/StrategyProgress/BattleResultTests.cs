@@ -79,12 +79,19 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 
 			world.Ok(new StartGameEventLevelCommand { EventLevelId = "HalloweenLevel1", BattleRoomId = "room", PlaycardItemIds = world.SquadPlaycardIds(), CarItemId = world.CarId() });
 			Assert.Equal(1, world.Quantity("EventEnergy"));
+			world.Ok(new CompleteGameEventLevelCommand { BattleResult = Result("HalloweenLevel1", MissionCompletionStatus.Victory) });
+			Assert.False(world.Run(new StartGameEventLevelCommand { EventLevelId = "HalloweenLevel1", BattleRoomId = "room2", PlaycardItemIds = world.SquadPlaycardIds(), CarItemId = world.CarId() }).IsSuccessful);
+
+			// The second level comes next, against enemies of the second EventEnemy's tier.
+			Assert.All(world.World.Strategy.Resolve<GameEventHelper>().FindCurrentGameEvent().NextStageLevelEnemies, enemy => Assert.Equal(2, enemy.Level));
+			world.Time = TimeSpan.FromMinutes(50);
+			world.Ok(new CollectGameEventEnergyCommand());
+			world.Ok(new StartGameEventLevelCommand { EventLevelId = "HalloweenLevel2", BattleRoomId = "room2", PlaycardItemIds = world.SquadPlaycardIds(), CarItemId = world.CarId() });
 			var money = world.Quantity("Money");
 
-			var result = world.Ok(new CompleteGameEventLevelCommand { BattleResult = Result("HalloweenLevel1", MissionCompletionStatus.Victory) });
+			var result = world.Ok(new CompleteGameEventLevelCommand { BattleResult = Result("HalloweenLevel2", MissionCompletionStatus.Victory) });
 			Assert.Single(result.Events.OfType<GameEventLevelCompletedEvent>());
-			Assert.Equal(money + 150, world.Quantity("Money"));
-			Assert.False(world.Run(new StartGameEventLevelCommand { EventLevelId = "HalloweenLevel1", BattleRoomId = "room2", PlaycardItemIds = world.SquadPlaycardIds(), CarItemId = world.CarId() }).IsSuccessful);
+			Assert.Equal(money + 200, world.Quantity("Money"));
 		}
 
 		[Fact]
