@@ -85,8 +85,9 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 		public void BattlePassRewardNeedsItsMilestone()
 		{
 			var world = StrategyWorld.Create();
-			// Passes are planned by calendar month from the player's clock: fix it to the 1st of March.
-			world.Player.CreationDate = new DateTime(2026, 3, 1);
+			// Passes are planned by calendar month from the player's clock, and a first pass is not offered in its
+			// month's last week: fix the clock to the middle of March, day 14 of its pass.
+			world.Player.CreationDate = new DateTime(2026, 3, 14);
 			world.Ok(new RefreshBattlePassesCommand());
 			world.Ok(new JoinBattlePassCommand());
 			var battlePass = world.World.Strategy.Resolve<BattlePassHelper>().FindActiveBattlePass();
