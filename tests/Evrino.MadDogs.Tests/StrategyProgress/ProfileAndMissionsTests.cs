@@ -59,8 +59,13 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 
 			world.Ok(new SetPlatformCommand { PlatformId = "WebGL" });
 			Assert.Equal("WebGL", world.Player.PlatformId);
-			var join = world.Ok(new JoinCrossPromoCommand { ExternalAccountId = "x1", CrossPromoId = "Unknown" });
-			Assert.Single(join.Events.OfType<PlayerFailedJoinCrossPromoEvent>());
+			var join = world.Ok(new JoinCrossPromoCommand { ExternalAccountId = "x1", CrossPromoId = "PartnerGame" });
+			Assert.Single(join.Events.OfType<PlayerJoinedCrossPromoEvent>());
+			// The external id names the same cross promo, already joined.
+			join = world.Ok(new JoinCrossPromoCommand { ExternalAccountId = "x1", CrossPromoId = "partner-game" });
+			Assert.Equal("AlreadyJoined", join.Events.OfType<PlayerFailedJoinCrossPromoEvent>().Single().Reason);
+			// Its action ("PartnerGameItems") completes with any item change.
+			Assert.Single(world.Grant("Money", 1).Events.OfType<CrossPromoActionCompletedEvent>());
 		}
 
 		[Fact]
@@ -69,12 +74,21 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 			var world = StrategyWorld.Create();
 			Assert.False(world.Run(new ActivateNextSpecialOfferCommand()).IsSuccessful);
 
+			world.Ok(new UnlockSpecialOfferCommand { SpecialOfferId = "WeekendPack" });
 			world.Ok(new UnlockSpecialOfferCommand { SpecialOfferId = "StarterPack" });
+			// Pending offers activate in id order, one at a time.
 			world.Ok(new ActivateNextSpecialOfferCommand());
 			var shop = world.World.Strategy.Resolve<ShopHelper>().GetShop();
 			Assert.Equal("StarterPack", shop.CurrentSpecialOfferId);
 			Assert.Equal(TimeSpan.FromDays(2).Ticks, shop.CurrentSpecialOfferExpiration);
 			Assert.False(world.Run(new UnlockSpecialOfferCommand { SpecialOfferId = "StarterPack" }).IsSuccessful);
+			Assert.False(world.Run(new ActivateNextSpecialOfferCommand()).IsSuccessful);
+
+			// Once the first has expired, the second takes its place for its own day.
+			world.Time = TimeSpan.FromDays(2);
+			world.Ok(new ActivateNextSpecialOfferCommand());
+			Assert.Equal("WeekendPack", shop.CurrentSpecialOfferId);
+			Assert.Equal(TimeSpan.FromDays(3).Ticks, shop.CurrentSpecialOfferExpiration);
 		}
 
 		[Fact]
