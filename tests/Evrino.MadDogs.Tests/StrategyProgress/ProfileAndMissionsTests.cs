@@ -100,21 +100,21 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 			var squad = world.SquadPlaycardIds();
 			var money = world.Quantity("Money");
 
-			world.Ok(new StartRaidMissionCommand { Tier = RaidMissionTier.Easy, UniqueId = "raid1", PlaycardItemIds = squad, CarItemId = world.CarId() });
+			world.Ok(new StartRaidMissionCommand { Tier = RaidMissionTier.Normal, UniqueId = "raid1", PlaycardItemIds = squad, CarItemId = world.CarId() });
 			Assert.All(squad, id => Assert.Equal(Occupation.OnMission, world.Items.GetOccupation(id).Occupation));
 			// A mission can't start twice.
-			Assert.False(world.Run(new StartRaidMissionCommand { Tier = RaidMissionTier.Easy, UniqueId = "raid2", PlaycardItemIds = squad, CarItemId = world.CarId() }).IsSuccessful);
+			Assert.False(world.Run(new StartRaidMissionCommand { Tier = RaidMissionTier.Normal, UniqueId = "raid2", PlaycardItemIds = squad, CarItemId = world.CarId() }).IsSuccessful);
 			// A raid started as a battle has no timed raid process, so the timed completion is refused and pays nothing.
-			Assert.False(world.Run(new CompleteRaidMissionCommand { Tier = RaidMissionTier.Easy }).IsSuccessful);
+			Assert.False(world.Run(new CompleteRaidMissionCommand { Tier = RaidMissionTier.Normal }).IsSuccessful);
 
 			var result = new MissionResult { IsVictory = true, VictoryType = MissionVictoryType.Elimination, Playcards = new OrderedSet<PlaycardMissionResult>(), Enemies = new OrderedSet<PlaycardMissionResult>() };
-			world.Ok(new CompleteMissionCommand { MissionTemplateId = "RaidMissionEasy", UniqueId = "raid1", MissionResult = result });
-			Assert.Equal(money + 300, world.Quantity("Money"));
+			world.Ok(new CompleteMissionCommand { MissionTemplateId = "RaidMissionNormal", UniqueId = "raid1", MissionResult = result });
+			Assert.Equal(money + 500, world.Quantity("Money"));
 			Assert.All(squad, id => Assert.Null(world.Items.GetOccupation(id)));
 
 			// The completed mission leaves a bonus reward (50 Money) to take once.
 			world.Ok(new GetMissionBonusRewardCommand());
-			Assert.Equal(money + 350, world.Quantity("Money"));
+			Assert.Equal(money + 550, world.Quantity("Money"));
 			Assert.False(world.Run(new GetMissionBonusRewardCommand()).IsSuccessful);
 		}
 
@@ -141,14 +141,18 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 			Assert.False(world.Run(new StartRaidCommand { LocationId = "Docks" }).IsSuccessful);
 			world.Grant("DocksGang", 1);
 			world.Grant("DroneCharge", 2);
+			// Downtown's raids need Downtown's own gang.
+			Assert.False(world.Run(new StartRaidCommand { LocationId = "Downtown" }).IsSuccessful);
+			world.Grant("DowntownGang", 1);
 
-			var result = world.Ok(new StartRaidCommand { LocationId = "Docks" });
+			var result = world.Ok(new StartRaidCommand { LocationId = "Downtown" });
 			// The first raid uses the first raid reward: one hour long.
 			var started = result.Events.OfType<RaidStartedEvent>().Single();
 			Assert.Equal(TimeSpan.FromHours(1).Ticks, started.EndTime - started.StartTime);
 			Assert.Equal(1, world.Quantity("DroneCharge"));
-			// One raid at a time in the Docks.
-			Assert.False(world.Run(new StartRaidCommand { LocationId = "Docks" }).IsSuccessful);
+			// One raid at a time in Downtown; the Docks take one of their own.
+			Assert.False(world.Run(new StartRaidCommand { LocationId = "Downtown" }).IsSuccessful);
+			world.Ok(new StartRaidCommand { LocationId = "Docks" });
 		}
 
 		[Fact]
@@ -158,12 +162,13 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 			world.Time = TimeSpan.FromHours(1);
 			world.Ok(new UpdateRaidMissionsCommand());
 
-			world.Ok(new FacilitateRaidMissionCommand { Tier = RaidMissionTier.Easy });
-			Assert.False(world.Run(new FacilitateRaidMissionCommand { Tier = RaidMissionTier.Easy }).IsSuccessful);
+			world.Ok(new FacilitateRaidMissionCommand { Tier = RaidMissionTier.Normal });
+			Assert.False(world.Run(new FacilitateRaidMissionCommand { Tier = RaidMissionTier.Normal }).IsSuccessful);
 
+			// The Normal tier's reset costs the medium replacement cost.
 			var realMoney = world.Quantity("RealMoney");
-			world.Ok(new ResetRaidMissionCommand { Tier = RaidMissionTier.Easy });
-			Assert.Equal(realMoney - 5, world.Quantity("RealMoney"));
+			world.Ok(new ResetRaidMissionCommand { Tier = RaidMissionTier.Normal });
+			Assert.Equal(realMoney - 10, world.Quantity("RealMoney"));
 		}
 
 		[Fact]

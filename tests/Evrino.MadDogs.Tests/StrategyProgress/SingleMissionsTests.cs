@@ -17,14 +17,17 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 		private static MissionResult Victory() => new MissionResult { IsVictory = true, VictoryType = MissionVictoryType.Elimination, Playcards = new OrderedSet<PlaycardMissionResult>(), Enemies = new OrderedSet<PlaycardMissionResult>() };
 
 		[Fact]
-		public void MissionStartsOnce()
+		public void MissionStartsOnceAndPaysItsRewardOnVictory()
 		{
 			var world = StrategyWorld.Create();
 			var squad = world.SquadPlaycardIds();
 
-			world.Ok(new StartMissionCommand { MissionTemplateId = "SingleMission1", UniqueId = "m1", PlaycardItemIds = squad, CarItemId = world.CarId() });
+			world.Ok(new StartMissionCommand { MissionTemplateId = "SingleMission2", UniqueId = "m1", PlaycardItemIds = squad, CarItemId = world.CarId() });
 			Assert.All(squad, id => Assert.Equal(Occupation.OnMission, world.Items.GetOccupation(id).Occupation));
-			Assert.False(world.Run(new StartMissionCommand { MissionTemplateId = "SingleMission1", UniqueId = "m2", PlaycardItemIds = squad, CarItemId = world.CarId() }).IsSuccessful);
+			Assert.False(world.Run(new StartMissionCommand { MissionTemplateId = "SingleMission2", UniqueId = "m2", PlaycardItemIds = squad, CarItemId = world.CarId() }).IsSuccessful);
+
+			world.Ok(new CompleteMissionCommand { MissionTemplateId = "SingleMission2", UniqueId = "m1", MissionResult = Victory() });
+			Assert.Equal(30, world.Quantity("Experience"));
 		}
 
 		[Fact]
