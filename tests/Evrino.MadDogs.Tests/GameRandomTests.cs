@@ -4,6 +4,9 @@ using System.Linq;
 using Evrino.MadDogs.Game;
 using Xunit;
 
+// GameRandom shares one hash object across instances and is not thread-safe: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Evrino.MadDogs.Tests
 {
     public class GameRandomTests
