@@ -5,6 +5,7 @@ using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Commands.Strategy;
+using Evrino.MadDogs.Game.Commands.Strategy.Campaign;
 using Evrino.MadDogs.Game.Commands.Strategy.Items;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Helpers.Strategy;
@@ -76,11 +77,11 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 		public int CarId() => Items.GetCar(Items.ListCars().First()).Id;
 
 		/// <summary>
-		/// Starts a battle on the map, as the (server-side) start commands do.
+		/// Starts the campaign mission with the squad and the car, as the game server does.
 		/// </summary>
-		public void StartBattle(string mapId)
+		public ExecutionResult<StartCampaignMissionCommand> StartCampaignMission(string missionId)
 		{
-			World.World.CreateBattle(mapId, "room-" + mapId, new List<int>(), 0, new List<int>(), Time.Ticks);
+			return Run(new StartCampaignMissionCommand { CampaignMissionId = missionId, BattleRoomId = "room-" + missionId, PlaycardItemIds = SquadPlaycardIds(), CarItemId = CarId() });
 		}
 
 		public int Quantity(string itemTemplateId) => Items.GetQuantity(itemTemplateId);

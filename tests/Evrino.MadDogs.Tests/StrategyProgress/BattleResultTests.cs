@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Commands.Strategy.Battle;
 using Evrino.MadDogs.Game.Commands.Strategy.Campaign;
 using Evrino.MadDogs.Game.Commands.Strategy.Event;
+using Evrino.MadDogs.Game.Commands.Strategy.Missions;
 using Evrino.MadDogs.Game.Commands.Strategy.Multiplayer;
 using Evrino.MadDogs.Game.Commands.Strategy.Raiting;
 using Evrino.MadDogs.Game.Events;
@@ -23,23 +25,32 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 		}
 
 		[Fact]
-		public void CampaignVictoryCompletesTheMissionOnceAndDefeatDoesNot()
+		public void CampaignVictoryCompletesTheMissionOnceAndItsRewardIsCollectedBeforeTheNextMission()
 		{
 			var world = StrategyWorld.Create();
 			var campaigns = world.World.Strategy.Resolve<CampaignHelper>();
 
-			world.StartBattle("Mission1");
+			Assert.Single(world.StartCampaignMission("Mission1").Events.OfType<CampaignMissionStartedEvent>());
 			world.Ok(new CompleteCampaignMissionCommand { BattleResult = Result("Mission1", MissionCompletionStatus.Defeat) });
 			Assert.Empty(campaigns.GetCompletedMissions());
 
-			world.StartBattle("Mission1");
+			Assert.True(world.StartCampaignMission("Mission1").IsSuccessful);
 			var result = world.Ok(new CompleteCampaignMissionCommand { BattleResult = Result("Mission1", MissionCompletionStatus.Victory) });
 			Assert.Single(result.Events.OfType<CampaignMissionCompletedEvent>());
-			world.StartBattle("Mission2");
+
+			// The next mission waits until the reward of the last one won is collected, once.
+			Assert.Contains("AllCampaignRewardsIsCollected", world.StartCampaignMission("Mission2").Error);
+			var money = world.Quantity("Money");
+			world.Ok(new CollectCampaignMissionRewardCommand { CampaignMissionId = "Mission1" });
+			Assert.InRange(world.Quantity("Money") - money, 100, 200);
+			Assert.False(world.Run(new CollectCampaignMissionRewardCommand { CampaignMissionId = "Mission1" }).IsSuccessful);
+
+			Assert.True(world.StartCampaignMission("Mission2").IsSuccessful);
 			world.Ok(new CompleteCampaignMissionCommand { BattleResult = Result("Mission2", MissionCompletionStatus.Victory) });
+			world.Ok(new CollectCampaignMissionRewardCommand { CampaignMissionId = "Mission2" });
 
 			// Winning Mission1 again does not make it the last completed (awaiting its reward) again.
-			world.StartBattle("Mission1");
+			Assert.True(world.StartCampaignMission("Mission1").IsSuccessful);
 			world.Ok(new CompleteCampaignMissionCommand { BattleResult = Result("Mission1", MissionCompletionStatus.Victory) });
 			var campaign = campaigns.GetCampaign(campaigns.List().Single());
 			Assert.Equal("Mission2", campaign.LastCompletedMissionId);
@@ -53,17 +64,24 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 			var world = StrategyWorld.Create();
 			world.Ok(new UpdateLeagueAndSeason { Season = "SeasonLong", League = "Gold" });
 			var money = world.Quantity("Money");
+			var squad = world.SquadPlaycardIds();
+			Func<List<int>, ExecutionResult<StartMultiplayerMatchCommand>> start = playcardIds =>
+				world.Run(new StartMultiplayerMatchCommand { MapId = "Arena", BattleRoomId = "room", PlaycardItemIds = playcardIds, CarItemId = world.CarId() });
 
-			world.StartBattle("Arena");
-			world.Ok(new CompleteMultiplayerMatchCommand { BattleResult = Result("Arena", MissionCompletionStatus.Victory, 15) });
+			Assert.Single(start(squad).Events.OfType<MultiplayerMatchStartedEvent>());
+			var victory = Result("Arena", MissionCompletionStatus.Victory, 15);
+			victory.Playcards.Add(new PlaycardMissionResult { ItemId = squad[0], TemplateId = world.Items.GetPlaycard(squad[0]).TemplateId, HitPoints = 1, Kills = new OrderedSet<PlaycardKillResult>() });
+			world.Ok(new CompleteMultiplayerMatchCommand { BattleResult = victory });
 
 			// No playcard lost and no enemy left in under 10 rounds gives 4 stars; the money formula is
 			// starCount * 10 * leagueRewardMultiplier (Gold: 2) + gangLevel, on top of the fixed 100.
 			Assert.Equal(15, world.Quantity("Score"));
 			Assert.Equal(money + 100 + 4 * 10 * 2 + world.Player.GangLevel, world.Quantity("Money"));
 
+			// The playcard back with 1 hit point is under the PvP threshold for the next match; the others are not.
+			Assert.Contains("EnoughHitPointsForBattle", start(squad).Error);
+			Assert.True(start(squad.Skip(1).ToList()).IsSuccessful);
 			// A loss never takes the score below 1.
-			world.StartBattle("Arena");
 			world.Ok(new CompleteMultiplayerMatchCommand { BattleResult = Result("Arena", MissionCompletionStatus.Defeat, -40) });
 			Assert.Equal(1, world.Quantity("Score"));
 		}

@@ -49,16 +49,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Event
         /// <inheritdoc />
         public override RequirementsBlock GetCondition()
         {
-            // These throw at once instead of failing a check, because the requirement checks below
-            // depend on the parameters being set.
             if(EventLevelId == null) throw new InvalidOperationException("EventLevelId parameter is not set.");
-            if(BattleRoomId == null) throw new InvalidOperationException("BattleRoomId parameter is not set.");
-            if(PlaycardItemIds == null) throw new InvalidOperationException("PlaycardItemIds parameter is not set.");
-            if(PlaycardItemIds.Count == 0) throw new InvalidOperationException("PlaycardItemIds parameter is empty.");
-            // At most four playcards are allowed, and duplicates would occupy the same card twice.
-            if(PlaycardItemIds.Count > 4) throw new InvalidOperationException("PlaycardItemIds parameter is out of range.");
-            if(PlaycardItemIds.Count != PlaycardItemIds.Distinct().Count())
-                throw new InvalidOperationException("PlaycardItemIds should be non-duplicate ids.");
 
             RequirementsBlock block = new RequirementsBlock();
             block.Add(Check.HasCurrentGameEvent, OnCheckFailure.Continue);
@@ -68,19 +59,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Event
             block.Add(Check.HasCurrentStageGameEvent, OnCheckFailure.Continue);
             block.Add(Check.EnoughEnergyForStartGameEventLevel, EventLevelId, OnCheckFailure.Continue);
             block.Add(Check.IsNextEventLevel, EventLevelId, OnCheckFailure.Continue);
-            block.Add(Check.BattleIsNotStarted, OnCheckFailure.Continue);
-            block.Add(Check.ItemIsExists, CarItemId, OnCheckFailure.Stop);
-            block.Add(Check.ItemTypeIs, CarItemId, ItemType.Car, OnCheckFailure.Continue);
-            block.Add(Check.ItemIsNotOccupied, CarItemId, OnCheckFailure.Continue);
-            block.Add(Check.CarIsPremiumAndAvailable, CarItemId, OnCheckFailure.Continue);
-
-            // for each playcard id
-            foreach(var playcardId in PlaycardItemIds)
-            {
-                block.Add(Check.ItemIsExists, playcardId, OnCheckFailure.Stop);
-                block.Add(Check.ItemTypeIs, playcardId, ItemType.Playcard, OnCheckFailure.Stop);
-                block.Add(Check.PlaycardIsNotBusy, playcardId, OnCheckFailure.Continue);
-            }
+            AddSquadChecks(block, BattleRoomId, PlaycardItemIds, CarItemId);
 
             return block;
         }
@@ -88,51 +67,8 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Event
         /// <inheritdoc />
         protected override void Commit(ExecutionContext context)
         {
-            var itemsHelper = context.Resolve<ItemsHelper>();
-            string carTemplateId = null;
-            List<string> playcardTemplateIds;
-            OrderedSet<int> utilityItemIds;
-            List<string> itemTemplateIds;
-
-            // change car occupation
-            if(CarItemId != 0)
-            {
-                CarComponent car = itemsHelper.GetCar(CarItemId);
-                Items.ChangeInstanceOccupation(CarItemId, Occupation.InBattle, context);
-                carTemplateId = car.TemplateId;
-                context.Events.Add(new CarTakenToBattleEvent(EventLevelId, car.TemplateId));
-            }
-
-            // for each playcard id
-            playcardTemplateIds = new List<string>();
-            // An ordered set is used because playcards can share equipment, and each item must be
-            // occupied and reported only once.
-            utilityItemIds = new OrderedSet<int>();
-            foreach(var playcardId in PlaycardItemIds)
-            {
-                Items.ChangeInstanceOccupation(playcardId, Occupation.InBattle, context);
-                PlaycardComponent playcard = itemsHelper.GetPlaycard(playcardId);
-                utilityItemIds.Add(playcard.UtilityItemId);
-                utilityItemIds.Add(playcard.ArmorItemId);
-                utilityItemIds.Add(playcard.AmmoItemId);
-                playcardTemplateIds.Add(playcard.TemplateId);
-                context.Events.Add(new PlaycardTakenToBattleEvent(EventLevelId, playcard.TemplateId));
-            }
-
-            // for each item id
-            utilityItemIds.Remove(0);
-            itemTemplateIds = new List<string>();
-            foreach(int utilityItemId in utilityItemIds)
-            {
-                Items.ChangeInstanceOccupation(utilityItemId, Occupation.InBattle, context);
-                ItemComponent item = itemsHelper.GetItem(utilityItemId);
-                itemTemplateIds.Add(item.TemplateId);
-                context.Events.Add(new ItemTakenToBattleEvent(EventLevelId, item.TemplateId));
-            }
-
-            // create battle
-            EntityWorldUtils.CreateBattle(context.GameWorld.World, EventLevelId, BattleRoomId, PlaycardItemIds, CarItemId,
-                utilityItemIds.ToList(), context.Time.Ticks);
+            TakeSquadToBattle(context, EventLevelId, BattleRoomId, PlaycardItemIds, CarItemId,
+                out string carTemplateId, out string[] playcardTemplateIds, out string[] itemTemplateIds);
 
             var gameData = context.Resolve<GameData>();
             var eventLevel = gameData.GetEventLevel(EventLevelId);
@@ -143,8 +79,8 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Event
                     context, null, false);
 
             context.Events.Add(new GameEventLevelStartedEvent(
-                EventLevelId, BattleRoomId, PlaycardItemIds.Count, utilityItemIds.Count,
-                playcardTemplateIds.ToArray(), itemTemplateIds.ToArray(), carTemplateId));
+                EventLevelId, BattleRoomId, PlaycardItemIds.Count, itemTemplateIds.Length,
+                playcardTemplateIds, itemTemplateIds, carTemplateId));
         }
 
         /// <inheritdoc />
