@@ -76,13 +76,26 @@ namespace Evrino.MadDogs.Tests.Abilities
 		}
 
 		[Fact]
+		public void UseSelfAbility_OverwatchShootsAtAnEnemyMovingInTheWeaponZone()
+		{
+			var (battle, shooter, foe, _) = Setup("RangedOverwatch");
+			battle.Ok(battle.Run(new UseSelfAbilityCommand { StuffOrPlaycardId = shooter.Id, AbilityTemplateId = "RangedOverwatch" }));
+			battle.Ok(battle.Run(new EndTurnCommand { Team = Us }));
+
+			var result = battle.Ok(battle.Run(new MoveCommand { StuffOrPlaycardId = foe.Id, Position = new Point(1, 3) }));
+
+			Assert.Equal(shooter.Identity, result.Events.OfType<EntityOverwatchTriggeredEvent>().Single().Entity);
+			Assert.Contains(result.Events, e => e is AbilityIsUsedEvent used && used.AbilityTemplateId == "RangedAttack");
+		}
+
+		[Fact]
 		public void UseGroundAbility_HitsTheUnitsInItsImpactZoneOnly()
 		{
-			var (battle, shooter, foe, bystander) = Setup("Bombardment");
+			var (battle, shooter, foe, bystander) = Setup("ItemGrenadeF1");
 
-			battle.Ok(battle.Run(new UseGroundAbilityCommand { StuffOrPlaycardId = shooter.Id, AbilityTemplateId = "Bombardment", TargetPosition = new Point(1, 3) }));
+			battle.Ok(battle.Run(new UseGroundAbilityCommand { StuffOrPlaycardId = shooter.Id, AbilityTemplateId = "ItemGrenadeF1", TargetPosition = new Point(1, 3) }));
 
-			Assert.Equal(foe.Health.MaxHitPoints - 10, foe.Health.HitPoints);
+			Assert.Equal(foe.Health.MaxHitPoints - 20, foe.Health.HitPoints);
 			Assert.Equal(bystander.Health.MaxHitPoints, bystander.Health.HitPoints);
 			Assert.Equal(shooter.Health.MaxHitPoints, shooter.Health.HitPoints);
 		}
@@ -91,29 +104,33 @@ namespace Evrino.MadDogs.Tests.Abilities
 		public void UseCarAbility_NeedsThePremiumCar()
 		{
 			var battle = Battle.Create();
-			battle.Spawn(Us, 0, 0);
-			battle.Spawn(Them, 0, 5);
+			var driver = battle.Spawn(Us, 0, 0);
+			var foe = battle.Spawn(Them, 0, 5);
 			battle.Ok(battle.Run(new SpawnPremiumCarCommand { Team = Us, CarTemplateId = "Hotrod", Charges = 1 }));
 			battle.Ok(battle.Run(new StartGameCommand()));
+			var speed = driver.Movement.Speed;
 
 			Assert.False(battle.Run(new UseCarAbilityCommand { Team = Them }).IsSuccessful);
 			var result = battle.Ok(battle.Run(new UseCarAbilityCommand { Team = Us }));
 
 			Assert.Equal("HotrodNitro", result.Events.OfType<PremiumCarAbilityHasBeenUsedEvent>().Single().AbilityTemplateId);
 			Assert.Equal(0, battle.Tactical.PremiumCarHelper.Find(Us).Abilities.Single().Charges);
+			// The nitro speeds up the car's team only.
+			Assert.Equal(speed + 2, driver.Movement.Speed);
+			Assert.Equal(speed, foe.Movement.Speed);
 		}
 
 		[Fact]
 		public void UseAbility_OnCooldownOrOutOfCharges_IsRefused()
 		{
-			var (battle, shooter, _, _) = Setup("Evasion", "Bombardment");
-			var bombard = new UseGroundAbilityCommand { StuffOrPlaycardId = shooter.Id, AbilityTemplateId = "Bombardment", TargetPosition = new Point(1, 3) };
+			var (battle, shooter, _, _) = Setup("Evasion", "ItemGrenadeF1");
+			var grenade = new UseGroundAbilityCommand { StuffOrPlaycardId = shooter.Id, AbilityTemplateId = "ItemGrenadeF1", TargetPosition = new Point(1, 3) };
 			var evade = new UseSelfAbilityCommand { StuffOrPlaycardId = shooter.Id, AbilityTemplateId = "Evasion" };
-			battle.Ok(battle.Run(bombard));
+			battle.Ok(battle.Run(grenade));
 			battle.Ok(battle.Run(evade));
 
-			Assert.Equal(0, shooter.GetAbility("Bombardment").Charges);
-			Assert.False(battle.Run(bombard).IsSuccessful);
+			Assert.Equal(0, shooter.GetAbility("ItemGrenadeF1").Charges);
+			Assert.False(battle.Run(grenade).IsSuccessful);
 			Assert.Equal(2, shooter.GetAbility("Evasion").Cooldown);
 			Assert.False(battle.Run(evade).IsSuccessful);
 		}

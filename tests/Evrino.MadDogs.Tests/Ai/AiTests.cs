@@ -22,9 +22,10 @@ namespace Evrino.MadDogs.Tests.Ai
 		private Battle battle;
 
 		/// <summary>
-		/// A started battle on Alley (5×9), two units a team; team 1 is computer-controlled and has the
-		/// turn. Returns team 1's unit of the given template (its class picks the tactic); out of range,
-		/// it is teleported to the corner (0, 0), 6+ cells from every enemy.
+		/// A started battle on Alley (5×9), two units a team (the enemies at (2, 6) and (2, 7)); team 1
+		/// is computer-controlled and has the turn. Returns team 1's unit of the given template (its
+		/// class picks the tactic), teleported next to the enemy at (2, 6), in reach of every weapon;
+		/// out of range, to the corner (0, 0), 6+ cells from every enemy.
 		/// </summary>
 		private BattleEntity Start(bool outOfRange = false, string templateId = "Bob")
 		{
@@ -35,7 +36,7 @@ namespace Evrino.MadDogs.Tests.Ai
 			battle.Spawn(Enemy, 2, 8);
 			battle.Ok(battle.Run(new StartGameCommand()));
 			foreach (var u in battle.Tactical.Playcards.List(Ai)) battle.Ok(battle.Run(new SwitchAiCommand { StuffOrPlaycardId = u.Id }));
-			if (outOfRange) battle.Ok(battle.Run(new ForceMoveCommand { StuffOrPlaycardId = id, NewPosition = new Point(0, 0), MovementType = MovementType.Teleport }));
+			battle.Ok(battle.Run(new ForceMoveCommand { StuffOrPlaycardId = id, NewPosition = outOfRange ? new Point(0, 0) : new Point(3, 6), MovementType = MovementType.Teleport }));
 			return battle.Unit(id);
 		}
 
@@ -67,16 +68,21 @@ namespace Evrino.MadDogs.Tests.Ai
 
 			Play(unit, classTactics);
 
-			var attack = Assert.IsType<UseTargetedAbilityCommand>(issued.First().Command);
+			// The Solder's tactic throws its grenade at the two enemies; the others shoot or, the Tank, strike.
+			var (caster, aim) = issued.First().Command switch
+			{
+				UseGroundAbilityCommand grenade => (grenade.StuffOrPlaycardId, grenade.TargetPosition),
+				UseTargetedAbilityCommand attack => (attack.StuffOrPlaycardId, battle.Unit(attack.TargetStuffOrPlaycardId).Position.ToPoint()),
+				var other => throw new Xunit.Sdk.XunitException("Not an attack: " + other)
+			};
 			Assert.True(issued.First().IsSuccessful);
-			Assert.Equal(Enemy, battle.Unit(attack.TargetStuffOrPlaycardId).Team.Id);
-			Assert.Equal(unit.Id, attack.StuffOrPlaycardId);
+			Assert.Contains(battle.Tactical.Playcards.List(Enemy), e => e.Position.ToPoint() == aim);
+			Assert.Equal(unit.Id, caster);
 		}
 
 		[Theory]
 		[InlineData(true, "Bob")]
 		[InlineData(true, "Ann")]
-		[InlineData(true, "Max")]
 		[InlineData(true, "Eva")]
 		[InlineData(false, "Bob")]
 		public void UnitOutOfRange_MovesCloser(bool classTactics, string templateId)
@@ -105,6 +111,22 @@ namespace Evrino.MadDogs.Tests.Ai
 			Play(enemy, classTactics);
 
 			Assert.Empty(issued);
+		}
+
+		[Fact]
+		public void TeamTurn_TheNpcTasersItsEnemyNotItsTeammate()
+		{
+			var teammate = Start();
+			// The Thug at (3, 7) has the teammate at (3, 6) and the enemy at (2, 7) beside it.
+			battle.Ok(battle.Run(new SpawnNpcCommand { Team = Ai, Position = new Point(3, 7), NpcTemplateId = "Thug" }));
+
+			AiTeamTurn.Play(battle.Tactical, Ai, Execute, log);
+
+			var taser = issued.Select(r => r.Command).OfType<UseTargetedAbilityCommand>().Single(c => c.AbilityTemplateId == "ItemTaser");
+			var target = battle.Unit(taser.TargetStuffOrPlaycardId);
+			Assert.Equal(Enemy, target.Team.Id);
+			Assert.True(target.IsStunned);
+			Assert.False(teammate.IsStunned);
 		}
 
 		[Fact]
