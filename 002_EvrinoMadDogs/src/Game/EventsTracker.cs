@@ -159,6 +159,11 @@ namespace Evrino.MadDogs.Game
 			}
 			foreach (Tracker item in enabledEventTrackers.Values.ToList())
 			{
+				// A completed daily quest counts no further.
+				if (item.IsDailyQuest && item.Value >= context.GameData.GetDailyQuest(item.TemplateId).CountToComplete)
+				{
+					continue;
+				}
 				long change = 0L;
 				try
 				{
@@ -190,6 +195,12 @@ namespace Evrino.MadDogs.Game
 					// value 3 of 4 gives progress 0.75, and 9 of 4 caps at 1.
 					float progress = Math.Min(1f, Math.Abs((float)value / (float)Math.Max(1, dailyQuest.CountToComplete)));
 					context.Events.Add(new DailyQuestProgressChangedEvent(dailyQuest.Id, progress, (int)value, dailyQuest.CountToComplete));
+					// StrategyCommand.AfterCommit, which feeds this tracker, records the completion and
+					// pays the quest's reward when it meets this event.
+					if (value >= dailyQuest.CountToComplete)
+					{
+						context.Events.Add(new DailyQuestCompleteEvent(dailyQuest.Id, (int)value, dailyQuest.CountToComplete));
+					}
 				}
 				else if (item.IsAchievement)
 				{

@@ -16,20 +16,27 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 	public class QuestsAndRewardsTests
 	{
 		[Fact]
-		public void DailyQuestProgressGrowsWithTrackedEventsAndItsRewardIsTakenOnce()
+		public void DailyQuestCompletesAtItsCountAndItsPointsBuyTheRewardOnce()
 		{
 			var world = StrategyWorld.Create();
-			// The first refresh is due a day after the daily update moment (00:00) the player started in.
-			world.Time = TimeSpan.FromHours(25);
-			var refresh = world.Ok(new RefreshDailyQuestsCommand());
-			Assert.Equal(new[] { "CollectItems", "WinMatch" }, refresh.Events.OfType<DailyQuestBecameAvailableEvent>().Select(e => e.DailyQuestId).OrderBy(id => id));
+			// "CollectItems" counts every ItemsChanged event (its handler: events.Last == events.ItemsChanged ? 1 : 0) and
+			// completes at 3, paying 1 DailyQuestPoint; the reward (10 RealMoney) costs 3 points, so it takes three days.
+			for (var day = 1; day <= 3; day++)
+			{
+				// The first refresh is due a day after the daily update moment (00:00) the player started in.
+				world.Time = TimeSpan.FromHours(24 * day + 1);
+				var refresh = world.Ok(new RefreshDailyQuestsCommand());
+				Assert.Equal(new[] { "CollectItems", "WinMatch" }, refresh.Events.OfType<DailyQuestBecameAvailableEvent>().Select(e => e.DailyQuestId).OrderBy(id => id));
 
-			// "CollectItems" counts every ItemsChanged event (its handler: events.Last == events.ItemsChanged ? 1 : 0).
-			Assert.Equal(1, world.Grant("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
-			Assert.Equal(2, world.Grant("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
+				world.Grant("Money", 10);
+				Assert.Equal(2, world.Grant("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
+				Assert.Equal(3, world.Grant("Money", 10).Events.OfType<DailyQuestCompleteEvent>().Single(e => e.DailyQuestId == "CollectItems").Counter);
+				Assert.Contains("CollectItems", world.Player.CompletedDailyQuestIds);
+				// A completed quest counts no further.
+				Assert.Empty(world.Grant("Money", 10).Events.OfType<DailyQuestProgressChangedEvent>());
+			}
 
-			// The reward (10 RealMoney) costs 3 DailyQuestPoint, so it is taken once.
-			world.Grant("DailyQuestPoint", 3);
+			Assert.Equal(3, world.Quantity("DailyQuestPoint"));
 			var realMoney = world.Quantity("RealMoney");
 			world.Ok(new GetDailyQuestRewardCommand { RewardId = 1 });
 			Assert.Equal(realMoney + 10, world.Quantity("RealMoney"));

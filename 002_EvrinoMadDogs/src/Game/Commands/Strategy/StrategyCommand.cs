@@ -39,6 +39,14 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                     continue;
                 }
 
+                // A daily quest completed by the tracker is recorded and pays its reward here.
+                var dailyQuestComplete = eventEntry as DailyQuestCompleteEvent;
+                if (dailyQuestComplete != null)
+                {
+                    playerHelper.GetPlayer().CompletedDailyQuestIds.Add(dailyQuestComplete.DailyQuestId);
+                    Items.AddReward(context.GameData.GetDailyQuest(dailyQuestComplete.DailyQuestId).Reward.ToItems(context.Random), context);
+                }
+
                 // The first tracked event creates the batch tagged with the concrete command type
                 // name, and later ones are merged into it.
                 if (trackedEvents == null)
