@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Commands.Strategy.Shop;
+using Evrino.MadDogs.GameParameters;
 using Xunit;
 
 namespace Evrino.MadDogs.Tests.StrategyItems
@@ -99,6 +100,21 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 
 			w.Time = TimeSpan.FromDays(1);
 			Assert.True(w.Run(new RefreshFreeUtilityItemCommand()).IsSuccessful);
+		}
+
+		[Fact]
+		public void FreeUtilityItemIsTakenFromTheWeaponShopWithoutPay()
+		{
+			var w = StrategyWorld.Create();
+			w.Run(new RefreshFreeUtilityItemCommand());
+			var grenades = w.Quantity("Grenade");
+
+			// Lot 4 sells a Grenade for 20 Money; the free one is taken as that lot.
+			Assert.True(w.Run(new PurchaseWeaponCommand { ShopLotId = 4, Count = 1 }).IsSuccessful);
+			Assert.Equal(grenades + 1, w.Quantity("Grenade"));
+			Assert.Equal(1000, w.Quantity("Money"));
+			Assert.Equal(0, w.World.Strategy.Shop.GetShop().FreeItems["Grenade"]);
+			Assert.Contains(w.Items.List("Grenade"), e => w.Items.GetItem(e).Flags == (ItemFlags.FreeGiven | ItemFlags.NotTradeable));
 		}
 	}
 }

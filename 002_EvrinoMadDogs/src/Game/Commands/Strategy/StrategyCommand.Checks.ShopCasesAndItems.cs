@@ -31,10 +31,10 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                 return ShopSellingItemOfType(serviceProvider, shopLotId, ItemType.Playcard);
             }
 
-            /// <summary> Check if the shop sells the lot as a weapon or a weapon modification </summary>
+            /// <summary> Check if the shop sells the lot as a weapon, a weapon modification or a utility item </summary>
             public static bool? ShopSellingWeapon(IServiceProvider serviceProvider, int shopLotId)
             {
-                return ShopSellingItemOfType(serviceProvider, shopLotId, ItemType.Weapon, ItemType.WeaponModification);
+                return ShopSellingItemOfType(serviceProvider, shopLotId, ItemType.Weapon, ItemType.WeaponModification, ItemType.UtilityItem);
             }
 
             /// <summary>
