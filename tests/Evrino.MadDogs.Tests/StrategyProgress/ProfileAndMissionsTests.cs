@@ -138,6 +138,30 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 		}
 
 		[Fact]
+		public void DroneRaidIsCompletedAtItsEndAndPaysItsReward()
+		{
+			var world = StrategyWorld.Create();
+			world.Grant("DocksGang", 1);
+			world.Grant("DroneCharge", 2);
+			var first = world.Ok(new StartRaidCommand { LocationId = "Docks" }).Events.OfType<RaidStartedEvent>().Single();
+			Assert.False(world.Run(new CompleteRaidCommand { RaidProcessId = first.RaidProcessId }).IsSuccessful);
+
+			// The first raid pays the first raid reward (100 Money) after its hour, once.
+			world.Time = TimeSpan.FromHours(1);
+			var money = world.Quantity("Money");
+			Assert.Single(world.Ok(new CompleteRaidCommand { RaidProcessId = first.RaidProcessId }).Events.OfType<RaidCompletedEvent>());
+			Assert.Equal(money + 100, world.Quantity("Money"));
+			Assert.False(world.Run(new CompleteRaidCommand { RaidProcessId = first.RaidProcessId }).IsSuccessful);
+
+			// A raid was completed ("RaidsCompleted" counter), so the next one has the Docks scouting reward: 2 hours, 50 Money.
+			var next = world.Ok(new StartRaidCommand { LocationId = "Docks" }).Events.OfType<RaidStartedEvent>().Single();
+			Assert.Equal(TimeSpan.FromHours(2).Ticks, next.EndTime - next.StartTime);
+			world.Time = TimeSpan.FromHours(3);
+			world.Ok(new CompleteRaidCommand { RaidProcessId = next.RaidProcessId });
+			Assert.Equal(money + 150, world.Quantity("Money"));
+		}
+
+		[Fact]
 		public void RaidMissionIsEasedOnceAndResetForItsCost()
 		{
 			var world = StrategyWorld.Create();
