@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
