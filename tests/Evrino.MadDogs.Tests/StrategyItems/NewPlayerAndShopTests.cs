@@ -114,7 +114,7 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 			Assert.True(w.Run(new PurchaseWeaponCommand { ShopLotId = 4, Count = 1 }).IsSuccessful);
 			Assert.Equal(grenades + 1, w.Quantity("Grenade"));
 			Assert.Equal(1000, w.Quantity("Money"));
-			Assert.Equal(0, w.World.Strategy.Shop.GetShop().FreeItems["Grenade"]);
+			Assert.Equal(0, w.World.Strategy.Resolve<ShopHelper>().GetShop().FreeItems["Grenade"]);
 			Assert.Contains(w.Items.List("Grenade"), e => w.Items.GetItem(e).Flags == (ItemFlags.FreeGiven | ItemFlags.NotTradeable));
 		}
 	}
