@@ -12,6 +12,7 @@ using Evrino.MadDogs.Game;
 using Evrino.MadDogs.Game.Ai;
 using Evrino.MadDogs.Game.Commands;
 using Evrino.MadDogs.Game.Commands.Strategy.Battle;
+using Evrino.MadDogs.Game.Commands.Strategy.Campaign;
 using Evrino.MadDogs.Game.Commands.Strategy.Event;
 using Evrino.MadDogs.Game.Commands.Strategy.Missions;
 using Evrino.MadDogs.Game.Commands.Tactical;
@@ -54,12 +55,43 @@ internal static class Program
 		Run(playerExecutor, new StartGameEventLevelCommand { EventLevelId = level.Id, BattleRoomId = "room1", PlaycardItemIds = squad.Select(p => p.Id).ToList(), CarItemId = car.Id }, time);
 
 		// The battle world, as the game server sets it up: the player's squad (team 1) against the level's enemies (team 2).
-		var battle = CreateWorld("b1", GameWorld.TYPE_TACTICAL, data, logs, out var battleExecutor);
+		var result = PlayBattle("b1", data, logs, player, squad, level.Map.Id, level.Id, new SpawnGameEventNpcCommand { Team = (TeamId)2, Enemies = gameEvent.NextStageLevelEnemies.ToList() });
+		var money = items.GetQuantity("Money");
+		Run(playerExecutor, new CompleteGameEventLevelCommand { BattleResult = result }, time);
+		Console.WriteLine($"Result applied: {result.CompletionStatus}, money {money} -> {items.GetQuantity("Money")}");
+
+		// A campaign mission, as the server runs one: start it, play its battle against the mission's NPC team, apply the
+		// result and, after a victory, pay its reward.
+		var mission = data.GetCampaignMissions().First();
+		Run(playerExecutor, new StartCampaignMissionCommand { CampaignMissionId = mission.Id, BattleRoomId = "room2", PlaycardItemIds = squad.Select(p => p.Id).ToList(), CarItemId = car.Id }, time);
+		result = PlayBattle("b2", data, logs, player, squad, mission.Map.Id, mission.Id, new SpawnNpcPlayerCommand { Team = (TeamId)2, CampaignMissionId = mission.Id });
+		Run(playerExecutor, new CompleteCampaignMissionCommand { BattleResult = result }, time);
+		if (result.CompletionStatus == MissionCompletionStatus.Victory)
+			Run(playerExecutor, new CollectCampaignMissionRewardCommand { CampaignMissionId = mission.Id }, time);
+		Console.WriteLine($"Campaign mission {mission.Id}: {result.CompletionStatus}, money {items.GetQuantity("Money")}");
+
+		// Save the player's world and load it back; the loaded world runs the next command.
+		string json = GameWorldSerializer.Serialize(new SerializableGameWorld(player));
+		var loadedProvider = new WorldServiceProvider(data, logs);
+		var loaded = GameWorldSerializer.Deserialize<SerializableGameWorld>(json).ToGameWorld(loadedProvider);
+		loadedProvider.Bind(loaded);
+		Console.WriteLine($"Saved {json.Length} characters; loaded world {loaded.Id} at revision {loaded.Revision} with {loaded.World.EntityManager.ActiveEntities.Count()} entities");
+		var next = new CommandExecutor(loadedProvider).Execute(new CollectGameEventEnergyCommand(), "p" + (++revision), time + TimeSpan.FromHours(1));
+		Console.WriteLine($"Next command on the loaded world: {(next.IsSuccessful ? "done" : next.Error)}, energy {loaded.Strategy.Items.GetQuantity("EventEnergy")}");
+		return 0;
+	}
+
+	// The game server's part in a battle: the battle world, the player's squad (team 1) against the enemies spawnEnemies
+	// brings (team 2), the AI's turns until a team is defeated, and the result.
+	private static BattleResult PlayBattle(string id, GameData data, ILogManager logs, GameWorld player, List<Evrino.MadDogs.Game.Components.Strategy.PlaycardComponent> squad,
+		string mapId, string resultMapId, Command spawnEnemies)
+	{
+		var battle = CreateWorld(id, GameWorld.TYPE_TACTICAL, data, logs, out var battleExecutor);
 		var tactical = battle.Tactical;
-		Run(battleExecutor, new InitializeCommand { MapId = level.Map.Id, WorldLevel = 1, NumberOfTeams = 2, NpcTeam = (TeamId)2, FirstTurnTeam = (TeamId)1 }, TimeSpan.Zero);
+		Run(battleExecutor, new InitializeCommand { MapId = mapId, WorldLevel = 1, NumberOfTeams = 2, NpcTeam = (TeamId)2, FirstTurnTeam = (TeamId)1 }, TimeSpan.Zero);
 		foreach (var playcard in squad)
 			Run(battleExecutor, SpawnPlaycardCommand.Create(player.Strategy, playcard.Id, (TeamId)1, tactical.Grid.GetSpawnPoint((TeamId)1), false), TimeSpan.Zero);
-		Run(battleExecutor, new SpawnGameEventNpcCommand { Team = (TeamId)2, Enemies = gameEvent.NextStageLevelEnemies.ToList() }, TimeSpan.Zero);
+		Run(battleExecutor, spawnEnemies, TimeSpan.Zero);
 		Run(battleExecutor, new StartGameCommand(), TimeSpan.Zero);
 		foreach (var unit in tactical.Playcards.List())
 			Console.WriteLine($"  team {unit.Team.Id}: {unit.TemplateId} #{unit.Id} at {unit.Position}, {unit.Health.HitPoints} HP");
@@ -92,10 +124,10 @@ internal static class Program
 		}
 		Console.WriteLine(winner == TeamId.Neutral ? "The battle did not end" : $"Team {winner} won in round {tactical.Grid.GetMission().Round}");
 
-		// The battle's result goes back to the player's world.
-		var result = new BattleResult
+		// The battle's result, for the player's world.
+		return new BattleResult
 		{
-			MapId = level.Id, Round = tactical.Grid.GetMission().Round, Turn = tactical.Grid.GetMission().Turn,
+			MapId = resultMapId, Round = tactical.Grid.GetMission().Round, Turn = tactical.Grid.GetMission().Turn,
 			CompletionStatus = winner == (TeamId)1 ? MissionCompletionStatus.Victory : MissionCompletionStatus.Defeat,
 			VictoryType = MissionVictoryType.Elimination,
 			Playcards = new OrderedSet<PlaycardMissionResult>(tactical.Playcards.List((TeamId)1).Select(u => new PlaycardMissionResult
@@ -104,19 +136,6 @@ internal static class Program
 				IsDead = u.IsDead, Kills = new OrderedSet<PlaycardKillResult>()
 			}))
 		};
-		var money = items.GetQuantity("Money");
-		Run(playerExecutor, new CompleteGameEventLevelCommand { BattleResult = result }, time);
-		Console.WriteLine($"Result applied: {result.CompletionStatus}, money {money} -> {items.GetQuantity("Money")}");
-
-		// Save the player's world and load it back; the loaded world runs the next command.
-		string json = GameWorldSerializer.Serialize(new SerializableGameWorld(player));
-		var loadedProvider = new WorldServiceProvider(data, logs);
-		var loaded = GameWorldSerializer.Deserialize<SerializableGameWorld>(json).ToGameWorld(loadedProvider);
-		loadedProvider.Bind(loaded);
-		Console.WriteLine($"Saved {json.Length} characters; loaded world {loaded.Id} at revision {loaded.Revision} with {loaded.World.EntityManager.ActiveEntities.Count()} entities");
-		var next = new CommandExecutor(loadedProvider).Execute(new CollectGameEventEnergyCommand(), "p" + (++revision), time + TimeSpan.FromHours(1));
-		Console.WriteLine($"Next command on the loaded world: {(next.IsSuccessful ? "done" : next.Error)}, energy {loaded.Strategy.Items.GetQuantity("EventEnergy")}");
-		return 0;
 	}
 
 	private static GameWorld CreateWorld(string id, string type, GameData data, ILogManager logs, out CommandExecutor executor)
@@ -131,8 +150,8 @@ internal static class Program
 	private static void Run<T>(CommandExecutor executor, T command, TimeSpan time) where T : Command
 	{
 		var result = executor.Execute(command, "r" + (++revision), time);
-		if (!result.IsSuccessful) throw new InvalidOperationException(typeof(T).Name + " refused: " + result.Error);
-		Console.WriteLine($"{typeof(T).Name}: {result.Events.Count()} events");
+		if (!result.IsSuccessful) throw new InvalidOperationException(command.GetType().Name + " refused: " + result.Error);
+		Console.WriteLine($"{command.GetType().Name}: {result.Events.Count()} events");
 	}
 
 	// Unity's part at start: the sign-in service stand-in, the setting that points the SDK at it, the page, the
