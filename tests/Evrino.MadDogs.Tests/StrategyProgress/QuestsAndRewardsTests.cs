@@ -93,12 +93,13 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 		{
 			var world = StrategyWorld.Create();
 			// Passes are planned by calendar month from the player's clock, and a first pass is not offered in its
-			// month's last week: fix the clock to the middle of March, day 14 of its pass.
-			world.Player.CreationDate = new DateTime(2026, 3, 14);
+			// month's last week: the player comes back on day 14 of next month's pass.
+			var nextMonth = world.Player.CreationDate.AddMonths(1);
+			world.Time = new DateTime(nextMonth.Year, nextMonth.Month, 14) - world.Player.CreationDate;
 			world.Ok(new RefreshBattlePassesCommand());
 			world.Ok(new JoinBattlePassCommand());
 			var battlePass = world.World.Strategy.Resolve<BattlePassHelper>().FindActiveBattlePass();
-			Assert.Equal("BattlePass03", battlePass.Id);
+			Assert.Equal($"BattlePass{nextMonth.Month:00}", battlePass.Id);
 			Assert.False(world.Run(new TakeBattlePassRewardCommand { Milestone = 1 }).IsSuccessful);
 
 			// The easy quest "BpCollect" completes with any item change; the refresh pays its 10 points.
@@ -112,7 +113,7 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 			Assert.False(world.Run(new TakeBattlePassRewardCommand { Milestone = 1, IsPremium = true }).IsSuccessful);
 
 			// After the month the pass is completed; the claimed milestone is not paid again.
-			world.Time = TimeSpan.FromDays(31);
+			world.Time += TimeSpan.FromDays(31);
 			world.Ok(new CompleteBattlePassCommand());
 			Assert.Equal(money + 200, world.Quantity("Money"));
 			Assert.Equal(BattlePassStatus.Finished, battlePass.Status);
