@@ -134,6 +134,26 @@ namespace Evrino.MadDogs.Tests.Abilities
 			Assert.False(battle.Run(evade).IsSuccessful);
 		}
 
+		[Fact]
+		public void UseTargetedAbility_OneAttackATurn_UnlimitedAttackGivesAnother()
+		{
+			var (battle, shooter, foe, _) = Setup();
+			var command = battle.SpawnCommand(Us, 1, 0, "Ann");
+			command.PlaycardAbilityTemplateIds = new[] { "UnlimitedAttack" };
+			battle.Ok(battle.Run(command));
+			var ally = battle.Tactical.Playcards.List(Us).Single(u => u.Id != shooter.Id);
+			var attack = new UseTargetedAbilityCommand { StuffOrPlaycardId = shooter.Id, AbilityTemplateId = "RangedAttack", TargetStuffOrPlaycardId = foe.Id };
+			battle.Ok(battle.Run(attack));
+
+			Assert.False(battle.Run(attack).IsSuccessful);
+			battle.Ok(battle.Run(new UseTargetedAbilityCommand { StuffOrPlaycardId = ally.Id, AbilityTemplateId = "UnlimitedAttack", TargetStuffOrPlaycardId = shooter.Id }));
+			Assert.True(battle.Run(attack).IsSuccessful);
+			// The attack's cooldown ends with the turn.
+			Assert.False(battle.Run(attack).IsSuccessful);
+			battle.Ok(battle.Run(new EndTurnCommand { Team = Us }));
+			Assert.Equal(0, shooter.GetAbility("RangedAttack").Cooldown);
+		}
+
 		/// <summary>
 		/// A started battle on Arena: our shooter at (0, 0) with the extra abilities, a foe at (0, 3)
 		/// and a bystander of the foe's team at (7, 5).

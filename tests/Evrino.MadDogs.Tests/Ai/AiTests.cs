@@ -23,18 +23,18 @@ namespace Evrino.MadDogs.Tests.Ai
 		private Battle battle;
 
 		/// <summary>
-		/// A started battle on Alley (5×9), two units a team (the enemies at (2, 6) and (2, 7)); team 1
-		/// is computer-controlled and has the turn. Returns team 1's unit of the given template (its
-		/// class picks the tactic), teleported next to the enemy at (2, 6), in reach of every weapon;
-		/// out of range, to the corner (0, 0), 6+ cells from every enemy.
+		/// A started battle on Alley (5×9), two units a team (the enemies, of the given template, at
+		/// (2, 6) and (2, 7)); team 1 is computer-controlled and has the turn. Returns team 1's unit of
+		/// the given template (its class picks the tactic), teleported next to the enemy at (2, 6), in
+		/// reach of every weapon; out of range, to the corner (0, 0), 6+ cells from every enemy.
 		/// </summary>
-		private BattleEntity Start(bool outOfRange = false, string templateId = "Bob", GameData data = null)
+		private BattleEntity Start(bool outOfRange = false, string templateId = "Bob", GameData data = null, string enemyTemplateId = "Bob")
 		{
 			battle = Battle.Create("Alley", data);
 			var id = battle.Spawn(Ai, 1, 0, templateId).Id;
 			battle.Spawn(Ai, 2, 0);
-			battle.Spawn(Enemy, 1, 8);
-			battle.Spawn(Enemy, 2, 8);
+			battle.Spawn(Enemy, 1, 8, enemyTemplateId);
+			battle.Spawn(Enemy, 2, 8, enemyTemplateId);
 			battle.Ok(battle.Run(new StartGameCommand()));
 			foreach (var u in battle.Tactical.Playcards.List(Ai)) battle.Ok(battle.Run(new SwitchAiCommand { StuffOrPlaycardId = u.Id }));
 			battle.Ok(battle.Run(new ForceMoveCommand { StuffOrPlaycardId = id, NewPosition = outOfRange ? new Point(0, 0) : new Point(3, 6), MovementType = MovementType.Teleport }));
@@ -97,6 +97,27 @@ namespace Evrino.MadDogs.Tests.Ai
 			Assert.IsType<MoveCommand>(issued.First().Command);
 			Assert.True(issued.First().IsSuccessful);
 			Assert.True(DistanceToEnemies(battle.Unit(unit.Id)) < before);
+		}
+
+		[Theory]
+		[InlineData(4)]
+		[InlineData(3)]
+		public void ScoutInRangeOfATankOnAnUnsafeCell_TakesTheStimulantAndShootsFromHerCell(int teamPoints)
+		{
+			var scout = Start(templateId: "Eva", enemyTemplateId: "Max");
+			// Two cells from the Tank at (2, 6); the teammate's step spends a point of the team's 4.
+			battle.Ok(battle.Run(new ForceMoveCommand { StuffOrPlaycardId = scout.Id, NewPosition = new Point(2, 4), MovementType = MovementType.Teleport }));
+			var teammate = battle.Tactical.Playcards.List(Ai).Single(u => u.Id != scout.Id);
+			if (teamPoints < 4) battle.Ok(battle.Run(new MoveCommand { StuffOrPlaycardId = teammate.Id, Position = new Point(2, 1) }));
+			Assert.Equal(teamPoints, battle.ActionPoints(Ai));
+
+			Play(scout, true);
+
+			// What she uses before any move, so from her cell.
+			var used = issued.TakeWhile(r => r.Command is UseTargetedAbilityCommand).Select(r => (UseTargetedAbilityCommand)r.Command).ToList();
+			Assert.All(issued.Take(used.Count), r => Assert.True(r.IsSuccessful, r.ToString()));
+			Assert.Equal(("ItemStimulant", scout.Id), (used[0].AbilityTemplateId, used[0].TargetStuffOrPlaycardId));
+			Assert.Contains(used, c => battle.Unit(c.TargetStuffOrPlaycardId).Team.Id == Enemy);
 		}
 
 		[Fact]

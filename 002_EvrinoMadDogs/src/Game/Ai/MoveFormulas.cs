@@ -64,10 +64,9 @@ namespace Evrino.MadDogs.Game.Ai
 				//Warning, that path to destination position doesn't exist.
 				return -1;
 			}
-			// Action points left of the move after moving there, cast to sbyte; -1 means the point
-			// cannot be reached. Points belong to the team and a move spans one action's range (see
-			// AiDecisionContext.GetMovieCost), so the move has 1 point while the team has any.
-			return (sbyte)((context.Self.Activity.ActionPoints > 0 ? 1 : 0) - pathCost.Value);
+			// Action points left after moving there, cast to sbyte; -1 means the point cannot be
+			// reached.
+			return (sbyte)(context.Self.Activity.ActionPoints - pathCost.Value);
 		}
 
 		public static MovePointRating EvalPointRaiting(AiDecisionContext context, Point tempPoint)

@@ -455,9 +455,9 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
                 results.AddRange (pointDistRate.Where (pair => pair.Value <= minDistance + 2).Select (pair => MoveFormulas.EvalPointRaiting (context, pair.Key)).ToList ());
             }
 
-            // Only ratings with at most one free point left are kept, so the move uses nearly all
-            // available movement.
-            results.RemoveAll (p => p.GetFreePoint (context) > 1);
+            // Only ratings that spend at least one of the (team's) points are kept, so the unit
+            // moves.
+            results.RemoveAll (p => p.GetFreePoint (context) > context.Self.Activity.ActionPoints - 1);
 
             if (filterPoints != null)
                 results.RemoveAll (p => !filterPoints (context, p));
