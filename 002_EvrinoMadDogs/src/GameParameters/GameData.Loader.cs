@@ -15,7 +15,7 @@ using GameDevWare.Dynamic.Expressions;
 namespace Evrino.MadDogs.GameParameters
 {
 	/// <summary>
-	/// Reads the game data file (its format: /work/coord/data-format.md, in short: a JSON object with "Version" and,
+	/// Reads the game data file (its format: README.md, section "Game data"; in short: a JSON object with "Version" and,
 	/// for each document class, the list of its documents, each given by the parameters of the class's public constructor).
 	/// </summary>
 	public sealed partial class GameData

@@ -196,19 +196,6 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 		}
 
 		[Fact]
-		public void RaidMissionIsRefusedAbovePlayerLevelsOfItsTemplate()
-		{
-			var world = StrategyWorld.Create();
-			world.Time = TimeSpan.FromHours(1);
-			world.Ok(new UpdateRaidMissionsCommand());
-
-			// RaidEasy1's Restrictions hold levels 1 to 1.
-			world.Grant("Experience", 100);
-			world.Ok(new LevelUpCommand());
-			Assert.False(world.Run(new StartRaidMissionCommand { Tier = RaidMissionTier.Easy, UniqueId = "raid1", PlaycardItemIds = world.SquadPlaycardIds(), CarItemId = world.CarId() }).IsSuccessful);
-		}
-
-		[Fact]
 		public void SeasonRewardIsGivenOnce()
 		{
 			var world = StrategyWorld.Create();

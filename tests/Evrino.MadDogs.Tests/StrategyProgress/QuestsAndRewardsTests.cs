@@ -93,9 +93,11 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 		{
 			var world = StrategyWorld.Create();
 			// Passes are planned by calendar month from the player's clock, and a first pass is not offered in its
-			// month's last week: the player comes back on day 14 of next month's pass.
+			// month's last week: the player comes back at noon of day 14 of next month's pass. The data sets up day 1
+			// only, which later days reuse, with daily quests ending at the next day boundary: a time on a boundary
+			// would give them no time left.
 			var nextMonth = world.Player.CreationDate.AddMonths(1);
-			world.Time = new DateTime(nextMonth.Year, nextMonth.Month, 14) - world.Player.CreationDate;
+			world.Time = new DateTime(nextMonth.Year, nextMonth.Month, 14, 12, 0, 0) - world.Player.CreationDate;
 			world.Ok(new RefreshBattlePassesCommand());
 			world.Ok(new JoinBattlePassCommand());
 			var battlePass = world.World.Strategy.Resolve<BattlePassHelper>().FindActiveBattlePass();

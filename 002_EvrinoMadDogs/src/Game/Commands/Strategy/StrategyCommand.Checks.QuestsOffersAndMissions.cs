@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Evrino.MadDogs.Artemis;
 using Evrino.MadDogs.Game.Components;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Helpers.Strategy;
@@ -349,20 +348,24 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
             }
 
             /// <summary>
-            /// The raid mission's template is in game data and the player passes its Restrictions
-            /// (level range), the one requirement the raid mission documents hold: none holds a squad
-            /// power or playcards the squad must have (README), so the squad is not compared here.
+            /// The chosen squad holds every playcard template the raid requires, and its power is at
+            /// least the required squad power.
             /// </summary>
             public static bool? RaidMissionRequirements(IServiceProvider serviceProvider, RaidMissionTier tier, List<int> playcardItemIds, int carItemId)
             {
                 if (serviceProvider == null) throw new ArgumentNullException(nameof(serviceProvider));
+                if (playcardItemIds == null) return false;
 
                 var raidMissionEntity = serviceProvider.Resolve<RaidMissionsHelper>().Find(tier);
                 if (raidMissionEntity == null) return null;
 
                 var raidMission = serviceProvider.Resolve<RaidMissionsHelper>().GetRaidMission(raidMissionEntity);
-                var raidMissionTemplate = (RaidMissionTemplate)serviceProvider.Resolve<GameData>().FindDocument(nameof(RaidMissionTemplate), raidMission.TemplateId);
-                return raidMissionTemplate != null && raidMissionTemplate.Restrictions.IsPassing(serviceProvider);
+                var itemsHelper = serviceProvider.Resolve<ItemsHelper>();
+                if (playcardItemIds.Select(itemsHelper.Find).Any(entity => entity == null || !entity.HasComponent<PlaycardComponent>())) return null;
+
+                var playcardTemplateIds = new HashSet<string>(playcardItemIds.Select(id => itemsHelper.GetPlaycard(id).TemplateId), StringComparer.Ordinal);
+                return (raidMission.RequiredPlaycardsTemplateIds == null || raidMission.RequiredPlaycardsTemplateIds.All(playcardTemplateIds.Contains))
+                    && itemsHelper.GetSquadPower(playcardItemIds) >= raidMission.RequiredSquadPower;
             }
 
             /// <summary>

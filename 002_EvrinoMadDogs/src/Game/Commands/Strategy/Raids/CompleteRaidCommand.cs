@@ -9,9 +9,10 @@ using Evrino.MadDogs.Utils;
 namespace Evrino.MadDogs.Game.Commands.Strategy.Raids
 {
     /// <summary>
-    /// Finishes a drone raid whose time has run out: deletes the raid process and pays the raid
-    /// reward that StartRaidCommand timed it by (the first raid reward while no raid has been
-    /// completed yet).
+    /// Finishes a drone raid whose time has run out: works its reward out now (the first raid
+    /// reward while no raid has been completed yet, otherwise the game data's reward for the
+    /// process's location and raid type, each drop rolled on its chance), deletes the raid process,
+    /// pays the reward and raises ProcessFinishedEvent and RaidCompletedEvent.
     /// </summary>
     public class CompleteRaidCommand : StrategyCommand
     {
