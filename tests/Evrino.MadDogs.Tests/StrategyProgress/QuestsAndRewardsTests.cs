@@ -7,6 +7,7 @@ using Evrino.MadDogs.Game.Commands.Strategy.PeriodicReward;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
+using Evrino.MadDogs.GameParameters;
 using Xunit;
 
 using Evrino.MadDogs.Tests.StrategyItems;
@@ -93,9 +94,7 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 		{
 			var world = StrategyWorld.Create();
 			// Passes are planned by calendar month from the player's clock, and a first pass is not offered in its
-			// month's last week: the player comes back at noon of day 14 of next month's pass. The data sets up day 1
-			// only, which later days reuse, with daily quests ending at the next day boundary: a time on a boundary
-			// would give them no time left.
+			// month's last week: the player comes back at noon of day 14 of next month's pass.
 			var nextMonth = world.Player.CreationDate.AddMonths(1);
 			world.Time = new DateTime(nextMonth.Year, nextMonth.Month, 14, 12, 0, 0) - world.Player.CreationDate;
 			world.Ok(new RefreshBattlePassesCommand());
@@ -119,6 +118,24 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 			world.Ok(new CompleteBattlePassCommand());
 			Assert.Equal(money + 200, world.Quantity("Money"));
 			Assert.Equal(BattlePassStatus.Finished, battlePass.Status);
+		}
+
+		[Fact]
+		public void BattlePassDailyQuestIsRenewedOnTheNextDay()
+		{
+			var world = StrategyWorld.Create();
+			var nextMonth = world.Player.CreationDate.AddMonths(1);
+			world.Time = new DateTime(nextMonth.Year, nextMonth.Month, 1, 1, 0, 0) - world.Player.CreationDate;
+			world.Ok(new RefreshBattlePassesCommand());
+			world.Ok(new JoinBattlePassCommand());
+			var battlePass = world.World.Strategy.Resolve<BattlePassHelper>().FindActiveBattlePass();
+			Assert.Equal(1, battlePass.Quests.Single(q => q.Type == BattlePassQuestType.Easy).Day);
+
+			world.Time += TimeSpan.FromDays(1);
+			world.Ok(new RefreshBattlePassQuestsCommand());
+			var quest = battlePass.Quests.Single(q => q.Type == BattlePassQuestType.Easy);
+			Assert.Equal(2, quest.Day);
+			Assert.True(quest.EndTime > world.Time.Ticks);
 		}
 	}
 }
