@@ -31,7 +31,7 @@ namespace Evrino.MadDogs.Game.Ai.Abilities
       // The hash set turns each check against the valid targets into a lookup.
       var hashSetAcceptTargets = PlaycardsHelper.GetAbilityTargets(Owner, Ability).ToHashSet();
 
-      var friends = environment.Friends.Where(f => f.CurrentTargets.Any(t => t.GetEffectiveHp() > f.Damage && t.GetEffectiveHp() < (f.Damage * 0.5)));
+      var friends = environment.Friends.Where(f => f.CurrentTargets.Any(t => t.GetEffectiveHp() > f.Damage && t.GetEffectiveHp() < (f.Damage + f.Damage * 0.5)));
       foreach (var friend in friends)
       {
         if (!hashSetAcceptTargets.Contains(friend))
