@@ -110,11 +110,12 @@ namespace Evrino.MadDogs.Game.Ai.Actions
                     // Tries the call with 0 first and, if it returns null, the default call.
                     var safePoint = AiActionCommon.GetMoveToSafePointCommand(environment, friend, pointsSet, 0) ??
                                     AiActionCommon.GetMoveToSafePointCommand(environment, friend, pointsSet);
-                    // Both targets may yield a move, so one unit can be queued twice in this loop.
+                    // The first target that yields a move ends this loop, so one unit is queued at most once.
                     if (safePoint != null && friend.MovementRange.Contains(safePoint.Position))
                     {
                         hs.Add(friend);
                         result.Enqueue(new AiPlannedSimpleCommand(safePoint));
+                        break;
                     }
                 }
             }
