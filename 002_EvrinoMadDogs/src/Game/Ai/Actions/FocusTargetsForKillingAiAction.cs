@@ -80,7 +80,7 @@ namespace Evrino.MadDogs.Game.Ai.Actions
                 }
 
                 HashSet<AiEntityWrapper> sources = g.Value.Sources;
-                if (sources.Any(s => !s.CanAttack) || sources.Count < environment.ActionPoint)
+                if (sources.Any(s => !s.CanAttack) || sources.Count > maxActionCount)
                 {
                     continue;
                 }
@@ -117,8 +117,8 @@ namespace Evrino.MadDogs.Game.Ai.Actions
         }
 
         /// <summary>
-        /// Carries out the kills at once. Unlike planning, this step has no action point cap on
-        /// group size. Returns true if any single attack succeeded.
+        /// Carries out the kills at once, skipping groups with more attackers than the action
+        /// points left. Returns true if any single attack succeeded.
         /// </summary>
         protected override bool MainAction(
             AiEnvironment environment,
@@ -161,7 +161,7 @@ namespace Evrino.MadDogs.Game.Ai.Actions
             foreach (KeyValuePair<BattleEntity, Group> g in step2)
             {
                 HashSet<AiEntityWrapper> sources = g.Value.Sources;
-                if (sources.Any(s => !s.CanAttack) || sources.Count < environment.ActionPoint)
+                if (sources.Any(s => !s.CanAttack) || sources.Count > environment.ActionPoint)
                 {
                     continue;
                 }
