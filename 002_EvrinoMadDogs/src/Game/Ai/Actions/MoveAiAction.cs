@@ -147,6 +147,7 @@ namespace Evrino.MadDogs.Game.Ai.Actions
                     {
                         actionFriends.Add(friend);
                         commands.Enqueue(new AiPlannedSimpleCommand(cmd1, null));
+                        break;
                     }
                     else
                     {
@@ -158,6 +159,7 @@ namespace Evrino.MadDogs.Game.Ai.Actions
                         {
                             actionFriends.Add(friend);
                             commands.Enqueue(new AiPlannedSimpleCommand(cmd1, null));
+                            break;
                         }
                     }
                 }
