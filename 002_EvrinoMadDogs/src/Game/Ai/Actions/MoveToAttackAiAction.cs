@@ -17,6 +17,7 @@ namespace Evrino.MadDogs.Game.Ai.Actions
 
             // Only half the action points may go to this action.
             int maxWorkToDo = environment.ActionPoint / 2;
+            var plannedUnits = new HashSet<AiEntityWrapper>();
             var targetsWithAttack = new Dictionary<BattleEntity, List<AiEntityWrapper>>();
             foreach (var ai in environment.Friends)
             {
@@ -50,6 +51,8 @@ namespace Evrino.MadDogs.Game.Ai.Actions
                     // plans.
                     if (queue?.Count >= maxWorkToDo)
                         break;
+                    if (plannedUnits.Contains(ai))
+                        continue;
                     if (!ai.CanAttack || !ai.CanMove)
                         continue;
                     if (targetAttacks.Key.IsDead)
@@ -63,6 +66,7 @@ namespace Evrino.MadDogs.Game.Ai.Actions
                     var work = new AiPlannedSimpleCommand(moveToSafePointCommand,
                         new AiPlannedAttackCommand(ai, targetAttacks.Key, null));
                     queue.Enqueue(work);
+                    plannedUnits.Add(ai);
                 }
             }
 
