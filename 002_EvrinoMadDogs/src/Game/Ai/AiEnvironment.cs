@@ -158,10 +158,11 @@ namespace Evrino.MadDogs.Game.Ai
             {
                 var entityWrapper = MyTeam[movedFriend];
                 entityWrapper.Update();
+                entityWrapper.CurrentTargets.Clear();
                 foreach (var enemy in Enemies)
                 {
-                    // Targets are only added here and never removed, so earlier targets stay
-                    // listed.
+                    // Targets are rebuilt here from the current position, so only reachable
+                    // enemies stay listed.
                     if (entityWrapper.AttackRange.Contains(enemy.Position))
                         entityWrapper.CurrentTargets.Add(enemy);
 
