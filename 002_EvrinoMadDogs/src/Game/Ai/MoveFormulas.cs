@@ -8,7 +8,7 @@ namespace Evrino.MadDogs.Game.Ai
 	public static class MoveFormulas
 	{
 		/// <summary>
-		/// The pool and the cache are per thread, but PoolIndex is shared by all threads.
+		/// The pool, the cache and PoolIndex are all per thread.
 		/// </summary>
 		[ThreadStatic]
 		private static MovePointRating[] PoolPointRating;
@@ -16,6 +16,7 @@ namespace Evrino.MadDogs.Game.Ai
 		[ThreadStatic]
 		private static List<MovePointRating> ratingCache;
 
+		[ThreadStatic]
 		private static int PoolIndex;
 
 		/// <summary>
@@ -115,11 +116,11 @@ namespace Evrino.MadDogs.Game.Ai
 				if (distance != enemyPerson.Activity.MaxActionPoints && !IsVisibilityPersonPoint)
 				{
 					if (context.IsVisibility(enemyPerson.Position.ToPoint(), destinationPoint.Position, ZoneLayer.Attack))
-						retalydamage = Convert.ToSingle(enemyPerson.GetWeaponDamage() * 0.5 * (1 - (distance / enemyPerson.Activity.MaxActionPoints)));
+						retalydamage = Convert.ToSingle(enemyPerson.GetWeaponDamage() * 0.5 * (1 - ((double)distance / enemyPerson.Activity.MaxActionPoints)));
 				}
 				else 
 					retalydamage = Convert.ToSingle(enemyPerson.GetWeaponDamage() * (IsVisibilityPersonPoint ? 1 : 0.5) *
-						(1 - (distance / enemyPerson.Activity.MaxActionPoints)));
+						(1 - ((double)distance / enemyPerson.Activity.MaxActionPoints)));
 				
 				// Integer division, so for example 5 / 2 gives 2 attacks.
 				retalydamage *= enemyPerson.Activity.MaxActionPoints / enemyPerson.GetWeapon().UseCost;
