@@ -177,8 +177,10 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass
                 selfDamagePerAttack = selfDamagePerAttack / 2;
 
             // Rounds the hit count up and multiplies by the weapon cost, e.g. 20 HP at 6 damage
-            // gives 4 hits, times a cost of 2 gives 8 points. A weapon damage of 0 divides by zero
-            // in double arithmetic and gives an undefined int.
+            // gives 4 hits, times a cost of 2 gives 8 points. A weapon damage of 0 gives no point
+            // cost.
+            if (selfDamagePerAttack <= 0)
+                return null;
             return (int)(healthPoints / selfDamagePerAttack + (healthPoints % selfDamagePerAttack > 0 ? 1 : 0)) * AbilityHelper.GetWeapon(context.Self).UseCost;
         }
 
