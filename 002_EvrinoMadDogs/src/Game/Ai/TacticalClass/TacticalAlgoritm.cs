@@ -662,9 +662,9 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
                 results.RemoveAll (p => !isSafeRowFunc (context, p));
 
             if (results.Count > 0) {
-                // Starts from the point with the most free points. Points whose rank is within 0.1
+                // Starts from the point with the lowest damage rank. Points whose rank is within 0.1
                 // of it may replace it if they leave fewer free points.
-                var pResult = results.FastMax (p => p.GetFreePoint (context));
+                var pResult = results.FastMin (p => p.TotalDamageRank);
                 if (results.Count > 1) {
                     for (var i = 0; i < results.Count; i++) {
                         if (Math.Abs (results[i].TotalDamageRank - pResult.TotalDamageRank) > 0.1)
@@ -1169,7 +1169,7 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
             // in list order is taken.
             movePoints = movePoints
                 .Where(p => IsSafeRow(context, p))
-                .Where(p => p.GetFreePoint(context) <= freeActivePoints)
+                .Where(p => p.GetFreePoint(context) >= AbilityHelper.GetWeapon (context.Self).UseCost)
                 .Where(p => context.GetEnemyAtAttackRange(p.Position).Count > 0)
                 .ToList();
             if (movePoints.Count == 0)
