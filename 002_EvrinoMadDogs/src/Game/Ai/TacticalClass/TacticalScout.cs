@@ -62,9 +62,9 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass
 
         private ActionResultInfo DoMoveToEvaquation(AiDecisionContext context)
         {
-            // This check is the reverse of the move checks in the other actions: evacuation is
-            // refused when UseMoveAction is true.
-            if (UseMoveAction)
+            // This check matches the move checks in the other actions: evacuation is
+            // refused when UseMoveAction is false.
+            if (!UseMoveAction)
                 return new ActionResultInfo { Result = TacticalResult.PersonAlreadyMove }; // Категорически нет
 
             var rating = MoveFormulas.EvalPointRaiting(context, context.Self.Position);
