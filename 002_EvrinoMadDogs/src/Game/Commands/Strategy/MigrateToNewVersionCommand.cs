@@ -234,7 +234,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                     string completedMissionId = campaign.CompletedMissionIds.First();
                     CampaignMission lastChapterMission = gameData.GetCampaignMission(completedMissionId).Chapter.FirstChapter.FirstMission;
                     for (lastCompletedMission = lastChapterMission;
-                        campaign.CompletedMissionIds.Contains(lastCompletedMission.NextMission.Id);
+                        lastCompletedMission.NextMission != null && campaign.CompletedMissionIds.Contains(lastCompletedMission.NextMission.Id);
                         lastCompletedMission = lastCompletedMission.NextMission)
                     {
                         // just find the las one in the list
