@@ -114,11 +114,11 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Missions
 					rewardStars = CompleteMissionCommand.GetRewardStars(this.MissionResult);
 					TimeSpan time = playerHelper.GetTimeToStarCaseUpdate(context.Time.Ticks);
 					if (rewardStars > 0 && time == TimeSpan.Zero)
-						reward.Increment("Star", rewardStars);
-					if (rewardStars > 0)
 					{
+						reward.Increment("Star", rewardStars);
 						var stars = itemsHelper.GetQuantity("Star");
-						context.Events.Add(new MissionStarsEarnedEvent(stars - rewardStars, stars, rewardStars));
+						// Stars are stored up to their capacity, so the new count stops there.
+						context.Events.Add(new MissionStarsEarnedEvent(stars, Math.Min(stars + rewardStars, itemsHelper.GetStorageCapacity("Star")), rewardStars));
 					}
 					// PVP victory
 					playerComponent.PvpVictorySteak++;
