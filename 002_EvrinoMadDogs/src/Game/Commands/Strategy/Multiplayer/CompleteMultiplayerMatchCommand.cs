@@ -138,13 +138,13 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Multiplayer
 					}
 				}
 
-				if (rewardStars > 0)
+				// Reported only when the stars are granted. The quantity is read before rewards are
+				// applied below, so the new count is the old one plus rewardStars, up to the capacity.
+				if (rewardStars > 0 && timeToStarCaseUpdate == TimeSpan.Zero)
 				{
-					// The quantity is read before rewards are applied below, so this event reports
-					// a star count lower than stored by rewardStars; the order of these lines
-					// decides what the event shows.
-					var newStarCount = items.GetQuantity("Star");
-					context.Events.Add(new StarsEarnedEvent(newStarCount - rewardStars, newStarCount, rewardStars));
+					var oldStarCount = items.GetQuantity("Star");
+					var newStarCount = Math.Min(oldStarCount + rewardStars, items.GetStorageCapacity("Star"));
+					context.Events.Add(new StarsEarnedEvent(oldStarCount, newStarCount, rewardStars));
 				}
 
 				// Add playcard experience rewards
@@ -377,9 +377,8 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Multiplayer
 				{
 					car.IsInSquad = false;
 					context.Events.Add(new CarRemovedFromSquadEvent(car.TemplateId));
-					// The first listed car replaces it in the squad; that can be the same
-					// unavailable car, since only its flag was cleared.
-					var nextCar = itemsHelper.ListCars().Select(e => e.GetComponent<CarComponent>()).FirstOrDefault();
+					// The first listed car other than the unavailable one replaces it in the squad.
+					var nextCar = itemsHelper.ListCars().Select(e => e.GetComponent<CarComponent>()).FirstOrDefault(c => c != car);
 					if (nextCar != null)
 					{
 						nextCar.IsInSquad = true;
