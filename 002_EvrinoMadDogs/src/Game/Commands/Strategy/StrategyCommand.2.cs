@@ -244,9 +244,10 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
 				if (campaignEntity == null) return false;
 
 				var campaignComponent = campaignHelper.GetCampaign(campaignEntity);
-				// True whenever the last awarded mission is a different one, whether or not this
-				// mission was ever completed.
-				return campaignComponent.LastAwardedMissionId != campaignMissionId;
+				// True when this mission was completed and the last awarded mission is a different
+				// one.
+				return campaignComponent.CompletedMissionIds.Contains(campaignMissionId) &&
+						campaignComponent.LastAwardedMissionId != campaignMissionId;
 			}
 
 			public static bool? CampaignMissionIsLatsCompleted(IServiceProvider serviceProvider, string campaignMissionId)
