@@ -300,7 +300,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
 			/// <summary>
 			/// Returns the slots for the given level. A level with no slots of its own falls back
 			/// to the nearest lower level that has them, down to level 1. Levels outside 2..10
-			/// always use level 1, which may itself be null.
+			/// always use level 1, which may itself be empty. Missing levels load as empty lists.
 			/// </summary>
 			public static ReadOnlyList<CaseDropSlot> GetDropSlotsByLevel(CaseTemplate caseTemplate, int level)
 			{
@@ -311,31 +311,31 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
 					case 2:
 						// Level 2 falls back straight to level 1. Higher levels recurse one step
 						// down.
-						result = caseTemplate.DropSlotsLevel2 ?? result;
+						result = caseTemplate.DropSlotsLevel2.Count > 0 ? caseTemplate.DropSlotsLevel2 : result;
 						break;
 					case 3:
-						result = caseTemplate.DropSlotsLevel3 ?? GetDropSlotsByLevel(caseTemplate, 2);
+						result = caseTemplate.DropSlotsLevel3.Count > 0 ? caseTemplate.DropSlotsLevel3 : GetDropSlotsByLevel(caseTemplate, 2);
 						break;
 					case 4:
-						result = caseTemplate.DropSlotsLevel4 ?? GetDropSlotsByLevel(caseTemplate, 3);
+						result = caseTemplate.DropSlotsLevel4.Count > 0 ? caseTemplate.DropSlotsLevel4 : GetDropSlotsByLevel(caseTemplate, 3);
 						break;
 					case 5:
-						result = caseTemplate.DropSlotsLevel5 ?? GetDropSlotsByLevel(caseTemplate, 4);
+						result = caseTemplate.DropSlotsLevel5.Count > 0 ? caseTemplate.DropSlotsLevel5 : GetDropSlotsByLevel(caseTemplate, 4);
 						break;
 					case 6:
-						result = caseTemplate.DropSlotsLevel6 ?? GetDropSlotsByLevel(caseTemplate, 5);
+						result = caseTemplate.DropSlotsLevel6.Count > 0 ? caseTemplate.DropSlotsLevel6 : GetDropSlotsByLevel(caseTemplate, 5);
 						break;
 					case 7:
-						result = caseTemplate.DropSlotsLevel7 ?? GetDropSlotsByLevel(caseTemplate, 6);
+						result = caseTemplate.DropSlotsLevel7.Count > 0 ? caseTemplate.DropSlotsLevel7 : GetDropSlotsByLevel(caseTemplate, 6);
 						break;
 					case 8:
-						result = caseTemplate.DropSlotsLevel8 ?? GetDropSlotsByLevel(caseTemplate, 7);
+						result = caseTemplate.DropSlotsLevel8.Count > 0 ? caseTemplate.DropSlotsLevel8 : GetDropSlotsByLevel(caseTemplate, 7);
 						break;
 					case 9:
-						result = caseTemplate.DropSlotsLevel9 ?? GetDropSlotsByLevel(caseTemplate, 8);
+						result = caseTemplate.DropSlotsLevel9.Count > 0 ? caseTemplate.DropSlotsLevel9 : GetDropSlotsByLevel(caseTemplate, 8);
 						break;
 					case 10:
-						result = caseTemplate.DropSlotsLevel10 ?? GetDropSlotsByLevel(caseTemplate, 9);
+						result = caseTemplate.DropSlotsLevel10.Count > 0 ? caseTemplate.DropSlotsLevel10 : GetDropSlotsByLevel(caseTemplate, 9);
 						break;
 				}
 
