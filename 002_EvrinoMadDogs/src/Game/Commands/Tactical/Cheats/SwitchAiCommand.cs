@@ -36,7 +36,10 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Cheats
 				stuffOrPlaycard.Entity.Refresh();
 			}
 			else
+			{
 				stuffOrPlaycard.Entity.AddComponent(new AiComponent());
+				stuffOrPlaycard.Entity.Refresh();
+			}
 		}
 	}
 }
