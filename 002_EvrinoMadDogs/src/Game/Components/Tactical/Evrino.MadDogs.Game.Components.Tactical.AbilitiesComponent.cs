@@ -10,7 +10,7 @@ namespace Evrino.MadDogs.Game.Components.Tactical
     /// Component AbilitiesComponent
     /// </summary>
     [Serializable]
-    public class AbilitiesComponent : IComponent
+    public class AbilitiesComponent : IComponent, ICloneable
     {
         /// <summary>
         /// Общий перечень способностей
