@@ -179,7 +179,9 @@ namespace Evrino.MadDogs.Game
 			}
 			if (list.Count == 1)
 			{
-				return list.First();
+				T only = list.First();
+				list.Remove(only);
+				return only;
 			}
 			T val = list.ElementAt(Next(0, list.Count));
 			// For a collection with duplicates this removes the first equal element, which may not
