@@ -94,8 +94,8 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy
 
             var gameData = GameData;
             var campaign = GetCampaign(campaignEntity);
-            // A campaign with no completed mission gives a null last mission, and reading its
-            // Chapter then throws.
+            // A campaign with no completed mission gives a null last mission, and then no
+            // chapter filter applies.
             var lastCampaignMission = GetLastMission(campaignEntity);
             foreach(var campaignMission in gameData.GetCampaignMissions(false))
             {
@@ -104,7 +104,7 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy
 
                 // Missions whose requirements are met are still skipped unless their chapter
                 // shares a chapter chain with the last completed mission.
-                if (!IsSameCampaign(campaignMission, lastCampaignMission.Chapter))
+                if (lastCampaignMission != null && !IsSameCampaign(campaignMission, lastCampaignMission.Chapter))
                     continue;
 
                 yield return campaignMission;
@@ -171,7 +171,7 @@ namespace Evrino.MadDogs.Game.Helpers.Strategy
 
                     // Each campaign contributes only the missions in its own chapter chain whose
                     // requirements it has met.
-                    if (!IsSameCampaign(campaignMission, lastCampaignMission.Chapter))
+                    if (lastCampaignMission != null && !IsSameCampaign(campaignMission, lastCampaignMission.Chapter))
                         continue;
 
                     availableMissions.Add(campaignMission);
