@@ -150,9 +150,9 @@ namespace Evrino.MadDogs.Game
 
                 resultList.Add(new RequirementCheckResult(requirement.CheckFunction.Method, requirement.Arguments, result == true));
 
-                // A false result with Continue keeps checking; null or a Stop behavior returns at
-                // once, so later requirements and linked blocks are not checked.
-                if (result == null || requirement.CheckFailureBehavior == OnCheckFailure.Stop)
+                // A false result with Continue keeps checking; null or a false result with Stop
+                // behavior returns at once, so later requirements and linked blocks are not checked.
+                if (result == null || (result == false && requirement.CheckFailureBehavior == OnCheckFailure.Stop))
                     return false;
             }
 
@@ -177,13 +177,21 @@ namespace Evrino.MadDogs.Game
         public List<Requirement>.Enumerator GetEnumerator() { return this.requirements.GetEnumerator(); }
 
         /// <summary>
-        /// Links b2 after b1 and returns b1, mutating b1 rather than creating a new block; a null
-        /// operand yields the other operand.
+        /// Links b2 after b1 and returns b1, mutating b1 rather than creating a new block, except
+        /// that a read-only b1 is copied first; a null operand yields the other operand.
         /// </summary>
         public static RequirementsBlock operator +(RequirementsBlock b1, RequirementsBlock b2)
         {
             if (b1 == null || b2 == null)
                 return b1 ?? b2;
+
+            if (b1.isReadOnly)
+            {
+                var copy = new RequirementsBlock();
+                copy.requirements.AddRange(b1.requirements);
+                copy.nextBlock = b2;
+                return copy;
+            }
 
             // A block links to one next block only; adding to a linked block throws rather than
             // replacing the link.
