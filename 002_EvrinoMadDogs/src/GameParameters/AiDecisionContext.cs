@@ -438,6 +438,7 @@ namespace Evrino.MadDogs.GameParameters {
 			}
 			if ((targets & UpdateTarget.Friends) == UpdateTarget.Friends) {
 				friends = null;
+				enemies = null;
 				nearFriendsPoints = null;
 				farFromEnemyPoints = null;
 			}
@@ -447,6 +448,8 @@ namespace Evrino.MadDogs.GameParameters {
 			}
 			if ((targets & UpdateTarget.MovePoints) == UpdateTarget.MovePoints) {
 				movePoints = null;
+				nearCoverPoints = null;
+				farFromEnemyPoints = null;
 			}
 		}
 
