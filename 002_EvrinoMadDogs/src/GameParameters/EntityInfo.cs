@@ -228,7 +228,7 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
             }
             if (Defense != null)
             {
-                result += Health.HitPoints;
+                result += Health?.HitPoints ?? 0;
                 result *= 1f / (1f - Defense.DamageReductions.GetValueOrDefault((int)DamageType.Any, 0f));
             }
             return result;
