@@ -32,7 +32,7 @@ namespace Evrino.MadDogs.GameParameters
 			var lastBestLeague = FirstLeague;
 			var league = lastBestLeague.PossibleNextLeague;
 
-			while (league?.MaxScore > score && league?.MinScore < score)
+			while (league?.MinScore <= score)
 			{
 				lastBestLeague = league;
 				league = league.PossibleNextLeague;
