@@ -58,8 +58,8 @@ namespace Evrino.MadDogs.Utils
                 
             int val,sum;
             
-            // A new key takes count as given, sign included.
-            if (!dictionary.TryGetValue(key,out val))
+            // A new key, or one holding zero, takes count as given, sign included.
+            if (!dictionary.TryGetValue(key,out val) || val==0)
                 dictionary[key]=sum=count;
             else
                 dictionary[key]=sum=(Math.Abs(val)+Math.Abs(count))*Math.Sign(val);
