@@ -87,6 +87,22 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 		}
 
 		[Fact]
+		public void MultiplayerVictoryReportsTheStarCountAsStored()
+		{
+			var world = StrategyWorld.Create();
+			world.Grant("Star", 8);
+			var squad = world.SquadPlaycardIds();
+			world.Ok(new StartMultiplayerMatchCommand { MapId = "Arena", BattleRoomId = "room", PlaycardItemIds = squad, CarItemId = world.CarId() });
+			var victory = Result("Arena", MissionCompletionStatus.Victory);
+			victory.Playcards.Add(new PlaycardMissionResult { ItemId = squad[0], TemplateId = world.Items.GetPlaycard(squad[0]).TemplateId, HitPoints = 1, Kills = new OrderedSet<PlaycardKillResult>() });
+
+			// 4 stars are earned; the stars are stored up to the 10 a star case costs.
+			var earned = world.Ok(new CompleteMultiplayerMatchCommand { BattleResult = victory }).Events.OfType<StarsEarnedEvent>().Single();
+			Assert.Equal(10, world.Quantity("Star"));
+			Assert.Equal((8, 10, 4), (earned.OldStars, earned.NewStart, earned.Delta));
+		}
+
+		[Fact]
 		public void GameEventLevelIsStartedAndItsVictoryPaysTheUsualReward()
 		{
 			var world = StrategyWorld.Create();
