@@ -210,5 +210,16 @@ namespace Evrino.MadDogs.Tests.StrategyProgress
 			Assert.Null(world.Player.Season);
 			Assert.False(world.Run(new LeagueRewardCommand()).IsSuccessful);
 		}
+
+		[Fact]
+		public void BestFitLeagueStartsAtItsMinimumScoreAndTheTopLeagueHasNoCeiling()
+		{
+			var season = StrategyWorld.Create().Data.FindCurrentSeason();
+
+			// Bronze holds 0..999 and Gold 1000..100000.
+			Assert.Equal("Bronze", season.FindBestFitLeagueByScore(999).Id);
+			Assert.Equal("Gold", season.FindBestFitLeagueByScore(1000).Id);
+			Assert.Equal("Gold", season.FindBestFitLeagueByScore(200000).Id);
+		}
 	}
 }
