@@ -423,7 +423,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Event
 
 					// add another car to squad if exists
 					var anotherCar = itemsHelper.ListCars()
-						.Select(e => e.GetComponent<CarComponent>()).FirstOrDefault();
+						.Select(e => e.GetComponent<CarComponent>()).FirstOrDefault(c => c != carComponent);
 
 					if (anotherCar != null)
 					{
