@@ -378,7 +378,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy.Campaign
                     context.Events.Add(new CarRemovedFromSquadEvent(premiumCarComponent.TemplateId));
 
                     // If there was a car that was at squad at the moment of premium car rent/trial finish, automatically chose it for squad member of premium car.
-                    var previousCarForSquad = itemsHelper.ListCars().Select(e => e.GetComponent<CarComponent>()).FirstOrDefault();
+                    var previousCarForSquad = itemsHelper.ListCars().Select(e => e.GetComponent<CarComponent>()).FirstOrDefault(c => c != premiumCarComponent);
                     if (previousCarForSquad != null)
                     {
                         previousCarForSquad.IsInSquad = true;
