@@ -7,6 +7,7 @@ using Evrino.MadDogs.Game.Commands.Strategy;
 using Evrino.MadDogs.Game.Commands.Strategy.Cases;
 using Evrino.MadDogs.Game.Commands.Strategy.Items;
 using Evrino.MadDogs.Game.Commands.Strategy.Playcards;
+using Evrino.MadDogs.Game.Commands.Strategy.Player;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Events;
 using Evrino.MadDogs.Game.Helpers.Strategy;
@@ -26,6 +27,20 @@ namespace Evrino.MadDogs.Tests.StrategyItems
 
 			Assert.Equal(first, second);
 			Assert.Contains("Money", first);
+		}
+
+		[Fact]
+		public void StarCaseOfAPlayerAboveLevel1DropsTheLevel1Slots()
+		{
+			var w = StrategyWorld.Create();
+			w.Grant("Experience", 100);
+			w.Ok(new LevelUpCommand());
+			w.Grant("Star", 10);
+
+			// The star case has slots for level 1 only, so a level 2 player gets those.
+			var result = w.Ok(new ReceiveStarCaseCommand());
+			Assert.Equal(2, w.Player.Level);
+			Assert.Contains("Money", result.Events.OfType<CaseWasOpenedEvent>().Single().Content.Keys);
 		}
 
 		[Fact]
