@@ -56,5 +56,20 @@ namespace Evrino.MadDogs.Tests.Core
             Assert.Throws<InvalidOperationException>(() => first + new RequirementsBlock());
             Assert.Throws<InvalidOperationException>(() => RequirementsBlock.Empty.Add(Pass));
         }
+
+        [Fact]
+        public void PassedStopAndLinkingEmptyDoNotEndOrChangeOtherChains()
+        {
+            var sp = new NoServices();
+
+            // A passed Stop requirement does not end the chain when successes are reported.
+            var passedStop = new RequirementsBlock().Add(Pass, OnCheckFailure.Stop) + new RequirementsBlock().Add(Fail, 5);
+            Assert.Equal(new[] { "Pass()", "!Fail(5)" }, Array.ConvertAll(passedStop.Check(sp, skipSuccessful: false), r => r.ToString()));
+
+            // Linking after the shared Empty leaves Empty as it was.
+            var linked = RequirementsBlock.Empty + new RequirementsBlock().Add(Fail, 6);
+            Assert.False(linked.CheckFast(sp));
+            Assert.True(RequirementsBlock.Empty.CheckFast(sp));
+        }
     }
 }
