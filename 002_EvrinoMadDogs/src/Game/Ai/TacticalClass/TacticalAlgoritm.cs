@@ -355,7 +355,7 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
 
         /// <summary>
         /// Returns the action points needed to kill the enemy by weapon shots, or null when the
-        /// weapon cannot be fired.
+        /// weapon cannot be fired or deals no damage.
         /// </summary>
         public static int? GetPointsForKilledPlaycard (AiDecisionContext context, EntityInfo playcard, EntityInfo enemy) {
             if (!PlaycardHelper.CanUseWeapon (playcard, playcard.Activity.ActionPoints))
@@ -369,6 +369,8 @@ namespace Evrino.MadDogs.Game.Ai.TacticalClass {
             // Shots needed is the ceiling of HP over per-shot damage, multiplied by the weapon's
             // use cost. Example: HP 25 and damage 10 give 2 + 1 = 3 shots; at cost 4 that is 12
             // action points.
+            if (totalDamage <= 0)
+                return null;
             return (int)(enemy.Health.HitPoints / totalDamage + ((enemy.Health.HitPoints % totalDamage) > 0 ? 1 : 0)) * AbilityHelper.GetWeapon (playcard).UseCost;
         }
 
