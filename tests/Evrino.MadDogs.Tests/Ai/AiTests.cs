@@ -151,6 +151,22 @@ namespace Evrino.MadDogs.Tests.Ai
 			Assert.True(battle.Unit(unit.Id).Position.Distance(enemy.Position.ToPoint()) < new Point(0, 0).Distance(enemy.Position.ToPoint()));
 		}
 
+		[Fact]
+		public void UnitWhoseWeaponDealsNoDamage_StillPlaysItsTurn()
+		{
+			battle = Battle.Create("Alley");
+			var spawn = battle.SpawnCommand(Ai, 0, 0);
+			spawn.WeaponDamage = 0;
+			battle.Ok(battle.Run(spawn));
+			battle.Spawn(Enemy, 2, 8);
+			battle.Ok(battle.Run(new StartGameCommand()));
+
+			Play(battle.Tactical.Playcards.List(Ai).Single(), true);
+
+			Assert.NotEmpty(issued);
+			Assert.All(issued, r => Assert.True(r.IsSuccessful, r.ToString()));
+		}
+
 		[Theory]
 		[InlineData(true)]
 		[InlineData(false)]
