@@ -23,8 +23,6 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
         /// </summary>
         protected partial class Items
         {
-            #region SomeItems
-
             public static bool AddDrop(IEnumerable<ItemDrop> drop, ExecutionContext context, bool skipErrors = false)
             {
                 if (drop == null)
@@ -78,8 +76,6 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
 
                 return ModifyItems(itemTemplateId, ref quantityToAdd, context, skipErrors: skipErrors);
             }
-
-            #endregion
 
             #region AddItems
 
