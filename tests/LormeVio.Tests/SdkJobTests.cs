@@ -8,11 +8,11 @@ using Xunit;
 
 namespace LormeVio.Tests
 {
-    /// <summary>One test a job (S1..S14), through BrimeLia as a game calls it.</summary>
+    /// <summary>One test a job, through BrimeLia as a game calls it.</summary>
     public class SdkJobTests
     {
         [Fact]
-        public void S1_AutoLoginReportsTheStoredUserToAnOnAuthRegisteredAfterwards()
+        public void AutoLoginReportsTheStoredUserToAnOnAuthRegisteredAfterwards()
         {
             using (var game = new Game())
             {
@@ -24,7 +24,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S2_BrowserLoginEndToEnd()
+        public void BrowserLoginEndToEnd()
         {
             using (var game = new Game())
             {
@@ -41,7 +41,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S3_WrongPasswordReportsTheServersErrorText()
+        public void WrongPasswordReportsTheServersErrorText()
         {
             using (var game = new Game())
             {
@@ -55,7 +55,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S4_RegisteredUsersCanLogIn()
+        public void RegisteredUsersCanLogIn()
         {
             using (var game = new Game())
             {
@@ -71,7 +71,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S5_LogoutClearsUserAndToken()
+        public void LogoutClearsUserAndToken()
         {
             using (var game = new Game())
             {
@@ -83,7 +83,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S6_ReloadUserKeepsTheServersUser()
+        public void ReloadUserKeepsTheServersUser()
         {
             using (var game = new Game())
             {
@@ -94,7 +94,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S7_RefreshTokenStoresANewTokenThatWorks()
+        public void RefreshTokenStoresANewTokenThatWorks()
         {
             using (var game = new Game())
             {
@@ -108,7 +108,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S8_PaymentIsUnpaidUnlessTheBalanceCoversIt()
+        public void PaymentIsUnpaidUnlessTheBalanceCoversIt()
         {
             using (var game = new Game())
             {
@@ -122,7 +122,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S9_DataPointsAreKept()
+        public void DataPointsAreKept()
         {
             using (var game = new Game())
             {
@@ -137,7 +137,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S10_LoadWhitelabelStoresTheSettingsWhitelabel()
+        public void LoadWhitelabelStoresTheSettingsWhitelabel()
         {
             using (var game = new Game())
             {
@@ -148,7 +148,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S11_LoadCurrentQuest()
+        public void LoadCurrentQuest()
         {
             using (var game = new Game())
             {
@@ -160,7 +160,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S12_LoadPaymentInfoOfARefusedPayment()
+        public void LoadPaymentInfoOfARefusedPayment()
         {
             using (var game = new Game())
             {
@@ -172,7 +172,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S13_IsLoggingFromLoginUntilItEnds()
+        public void IsLoggingFromLoginUntilItEnds()
         {
             using (var game = new Game(Service.Start(accessKey: "another-key")))
             {
@@ -186,7 +186,7 @@ namespace LormeVio.Tests
         }
 
         [Fact]
-        public void S14_MergedSettingsTakeTheOverrideAssetAndThePagesWhitelabel()
+        public void MergedSettingsTakeTheOverrideAssetAndThePagesWhitelabel()
         {
             var folder = Directory.CreateTempSubdirectory().FullName;
             File.WriteAllText(Path.Combine(folder, "BrimeLiaCustomApiPrefs.json"), "{\"clientId\":\"custom\",\"autoLogin\":true}");
