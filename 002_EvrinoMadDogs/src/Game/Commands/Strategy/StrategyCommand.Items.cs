@@ -370,7 +370,7 @@ namespace Evrino.MadDogs.Game.Commands.Strategy
                 var capacity = items.GetStorageCapacity(itemTemplate.Id);
                 // A capacity of -1 means unlimited storage. Example: capacity 100, holding 90,
                 // adding 25 gives quantity = 10 and a return of true.
-                if (capacity == -1 || originalQuantity + quantity <= capacity)
+                if (capacity == ItemsHelper.UNLIMITED_CAPACITY || originalQuantity + quantity <= capacity)
                     return false;
 
                 // Max guards the case where the player already holds more than the capacity, so

@@ -77,7 +77,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                 // First throws if the template has no default skin, so every enemy template needs
                 // exactly one skin marked as default.
                 var skin = playcardTemplate.Skins.First(s => s.IsDefault);
-                var playcard = TacticalCommand.Playcards.CreatePlaycard(-1, playcardTemplate, skin, level, hitPoints, hitPoints, actionPoints, speed, evasion, abilities, spawnPoint, this.Team, context);
+                var playcard = TacticalCommand.Playcards.CreatePlaycard(TacticalCommand.Playcards.NoExternalId, playcardTemplate, skin, level, hitPoints, hitPoints, actionPoints, speed, evasion, abilities, spawnPoint, this.Team, context);
                 
                 // This check runs only after weaponTemplate.Accuracy and the damage have already
                 // been read above, so it never guards those reads.

@@ -82,7 +82,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
 
                 // Current and max hit points are both set to the scaled value, so NPCs start at
                 // full health.
-                BattleEntity playcard = TacticalCommand.Playcards.CreatePlaycard(-1, enemy.Playcard, skinTemplate, weaponLevel, playcardHitPoints, playcardHitPoints, actionPoints, speed, evasion, abilitySet, startPosition, Team, context);
+                BattleEntity playcard = TacticalCommand.Playcards.CreatePlaycard(TacticalCommand.Playcards.NoExternalId, enemy.Playcard, skinTemplate, weaponLevel, playcardHitPoints, playcardHitPoints, actionPoints, speed, evasion, abilitySet, startPosition, Team, context);
                 if (weapon != null)
                     TacticalCommand.Playcards.EquipWeapon(playcard, weapon, weaponAccuracy, weaponCriticalStrikeChance, weaponDamage, context);
 

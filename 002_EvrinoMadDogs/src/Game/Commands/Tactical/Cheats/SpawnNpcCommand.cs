@@ -53,7 +53,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical.Cheats {
 			var npcAbility = npcTemplate.Abilities.Count > 0 ? npcTemplate.Abilities : npcTemplate.Playcard.Abilities;
 			var npcLevel = mission.WorldLevel;
 
-			var npc = Playcards.CreatePlaycard(-1, npcTemplate.Playcard, npcTemplate.Playcard.DefaultSkin,
+			var npc = Playcards.CreatePlaycard(Playcards.NoExternalId, npcTemplate.Playcard, npcTemplate.Playcard.DefaultSkin,
 				npcLevel,
 				npcHitPoints,
 				npcHitPoints,
