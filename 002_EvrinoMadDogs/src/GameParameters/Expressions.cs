@@ -15,8 +15,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		static AchievementEventHandlerExpression()
 		{
-			bool flag = typeof(object).Name == string.Empty;
-			if (flag)
+			if (typeof(object).Name == string.Empty)
 			{
 				new StrongBox<AchievementEventHandlerExpression.AchievementEventHandlerScope>(null);
 				new StrongBox<MissionVictoryType>(MissionVictoryType.TechnicalVictory);
@@ -26,8 +25,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		public AchievementEventHandlerExpression(SyntaxTreeNode syntaxTree)
 		{
-			bool flag = syntaxTree == null;
-			if (flag)
+			if (syntaxTree == null)
 			{
 				throw new ArgumentNullException("syntaxTree");
 			}
@@ -44,8 +42,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.CompileAot(false);
 				}
@@ -61,8 +58,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.Compile();
 				}
@@ -94,8 +90,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -117,8 +112,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -165,8 +159,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		static TrackerEventHandlerExpression()
 		{
-			bool flag = typeof(object).Name == string.Empty;
-			if (flag)
+			if (typeof(object).Name == string.Empty)
 			{
 				new StrongBox<TrackerEventHandlerExpression.TrackerEventHandlerScope>(null);
 				new StrongBox<MissionVictoryType>(MissionVictoryType.TechnicalVictory);
@@ -176,8 +169,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		public TrackerEventHandlerExpression(SyntaxTreeNode syntaxTree)
 		{
-			bool flag = syntaxTree == null;
-			if (flag)
+			if (syntaxTree == null)
 			{
 				throw new ArgumentNullException("syntaxTree");
 			}
@@ -194,8 +186,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.CompileAot(false);
 				}
@@ -211,8 +202,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.Compile();
 				}
@@ -244,8 +234,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -267,8 +256,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -315,8 +303,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		static WeaponModificationsSettingsPreinstalledWeaponModificationsCountFormulaExpression()
 		{
-			bool flag = typeof(object).Name == string.Empty;
-			if (flag)
+			if (typeof(object).Name == string.Empty)
 			{
 				new StrongBox<WeaponModificationsSettingsPreinstalledWeaponModificationsCountFormulaExpression.WeaponModificationsSettingsPreinstalledWeaponModificationsCountFormulaScope>(null);
 			}
@@ -325,8 +312,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		public WeaponModificationsSettingsPreinstalledWeaponModificationsCountFormulaExpression(SyntaxTreeNode syntaxTree)
 		{
-			bool flag = syntaxTree == null;
-			if (flag)
+			if (syntaxTree == null)
 			{
 				throw new ArgumentNullException("syntaxTree");
 			}
@@ -343,8 +329,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.CompileAot(false);
 				}
@@ -360,8 +345,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.Compile();
 				}
@@ -393,8 +377,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -416,8 +399,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -463,8 +445,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		static WeaponModificationsSettingsInstallationCostFormulaExpression()
 		{
-			bool flag = typeof(object).Name == string.Empty;
-			if (flag)
+			if (typeof(object).Name == string.Empty)
 			{
 				new StrongBox<WeaponModificationsSettingsInstallationCostFormulaExpression.WeaponModificationsSettingsInstallationCostFormulaScope>(null);
 			}
@@ -473,8 +454,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		public WeaponModificationsSettingsInstallationCostFormulaExpression(SyntaxTreeNode syntaxTree)
 		{
-			bool flag = syntaxTree == null;
-			if (flag)
+			if (syntaxTree == null)
 			{
 				throw new ArgumentNullException("syntaxTree");
 			}
@@ -491,8 +471,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.CompileAot(false);
 				}
@@ -508,8 +487,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.Compile();
 				}
@@ -541,8 +519,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -564,8 +541,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -611,8 +587,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		static SpecialOfferActivationConditionExpression()
 		{
-			bool flag = typeof(object).Name == string.Empty;
-			if (flag)
+			if (typeof(object).Name == string.Empty)
 			{
 				new StrongBox<SpecialOfferActivationConditionExpression.SpecialOfferActivationConditionScope>(null);
 			}
@@ -621,8 +596,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		public SpecialOfferActivationConditionExpression(SyntaxTreeNode syntaxTree)
 		{
-			bool flag = syntaxTree == null;
-			if (flag)
+			if (syntaxTree == null)
 			{
 				throw new ArgumentNullException("syntaxTree");
 			}
@@ -639,8 +613,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.CompileAot(false);
 				}
@@ -656,8 +629,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.Compile();
 				}
@@ -689,8 +661,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -712,8 +683,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -759,8 +729,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		static UiReportTrackersEventHandlerExpression()
 		{
-			bool flag = typeof(object).Name == string.Empty;
-			if (flag)
+			if (typeof(object).Name == string.Empty)
 			{
 				new StrongBox<UiReportTrackersEventHandlerExpression.UiReportTrackersEventHandlerScope>(null);
 				new StrongBox<MissionVictoryType>(MissionVictoryType.TechnicalVictory);
@@ -770,8 +739,7 @@ namespace Evrino.MadDogs.GameParameters
 
 		public UiReportTrackersEventHandlerExpression(SyntaxTreeNode syntaxTree)
 		{
-			bool flag = syntaxTree == null;
-			if (flag)
+			if (syntaxTree == null)
 			{
 				throw new ArgumentNullException("syntaxTree");
 			}
@@ -788,8 +756,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.CompileAot(false);
 				}
@@ -805,8 +772,7 @@ namespace Evrino.MadDogs.GameParameters
 		{
 			try
 			{
-				bool flag = this.compiledExpression == null;
-				if (flag)
+				if (this.compiledExpression == null)
 				{
 					this.compiledExpression = this.expression.Compile();
 				}
@@ -838,8 +804,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
@@ -861,8 +826,7 @@ namespace Evrino.MadDogs.GameParameters
 			}
 			catch (Exception ex)
 			{
-				bool flag = log != null;
-				if (flag)
+				if (log != null)
 				{
 					log.ErrorFormat("An error occurred while executing '{0}' expression with arguments '{1}':{2}{3}", new object[]
 					{
