@@ -90,7 +90,7 @@ namespace Evrino.MadDogs.GameParameters
 		}
 		public Int32 CompareTo(PlaycardSkinTemplate other)
 		{
-			if (other == (PlaycardSkinTemplate)null) return 1;
+			if (other == null) return 1;
 			return String.Compare(this.Id, other.Id, StringComparison.Ordinal);
 		}
 		public static Boolean operator ==(PlaycardSkinTemplate value1, PlaycardSkinTemplate value2) { return Object.Equals(value1, value2); }

@@ -78,7 +78,7 @@ namespace Evrino.MadDogs.Game.Commands
             else if (helperProperty != null)
                 helper = helperProperty.GetValue(helpers);
             else if (typeof(HelperBase).IsAssignableFrom(serviceType) && !serviceType.IsAbstract)
-                helper = Activator.CreateInstance(serviceType, (IServiceProvider)this);
+                helper = Activator.CreateInstance(serviceType, this);
             else
                 return null;
 

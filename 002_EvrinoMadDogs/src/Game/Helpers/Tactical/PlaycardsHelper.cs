@@ -238,7 +238,7 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
 			// Any entity with a position on a use cell is a candidate, not just units in the
 			// PLAYCARD group.
 			var entities = World.EntityManager.GetEntities(Aspect.All(typeof(PositionComponent)))
-				.Where(e => usePoints.Contains((PositionComponent)e.GetComponent<PositionComponent>()));
+				.Where(e => usePoints.Contains(e.GetComponent<PositionComponent>()));
 
 			var result = entities.Select(t => new BattleEntity(t)).ToList();
 			// Without a target selector or base ability, every entity on a use cell counts as a
@@ -261,7 +261,7 @@ namespace Evrino.MadDogs.Game.Helpers.Tactical
 			var usePoints = GetAbilityUseImpactPoints(ability, playcard.Position);
 
 			var entities = World.EntityManager.GetEntities(Aspect.All(typeof(PositionComponent)))
-				.Where(e => usePoints.Contains((PositionComponent)e.GetComponent<PositionComponent>()));
+				.Where(e => usePoints.Contains(e.GetComponent<PositionComponent>()));
 
 			var result = entities.Select(t => new BattleEntity(t)).ToList();
 			if (abilityTemplate.TargetSelector == null && abilityTemplate.BaseAbility == null) return result.AsReadOnly();
