@@ -17,7 +17,7 @@ namespace Evrino.MadDogs.Game
 		/// </summary>
 		private static readonly MD5 HashAlg;
 
-		private const int BIG = 2147483647;
+		private const int BIG = int.MaxValue;
 
 		private const int SEED = 161803398;
 

@@ -153,7 +153,7 @@ namespace Evrino.MadDogs.Game.Ai.Actions
                     {
                         // Retries with int.MaxValue as the limit when the call with 0 gives no
                         // point inside the movement range.
-                        cmd1 = AiActionCommon.GetMoveToSafePointCommand(environment, friend, moveTargets, 2147483647);
+                        cmd1 = AiActionCommon.GetMoveToSafePointCommand(environment, friend, moveTargets, int.MaxValue);
 
                         if (cmd1 != null && friend.MovementRange.Contains(cmd1.Position))
                         {
@@ -261,7 +261,7 @@ namespace Evrino.MadDogs.Game.Ai.Actions
                     {
                         result = true;
                     }
-                    else if (AiActionCommon.MoveToSafePoint(environment, friend, moveTargets, commandExecutor, 2147483647))
+                    else if (AiActionCommon.MoveToSafePoint(environment, friend, moveTargets, commandExecutor, int.MaxValue))
                     {
                         result = true;
                     }
