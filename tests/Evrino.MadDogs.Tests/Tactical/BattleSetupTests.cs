@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using Evrino.MadDogs.Game.Components.Strategy;
 using Evrino.MadDogs.Game.Commands.Tactical;
 using Evrino.MadDogs.Game.Components.Tactical;
@@ -81,6 +83,13 @@ namespace Evrino.MadDogs.Tests.Tactical
 			var ann = battle.Tactical.Playcards.List((TeamId)2).Single();
 			Assert.Equal(("Ann", 2), (ann.TemplateId, ann.Playcard.Level));
 			Assert.True(ann.IsNpc);
+
+			// An enemy of an unarmed template is spawned without a weapon.
+			var json = JsonNode.Parse(File.ReadAllText(ShippedGameData.Path));
+			json["PlaycardTemplate"].AsArray().Single(t => (string)t["Id"] == "Ann").AsObject().Remove("Weapon");
+			battle = Battle.Create(data: GameData.Load(json.ToJsonString()));
+			battle.Ok(battle.Run(new SpawnGameEventNpcCommand { Team = (TeamId)2, Enemies = new List<GameEventEnemy> { new GameEventEnemy { PlaycardTemplateId = "Ann", Level = 2 } } }));
+			Assert.True(battle.Tactical.Playcards.List((TeamId)2).Single().IsNpc);
 		}
 
 		[Fact]

@@ -53,11 +53,11 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                 var playcardTemplate = gameData.GetPlaycardTemplate(enemy.PlaycardTemplateId);
                 var weaponTemplate = playcardTemplate.Weapon;
                 var weaponLevelTemplate = context.GameData.FindWeaponLevelTemplate(level);
-                var baseAccuracy = weaponTemplate.Accuracy;
-                var baseCriticalStrikeChance = weaponTemplate.CriticalStrikeChance;
+                var baseAccuracy = weaponTemplate?.Accuracy ?? 0;
+                var baseCriticalStrikeChance = weaponTemplate?.CriticalStrikeChance ?? 0;
                 // Damage scales with the level template. For example, 40 damage points times a
-                // per-level bonus of 1.25 gives 50.0.
-                var baseDamageMultiplierBonus = weaponTemplate.DamageHitPoints * weaponLevelTemplate.DamageMultiplierBonusPerLevel;
+                // per-level bonus of 1.25 gives 50.0. An unarmed template reads 0 here.
+                var baseDamageMultiplierBonus = (weaponTemplate?.DamageHitPoints ?? 0) * weaponLevelTemplate.DamageMultiplierBonusPerLevel;
                 // Math.Round uses banker's rounding here, so 12.5 becomes 12 and 13.5 becomes 14.
                 var baseDamage = (int)Math.Round(baseDamageMultiplierBonus);
                 var hitPoints = PlaycardHitPointsHelper.GetMaxHitPoint(playcardTemplate, level);
@@ -79,8 +79,7 @@ namespace Evrino.MadDogs.Game.Commands.Tactical
                 var skin = playcardTemplate.Skins.First(s => s.IsDefault);
                 var playcard = TacticalCommand.Playcards.CreatePlaycard(TacticalCommand.Playcards.NoExternalId, playcardTemplate, skin, level, hitPoints, hitPoints, actionPoints, speed, evasion, abilities, spawnPoint, this.Team, context);
                 
-                // This check runs only after weaponTemplate.Accuracy and the damage have already
-                // been read above, so it never guards those reads.
+                // An unarmed template gets no weapon.
                 if (weaponTemplate != null)
                 {
                     TacticalCommand.Playcards.EquipWeapon(playcard, weaponTemplate, baseAccuracy, baseCriticalStrikeChance, baseDamage, context);
