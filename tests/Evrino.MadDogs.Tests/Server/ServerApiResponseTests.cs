@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
 using Evrino.MadDogs.Server.Api;
 using Evrino.MadDogs.Server.Api.Channels;
+using Evrino.MadDogs.Server.Api.Channels.Matchmaker;
 using Evrino.MadDogs.Server.Api.Rest;
+using MediatR;
 using Xunit;
 
 namespace Evrino.MadDogs.Tests.Server
@@ -44,6 +49,24 @@ namespace Evrino.MadDogs.Tests.Server
 
             Assert.Throws<ArgumentNullException>(() => request.CreateResponse(null));
             Assert.Throws<InvalidOperationException>(() => response.CreateResponse(SuccessResponse.Successful));
+        }
+
+        [Fact]
+        public async Task RequestSentThroughTheMediator_GivesItsHandlersResponse()
+        {
+            Task sent = new Mediator(new ChallengeHandler()).Send(new ChallengeRequest("p2", 0, 10));
+            await sent;
+            Assert.Equal(ChallengeResult.OpponentIsBusy, ((Task<ChallengeResponse>)sent).Result.Result);
+        }
+
+        /// <summary>The server's handler of a challenge, and the services the mediator asks for.</summary>
+        private sealed class ChallengeHandler : IServiceProvider, IRequestHandler<ChallengeRequest, ChallengeResponse>
+        {
+            public object GetService(Type type) => type == typeof(IRequestHandler<ChallengeRequest, ChallengeResponse>) ? this
+                : type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IEnumerable<>) ? Array.CreateInstance(type.GetGenericArguments()[0], 0) : null;
+
+            public Task<ChallengeResponse> Handle(ChallengeRequest request, CancellationToken cancellationToken) =>
+                Task.FromResult(new ChallengeResponse(ChallengeResult.OpponentIsBusy));
         }
     }
 }

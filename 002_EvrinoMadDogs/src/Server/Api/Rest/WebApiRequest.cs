@@ -8,7 +8,7 @@ using MediatR;
 namespace Evrino.MadDogs.Server.Api.Rest
 {
 	[GeneratedCode("Evrino.MadDogs", "")]
-	public sealed class WebApiRequest : IRequest<WebApiResponse>, IRequest, IEquatable<WebApiRequest>
+	public sealed class WebApiRequest : IRequest<WebApiResponse>, IEquatable<WebApiRequest>
 	{
 		public System.String Method { get; set; }
 		public System.String Action { get; set; }

@@ -4,7 +4,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.ClanRoom
     using MediatR;
 
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class ClanAcceptCandidateRequest : IRequest<SuccessResponse>, IRequest, System.IEquatable<ClanAcceptCandidateRequest>
+    public sealed class ClanAcceptCandidateRequest : IRequest<SuccessResponse>, System.IEquatable<ClanAcceptCandidateRequest>
     {
         public string ProfileIdToAccept { get; set; }
         

@@ -4,7 +4,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.ClanRoom
     using MediatR;
 
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class ClanDismissRequest : IRequest<SuccessResponse>, IRequest, System.IEquatable<ClanDismissRequest>
+    public sealed class ClanDismissRequest : IRequest<SuccessResponse>, System.IEquatable<ClanDismissRequest>
     {
         public string LeaveMessage { get; set; }
         

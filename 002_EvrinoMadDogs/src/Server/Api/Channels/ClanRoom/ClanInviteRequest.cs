@@ -4,7 +4,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.ClanRoom
     using MediatR;
 
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class ClanInviteRequest : IRequest<ClanInviteResponse>, IRequest, System.IEquatable<ClanInviteRequest>
+    public sealed class ClanInviteRequest : IRequest<ClanInviteResponse>, System.IEquatable<ClanInviteRequest>
     {
         public string ProfileIdToInvite { get; set; }
         

@@ -4,7 +4,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.ClanRoom
     using MediatR;
 
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class ClanJoinChatRequest : IRequest<SuccessResponse>, IRequest, System.IEquatable<ClanJoinChatRequest>
+    public sealed class ClanJoinChatRequest : IRequest<SuccessResponse>, System.IEquatable<ClanJoinChatRequest>
     {
         public bool Silent { get; set; }
         

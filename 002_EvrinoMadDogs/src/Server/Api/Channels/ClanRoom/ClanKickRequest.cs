@@ -4,7 +4,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.ClanRoom
     using MediatR;
 
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class ClanKickRequest : IRequest<SuccessResponse>, IRequest, System.IEquatable<ClanKickRequest>
+    public sealed class ClanKickRequest : IRequest<SuccessResponse>, System.IEquatable<ClanKickRequest>
     {
         public string MemberIdToKick { get; set; }
         

@@ -4,7 +4,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.ClanRoom
     using MediatR;
 
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class ClanLeaveRequest : IRequest<SuccessResponse>, IRequest, System.IEquatable<ClanLeaveRequest>
+    public sealed class ClanLeaveRequest : IRequest<SuccessResponse>, System.IEquatable<ClanLeaveRequest>
     {
         public string LeaveMessage { get; set; }
         

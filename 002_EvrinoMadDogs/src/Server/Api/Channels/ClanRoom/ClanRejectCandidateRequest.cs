@@ -4,7 +4,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.ClanRoom
     using MediatR;
 
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class ClanRejectCandidateRequest : IRequest<SuccessResponse>, IRequest, System.IEquatable<ClanRejectCandidateRequest>
+    public sealed class ClanRejectCandidateRequest : IRequest<SuccessResponse>, System.IEquatable<ClanRejectCandidateRequest>
     {
         public string ProfileIdToReject { get; set; }
         

@@ -4,7 +4,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.ClanRoom
     using MediatR;
 
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class GetPrivateClanInfoRequest : IRequest<PrivateClanResponse>, IRequest, System.IEquatable<GetPrivateClanInfoRequest>
+    public sealed class GetPrivateClanInfoRequest : IRequest<PrivateClanResponse>, System.IEquatable<GetPrivateClanInfoRequest>
     {
         public string ClanId { get; set; }
         

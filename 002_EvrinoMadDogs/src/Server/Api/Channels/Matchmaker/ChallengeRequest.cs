@@ -6,7 +6,7 @@ using MediatR;
 namespace Evrino.MadDogs.Server.Api.Channels.Matchmaker
 {
 	[GeneratedCode("Evrino.MadDogs","")]
-	public sealed class ChallengeRequest : IRequest<ChallengeResponse>, IRequest, IEquatable<ChallengeRequest>
+	public sealed class ChallengeRequest : IRequest<ChallengeResponse>, IEquatable<ChallengeRequest>
 	{
 		public string OpponentId { get; set; }
 		public int FirstTurnBetRealMoney { get; set; }

@@ -6,7 +6,7 @@ using MediatR;
 namespace Evrino.MadDogs.Server.Api.Channels.Matchmaker
 {
 	[GeneratedCode("Evrino.MadDogs","")]
-	public sealed class FindMatchRequest : IRequest<SuccessResponse>, IRequest, IEquatable<FindMatchRequest>
+	public sealed class FindMatchRequest : IRequest<SuccessResponse>, IEquatable<FindMatchRequest>
 	{
 		public MatchType Type { get; set; }
 		public string MissionTemplateId { get; set; }

@@ -6,7 +6,7 @@ using MediatR;
 namespace Evrino.MadDogs.Server.Api.Channels.Matchmaker
 {
 	[GeneratedCode("Evrino.MadDogs","")]
-	public sealed class GetMatchingStatusRequest : IRequest<SuccessResponse>, IRequest, IEquatable<GetMatchingStatusRequest>
+	public sealed class GetMatchingStatusRequest : IRequest<SuccessResponse>, IEquatable<GetMatchingStatusRequest>
 	{
 		public int Unused { get; set; }
 		

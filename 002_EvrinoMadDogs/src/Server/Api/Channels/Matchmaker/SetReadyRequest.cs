@@ -9,7 +9,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.Matchmaker
     /// Класс SetReadyRequest: IRequest<SuccessResponse>
     /// </summary>
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class SetReadyRequest : IRequest<SuccessResponse>, IRequest, global::System.IEquatable<SetReadyRequest>
+    public sealed class SetReadyRequest : IRequest<SuccessResponse>, global::System.IEquatable<SetReadyRequest>
     {
         public bool IsReady { get; set; }
 

@@ -6,7 +6,7 @@ using MediatR;
 namespace Evrino.MadDogs.Server.Api.Channels.Matchmaker
 {
 	[GeneratedCode("Evrino.MadDogs","")]
-	public sealed class StopSearchingMatchRequest : IRequest<SuccessResponse>, IRequest, IEquatable<StopSearchingMatchRequest>
+	public sealed class StopSearchingMatchRequest : IRequest<SuccessResponse>, IEquatable<StopSearchingMatchRequest>
 	{
 		public int Unused { get; set; }
 		

@@ -6,7 +6,7 @@ using Evrino.MadDogs.Server.Api.Channels.PlayerRoom;
 namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom 
 {
 	[GeneratedCode("Evrino.MadDogs", "")]
-	public sealed class MissionRoomRequest : IRequest<Evrino.MadDogs.Server.Api.Channels.PlayerRoom.MissionRoomResponse>, IRequest, IEquatable<MissionRoomRequest>
+	public sealed class MissionRoomRequest : IRequest<Evrino.MadDogs.Server.Api.Channels.PlayerRoom.MissionRoomResponse>, IEquatable<MissionRoomRequest>
 	{
 		public Int32 Unused { get; set; }
 	

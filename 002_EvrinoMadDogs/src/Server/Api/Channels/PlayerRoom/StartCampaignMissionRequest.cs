@@ -10,7 +10,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Класс StartCampaignMissionRequest: IRequest<BattleRoomResponse>
     /// </summary>
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class StartCampaignMissionRequest : IRequest<BattleRoomResponse>, IRequest, global::System.IEquatable<StartCampaignMissionRequest>
+    public sealed class StartCampaignMissionRequest : IRequest<BattleRoomResponse>, global::System.IEquatable<StartCampaignMissionRequest>
     {
         public string CampaignMissionId { get; set; }
         public List<int> PlaycardItemIds { get; set; }
@@ -53,7 +53,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Класс BattleRoomRequest: IRequest<BattleRoomResponse>
     /// </summary>
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class BattleRoomRequest : IRequest<BattleRoomResponse>, IRequest, global::System.IEquatable<BattleRoomRequest>
+    public sealed class BattleRoomRequest : IRequest<BattleRoomResponse>, global::System.IEquatable<BattleRoomRequest>
     {
         public int Unused { get; set; }
 
@@ -131,7 +131,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Класс GameWorldStateRequest: IRequest<SuccessResponse>
     /// </summary>
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class GameWorldStateRequest : IRequest<SuccessResponse>, IRequest, global::System.IEquatable<GameWorldStateRequest>
+    public sealed class GameWorldStateRequest : IRequest<SuccessResponse>, global::System.IEquatable<GameWorldStateRequest>
     {
         public string LastKnownRevision { get; set; }
 
@@ -217,7 +217,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Класс PendingRewardsRequest: IRequest<PendingRewardsResponse>
     /// </summary>
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class PendingRewardsRequest : IRequest<PendingRewardsResponse>, IRequest, global::System.IEquatable<PendingRewardsRequest>
+    public sealed class PendingRewardsRequest : IRequest<PendingRewardsResponse>, global::System.IEquatable<PendingRewardsRequest>
     {
         public int Unused { get; set; }
 
@@ -295,7 +295,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Класс ClaimRewardRequest: IRequest<SuccessResponse>
     /// </summary>
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class ClaimRewardRequest : IRequest<SuccessResponse>, IRequest, global::System.IEquatable<ClaimRewardRequest>
+    public sealed class ClaimRewardRequest : IRequest<SuccessResponse>, global::System.IEquatable<ClaimRewardRequest>
     {
         public string PendingRewardId { get; set; }
 
@@ -334,7 +334,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Класс TournamentRatingRequest: IRequest<TournamentRatingResponse>
     /// </summary>
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class TournamentRatingRequest : IRequest<TournamentRatingResponse>, IRequest, global::System.IEquatable<TournamentRatingRequest>
+    public sealed class TournamentRatingRequest : IRequest<TournamentRatingResponse>, global::System.IEquatable<TournamentRatingRequest>
     {
         public int Unused { get; set; }
 
@@ -414,7 +414,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Класс PendingPaymentsRequest: IRequest<PendingPaymentsResponse>
     /// </summary>
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class PendingPaymentsRequest : IRequest<PendingPaymentsResponse>, IRequest, global::System.IEquatable<PendingPaymentsRequest>
+    public sealed class PendingPaymentsRequest : IRequest<PendingPaymentsResponse>, global::System.IEquatable<PendingPaymentsRequest>
     {
         public int Unused { get; set; }
 
@@ -492,7 +492,7 @@ namespace Evrino.MadDogs.Server.Api.Channels.PlayerRoom
     /// Класс StartEventLevelRequest: IRequest<BattleRoomResponse>
     /// </summary>
     [GeneratedCode("Evrino.MadDogs", "")]
-    public sealed class StartEventLevelRequest : IRequest<BattleRoomResponse>, IRequest, global::System.IEquatable<StartEventLevelRequest>
+    public sealed class StartEventLevelRequest : IRequest<BattleRoomResponse>, global::System.IEquatable<StartEventLevelRequest>
     {
         public string EventLevelId { get; set; }
         public List<int> PlaycardItemIds { get; set; }
