@@ -54,5 +54,21 @@ namespace Evrino.MadDogs.Tests
 
             Assert.Throws<ArgumentException>(() => random.Choose(new List<int>()));
         }
+
+        [Fact]
+        public void ShuffleGivesEveryOrderAlike()
+        {
+            var random = new GameRandom(7L);
+            var counts = new Dictionary<string, int>();
+            for (var i = 0; i < 27000; i++)
+            {
+                var list = new List<int> { 1, 2, 3 };
+                random.Shuffle(list);
+                var order = string.Concat(list);
+                counts[order] = counts.TryGetValue(order, out var n) ? n + 1 : 1;
+            }
+            Assert.Equal(6, counts.Count);
+            Assert.All(counts.Values, n => Assert.InRange(n, 4300, 4700));
+        }
     }
 }

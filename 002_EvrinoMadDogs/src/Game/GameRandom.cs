@@ -193,10 +193,10 @@ namespace Evrino.MadDogs.Game
 		public void Shuffle<T>(IList<T> list)
 		{
 			if (list == null) throw new ArgumentNullException("list");
-			// Each position swaps with any index in the whole list, not only the unshuffled tail.
+			// Each position swaps with an index of the unshuffled tail, so every order is equally likely.
 			for (int i = 0; i < list.Count; i++)
 			{
-				int swapIndex = Next(0, list.Count);
+				int swapIndex = Next(i, list.Count);
 				T val = list[swapIndex];
 				list[swapIndex] = list[i];
 				list[i] = val;
