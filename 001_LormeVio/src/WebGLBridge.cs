@@ -134,8 +134,8 @@ namespace LormeVio
         }
 
         /// <summary>
-        /// Local data is cleared and OnLogout is reported whatever webLogout is; the built web
-        /// logout URL is not opened here.
+        /// Local data is cleared and OnLogout is reported whatever webLogout is; with webLogout the
+        /// web logout URL is opened too, which ends the session on the server.
         /// </summary>
         internal void Logout(bool webLogout)
         {
@@ -145,6 +145,8 @@ namespace LormeVio
             var accessToken = token.access_token;
             var redirectUri = AuthUtil.BuildRedirectUri(true);
             var whitelabelLogoutUrl = AuthUtil.BuildWebLogoutUrl(whitelabel.url, accessToken, redirectUri);
+            if (webLogout)
+                Application.OpenURL(whitelabelLogoutUrl);
             BaseRepository.Instance.ClearData();
             BrimeLiaBridge.Instance.OnLogout();
         }

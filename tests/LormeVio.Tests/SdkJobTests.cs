@@ -76,9 +76,12 @@ namespace LormeVio.Tests
             using (var game = new Game())
             {
                 game.LogIn();
-                BrimeLia.Logout();
+                var accessToken = BrimeLia.GetToken().access_token;
+                BrimeLia.Logout(webLogout: true);
                 Assert.Null(BrimeLia.GetUser());
                 Assert.Null(BrimeLia.GetToken());
+                Assert.StartsWith(game.Service.BaseUrl + "logout?access_token=" + System.Uri.EscapeDataString(accessToken) + "&redirect_uri=",
+                    Assert.Single(UnityHost.OpenedUrls));
             }
         }
 
