@@ -89,7 +89,7 @@ namespace Evrino.MadDogs.Tests.Tactical
 			json["PlaycardTemplate"].AsArray().Single(t => (string)t["Id"] == "Ann").AsObject().Remove("Weapon");
 			battle = Battle.Create(data: GameData.Load(json.ToJsonString()));
 			battle.Ok(battle.Run(new SpawnGameEventNpcCommand { Team = (TeamId)2, Enemies = new List<GameEventEnemy> { new GameEventEnemy { PlaycardTemplateId = "Ann", Level = 2 } } }));
-			Assert.True(battle.Tactical.Playcards.List((TeamId)2).Single().IsNpc);
+			Assert.Null(battle.Tactical.Playcards.List((TeamId)2).Single().RangedWeapon);
 		}
 
 		[Fact]
